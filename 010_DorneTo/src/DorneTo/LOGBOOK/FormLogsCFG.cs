@@ -1,0 +1,982 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Net.WebSockets;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using System.Threading;
+using System.Net.Http;
+
+using Elfro_BegForDonate;
+using NAudio.Wave;
+using NAudio.Utils;
+using NAudio.CoreAudioApi;
+using NAudio.Lame;
+
+using Microsoft.Win32;
+using MyControls;
+using ElfroError;
+using Elfro_Internet;
+using ElfroNetInfo;
+
+
+using static Elfro_COMM.CommControl;
+
+using static DorneTo.MyStrings;
+
+using static DorneTo.Spec_LABELS;
+
+namespace DorneTo.LOGBOOK
+{
+    public partial class FormLogsCFG : BaseForm
+    {
+        /// <summary>
+        /// Every control is created and its layout suspended before properties are set, so
+        /// InitializeComponentPart2 through Part8, called last, can reference any of them.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.labelErr = new System.Windows.Forms.Label();
+            this.xButtonChangeProfile = new MyControls.XButton();
+            this.labelInfo2 = new System.Windows.Forms.Label();
+            this.xButtonCancel = new MyControls.XButton();
+            this.xButtonOK = new MyControls.XButton();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.tabPageLogBook = new System.Windows.Forms.TabPage();
+            this.linkLabelContact = new System.Windows.Forms.LinkLabel();
+            this.tabControlLogBook = new MyControls.DarkTabControl();
+            this.tabPageLogBehavior = new MyControls.DarkTabPage();
+            this.xCheckBoxRestoreWindows = new MyControls.XCheckBox();
+            this.xButtonTRXConfig = new MyControls.XButton();
+            this.radioButtonFreqSingleClick = new MyControls.XRadioButton();
+            this.checkBoxLogBookSelect = new MyControls.XCheckBox();
+            this.checkBoxLOGisManinWindow = new MyControls.XCheckBox();
+            this.radioButtonFreqDoubleClick = new MyControls.XRadioButton();
+            this.checkBoxCheckDateTime = new MyControls.XCheckBox();
+            this.checkBoxRunFirstOnDay = new MyControls.XCheckBox();
+            this.checkBoxMapOnTop = new MyControls.XCheckBox();
+            this.groupBoxEnter = new System.Windows.Forms.GroupBox();
+            this.radioButtonHome = new MyControls.XRadioButton();
+            this.radioButtonField = new MyControls.XRadioButton();
+            this.checkBoxLockClusters = new MyControls.XCheckBox();
+            this.checkBoxAutosave = new MyControls.XCheckBox();
+            this.tabPageLogApperance = new MyControls.DarkTabPage();
+            this.xCheckBoxCallSignInfoAuto = new MyControls.XCheckBox();
+            this.xCheckBoxCallSignInfo = new MyControls.XCheckBox();
+            this.labelButtonExport = new System.Windows.Forms.Label();
+            this.xRadioButtonSendQSL = new MyControls.XRadioButton();
+            this.xRadioButtonExportAdif = new MyControls.XRadioButton();
+            this.xCheckBoxSolarActivity = new MyControls.XCheckBox();
+            this.xCheckBoxHideProgram = new MyControls.XCheckBox();
+            this.checkBoxColorize = new MyControls.XCheckBox();
+            this.checkBoxUTC = new MyControls.XCheckBox();
+            this.xCheckBoxSpeeling = new MyControls.XCheckBox();
+            this.checkBoxFlags = new MyControls.XCheckBox();
+            this.tabPageLogTools = new MyControls.DarkTabPage();
+            this.xButtonRemoveOldBackups = new MyControls.XButton();
+            this.xButtonDeleteQSO = new MyControls.XButton();
+            this.xButtonDeleteLog = new MyControls.XButton();
+            this.xButtonImportLogBook = new MyControls.XButton();
+            this.xButtonRestoreLogBookFromBackup = new MyControls.XButton();
+            this.xButtonZipLogBook = new MyControls.XButton();
+            this.xButtonShowLogFolder = new MyControls.XButton();
+            this.xButtonExportLogBook = new MyControls.XButton();
+            this.xButtonJoinLogBooks = new MyControls.XButton();
+            this.imageList2 = new System.Windows.Forms.ImageList(this.components);
+            this.comboBoxLogBookName = new System.Windows.Forms.ComboBox();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.xButtonEditCurrentContest = new MyControls.XButton();
+            this.xButtonEndContest = new MyControls.XButton();
+            this.xButtonNewContest = new MyControls.XButton();
+            this.xRadioButtonContest = new MyControls.XRadioButton();
+            this.labelLogBookType = new System.Windows.Forms.Label();
+            this.xRadioButtonStandardLog = new MyControls.XRadioButton();
+            this.xButtonCheckLogBook = new MyControls.XButton();
+            this.linkLabelAbout2 = new System.Windows.Forms.LinkLabel();
+            this.labellogBookName = new System.Windows.Forms.Label();
+            this.xButtonEdit = new MyControls.XButton();
+            this.textBoxCallSign = new MyControls.XText();
+            this.labelLogBookTemplate = new System.Windows.Forms.Label();
+            this.labelMyGrid = new System.Windows.Forms.Label();
+            this.xTextMyGrid = new MyControls.XText();
+            this.comboBoxProgram = new System.Windows.Forms.ComboBox();
+            this.labelMyCallSIgn = new System.Windows.Forms.Label();
+            this.tabPageQRZ = new System.Windows.Forms.TabPage();
+            this.linkLabelQRZPage = new System.Windows.Forms.LinkLabel();
+            this.xButtonSendtoQRZ = new MyControls.XButton();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.labelinfo3 = new System.Windows.Forms.Label();
+            this.checkBoxGetInfoFromQRZ = new MyControls.XCheckBox();
+            this.xButtonDowloadQRZ = new MyControls.XButton();
+            this.textBoxQRZUserName = new MyControls.XText();
+            this.textBoxQRZAPIKey = new MyControls.XText();
+            this.buttonShowQRZPass = new MyControls.XButton();
+            this.xButtonCheckQRZ = new MyControls.XButton();
+            this.textBoxQRZPassword = new MyControls.XText();
+            this.label1 = new System.Windows.Forms.Label();
+            this.tabControlQRZAccount = new MyControls.DarkTabControl();
+            this.tabPageQRZAccount = new MyControls.DarkTabPage();
+            this.pictureBox2 = new System.Windows.Forms.PictureBox();
+            this.labelLimits2 = new System.Windows.Forms.Label();
+            this.linkLabelQRZShop = new System.Windows.Forms.LinkLabel();
+            this.linkLabelMoreQRZInfo = new System.Windows.Forms.LinkLabel();
+            this.xCheckBoxQrzFreeAccount = new MyControls.XCheckBox();
+            this.labelQRZPaid = new System.Windows.Forms.Label();
+            this.xCheckBoxQRZWebBrowserAutomation = new MyControls.XCheckBox();
+            this.xCheckBoxQRZOpenWebBrowser = new MyControls.XCheckBox();
+            this.tabPageQRZSettings = new MyControls.DarkTabPage();
+            this.radioButtonQRZPic3 = new MyControls.XRadioButton();
+            this.labelT = new System.Windows.Forms.Label();
+            this.checkBoxRemoveTsuff = new MyControls.XCheckBox();
+            this.checkBoxRemoveTpref = new MyControls.XCheckBox();
+            this.checkBoxFromLogBook = new MyControls.XCheckBox();
+            this.xCheckBoxQRZAutoInfo = new MyControls.XCheckBox();
+            this.checkBoxRemoveMsuff = new MyControls.XCheckBox();
+            this.checkBoxCache = new MyControls.XCheckBox();
+            this.checkBoxRemoveMpref = new MyControls.XCheckBox();
+            this.checkBoxCountryOffline = new MyControls.XCheckBox();
+            this.labelPrefSuf = new System.Windows.Forms.Label();
+            this.checkBoxDownloadImages = new MyControls.XCheckBox();
+            this.radioButtonQRZPic2 = new MyControls.XRadioButton();
+            this.labelM = new System.Windows.Forms.Label();
+            this.radioButtonQRZPic1 = new MyControls.XRadioButton();
+            this.tabPageQRZLog = new MyControls.DarkTabPage();
+            this.textBoxLogQRZ = new MyControls.myLogText();
+            this.tabPageLOTW = new System.Windows.Forms.TabPage();
+            this.xCheckBoxReplaceMyCall = new MyControls.XCheckBox();
+            this.xButtonSetLoTWDefaults = new MyControls.XButton();
+            this.labelWineTQSL = new System.Windows.Forms.Label();
+            this.labelWineOverride = new System.Windows.Forms.Label();
+            this.linkLabelLoTW = new System.Windows.Forms.LinkLabel();
+            this.labelPrefSuf1 = new System.Windows.Forms.Label();
+            this.labelT1 = new System.Windows.Forms.Label();
+            this.labelLOTWMyCallsign = new System.Windows.Forms.Label();
+            this.labelLOTWPrivatePass = new System.Windows.Forms.Label();
+            this.labelLOTWStationID = new System.Windows.Forms.Label();
+            this.labelTQSLFolder = new System.Windows.Forms.Label();
+            this.xButtonSendToLoTW = new MyControls.XButton();
+            this.checkBoxRemoveTOtherCountryLoTW = new MyControls.XCheckBox();
+            this.checkBoxRemoveT_P_LoTW = new MyControls.XCheckBox();
+            this.checkBoxHideLoTW = new MyControls.XCheckBox();
+            this.checkBoxLOTWUpdatedData = new MyControls.XCheckBox();
+            this.checkBoxUseLOTW = new MyControls.XCheckBox();
+            this.xButtonLOTWPass2 = new MyControls.XButton();
+            this.xTextLOTWMyCallSign = new MyControls.XText();
+            this.xTextLOTW_TQSL_PrivatePass = new MyControls.XText();
+            this.xTextLOTWStationID = new MyControls.XText();
+            this.xButton2 = new MyControls.XButton();
+            this.xTextLOTW_TQSLFolder = new MyControls.XText();
+            this.tabPageHrdLog = new System.Windows.Forms.TabPage();
+            this.xButtonSendToHrdAndClub = new MyControls.XButton();
+            this.labelLimits = new System.Windows.Forms.Label();
+            this.labelPassInfo = new System.Windows.Forms.Label();
+            this.xButtonUnlockClubLog = new MyControls.XButton();
+            this.labelClubLogError = new System.Windows.Forms.Label();
+            this.xButtonShowPass = new MyControls.XButton();
+            this.xButtonShowCode = new MyControls.XButton();
+            this.labelM2 = new System.Windows.Forms.Label();
+            this.labelT2 = new System.Windows.Forms.Label();
+            this.labelHrdClubBothOpt = new System.Windows.Forms.Label();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.labelPrefSuf2 = new XLabel2();
+            this.checkBoxRemoveM2pref = new MyControls.XCheckBox();
+            this.checkBoxRemoveM2suff = new MyControls.XCheckBox();
+            this.checkBoxRemoveT2pref = new MyControls.XCheckBox();
+            this.checkBoxRemoveT2suff = new MyControls.XCheckBox();
+            this.checkBoxDuplicates = new MyControls.XCheckBox();
+            this.linkLabelClubLog = new System.Windows.Forms.LinkLabel();
+            this.labelClubLogCallSign = new System.Windows.Forms.Label();
+            this.labelClubLogPassword = new System.Windows.Forms.Label();
+            this.xCheckBoxSendClubLog = new MyControls.XCheckBox();
+            this.xTextClubLogEmail = new MyControls.XText();
+            this.xTextClubLogCallSign = new MyControls.XText();
+            this.xTextClubLogPassword = new MyControls.XText();
+            this.labelClubLogEmail = new System.Windows.Forms.Label();
+            this.linkLabelHrdLog = new System.Windows.Forms.LinkLabel();
+            this.labelHRDUploadCode = new System.Windows.Forms.Label();
+            this.labelHRDUploadCodeInfo = new System.Windows.Forms.Label();
+            this.xCheckBoxSendHrdLog = new MyControls.XCheckBox();
+            this.xTextHRDUserName = new MyControls.XText();
+            this.xTextHRDUploadCode = new MyControls.XText();
+            this.labelHRDUserName = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.tabPageEmail = new System.Windows.Forms.TabPage();
+            this.xButtonCleanQSLs = new MyControls.XButton();
+            this.labelEmailInfo2 = new System.Windows.Forms.Label();
+            this.labelEmailInfo = new System.Windows.Forms.Label();
+            this.tabControlEmailInfos = new MyControls.DarkTabControl();
+            this.tabPageName = new MyControls.DarkTabPage();
+            this.xTextEmailNames = new System.Windows.Forms.TextBox();
+            this.tabPageQTH = new MyControls.DarkTabPage();
+            this.xTextEmailQTHs = new System.Windows.Forms.TextBox();
+            this.tabPageRIG = new MyControls.DarkTabPage();
+            this.xTextEmailRigs = new System.Windows.Forms.TextBox();
+            this.tabPageAntenna = new MyControls.DarkTabPage();
+            this.xTextEmailAntenas = new System.Windows.Forms.TextBox();
+            this.tabPageAddInfo = new MyControls.DarkTabPage();
+            this.xTextEmailAddInfo = new System.Windows.Forms.TextBox();
+            this.linkLabelVisitDORRARO = new System.Windows.Forms.LinkLabel();
+            this.xButtonSMTPConfig = new MyControls.XButton();
+            this.xButtonQSLEditor = new MyControls.XButton();
+            this.xButtonEmailTemplates = new MyControls.XButton();
+            this.checkBoxUseEmail = new MyControls.XCheckBox();
+            this.tabPageTelnet = new System.Windows.Forms.TabPage();
+            this.tabControlTelnet = new MyControls.DarkTabControl();
+            this.tabPageTelnetBehavior = new MyControls.DarkTabPage();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.xRadioButtonClusterCallSign = new MyControls.XRadioButton();
+            this.xRadioButtonClusterCallAndBand = new MyControls.XRadioButton();
+            this.xCheckBoxRemoveWorkedCountry = new MyControls.XCheckBox();
+            this.xCheckBoxSelectCountryInRed = new MyControls.XCheckBox();
+            this.xRadioButtonSpotsAdv = new MyControls.XRadioButton();
+            this.xRadioButtonSpotsBasic = new MyControls.XRadioButton();
+            this.xCheckBoxFasterAutoRefresh = new MyControls.XCheckBox();
+            this.checkBoxClusterAlive = new MyControls.XCheckBox();
+            this.xCheckBoxUseClusterFiltering = new MyControls.XCheckBox();
+            this.tabPageTelnetMerge = new MyControls.DarkTabPage();
+            this.labelMergeInfo = new System.Windows.Forms.Label();
+            this.xRadioButtonClusterMerge3 = new MyControls.XRadioButton();
+            this.xRadioButtonClusterMerge1 = new MyControls.XRadioButton();
+            this.xRadioButtonClusterMerge4 = new MyControls.XRadioButton();
+            this.xRadioButtonClusterMerge2 = new MyControls.XRadioButton();
+            this.tabPageClustersOptions = new MyControls.DarkTabPage();
+            this.labelClustersOptions = new System.Windows.Forms.Label();
+            this.xCheckBoxClusterQSOLimit = new MyControls.XCheckBox();
+            this.xCheckBoxResolveModeFromData = new MyControls.XCheckBox();
+            this.numericUpDownClusterQSOLimit = new System.Windows.Forms.NumericUpDown();
+            this.xCheckBoxStayOnTelnetFirst = new MyControls.XCheckBox();
+            this.labelTelenetQSO = new System.Windows.Forms.Label();
+            this.xCheckBoxClusterDateLimit = new MyControls.XCheckBox();
+            this.numericUpDownClusterDateLimit = new System.Windows.Forms.NumericUpDown();
+            this.labelClusterHours = new System.Windows.Forms.Label();
+            this.labelClusterDefSpot = new System.Windows.Forms.Label();
+            this.labelMaxClusters = new System.Windows.Forms.Label();
+            this.labelClustersList = new System.Windows.Forms.Label();
+            this.labelTelnetGlobalConfig = new System.Windows.Forms.Label();
+            this.xButtonDeleteCluster = new MyControls.XButton();
+            this.xButtonEditCluster = new MyControls.XButton();
+            this.xButtonAddCluster = new MyControls.XButton();
+            this.checkBoxUseTelnet = new MyControls.XCheckBox();
+            this.xButtonClusterTelnet = new MyControls.XButton();
+            this.checkedListBoxClusters = new System.Windows.Forms.CheckedListBox();
+            this.tabPageWSJTX = new System.Windows.Forms.TabPage();
+            this.xCheckBoxWSJTXadvancedLogs = new MyControls.XCheckBox();
+            this.comboBoxServerIP = new System.Windows.Forms.ComboBox();
+            this.xLabel_IP = new XLabel2();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.labelUDPHubInfo = new System.Windows.Forms.Label();
+            this.linkLabelUdpHubInfo = new System.Windows.Forms.LinkLabel();
+            this.xButtonRunUdpHub = new MyControls.XButton();
+            this.xCheckBoxRunUdpHub = new MyControls.XCheckBox();
+            this.labelWine3 = new System.Windows.Forms.Label();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.labelNTP = new System.Windows.Forms.Label();
+            this.xButtonNTP = new MyControls.XButton();
+            this.xRadioButtonNTP2 = new MyControls.XRadioButton();
+            this.xRadioButtonNTP1 = new MyControls.XRadioButton();
+            this.xRadioButtonNTP0 = new MyControls.XRadioButton();
+            this.xCheckBoxNTP = new MyControls.XCheckBox();
+            this.checkBoxUDP = new MyControls.XCheckBox();
+            this.textBoxUDP_PORT = new MyControls.XText();
+            this.label6 = new System.Windows.Forms.Label();
+            this.checkBoxUDP_AutoSave = new MyControls.XCheckBox();
+            this.labelInfo1 = new System.Windows.Forms.Label();
+            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.tabPagePrograms = new System.Windows.Forms.TabPage();
+            this.xCheckBoxSpeelingTipsOnFields = new MyControls.XCheckBox();
+            this.myLogTextPrograms = new MyControls.myLogText();
+            this.labelRestartRequired = new System.Windows.Forms.Label();
+            this.labelDownloadingInProgrss = new System.Windows.Forms.Label();
+            this.tabControlPrograms = new MyControls.DarkTabControl();
+            this.tabPagePOTA = new MyControls.DarkTabPage();
+            this.panelPotaCustom2 = new System.Windows.Forms.Panel();
+            this.xLabelCustomPotaCSV = new XLabel2();
+            this.xTextCustomPotaCSV = new MyControls.XText();
+            this.xButtonPotaCSV = new MyControls.XButton();
+            this.panelPotaCustom1 = new System.Windows.Forms.Panel();
+            this.labelPotaCustomMyField = new XLabel2();
+            this.labelPotaCustomTheirField = new XLabel2();
+            this.xCheckBoxPotaCustomForMap = new MyControls.XCheckBox();
+            this.xCheckBoxPotaCustomForAutoComplete = new MyControls.XCheckBox();
+            this.xTextPotaCustomMyField = new MyControls.XText();
+            this.xTextPotaCustomTheirField = new MyControls.XText();
+            this.panelPotaDef = new System.Windows.Forms.Panel();
+            this.xCheckBoxSkipValidPOTA = new MyControls.XCheckBox();
+            this.xCheckBoxPotaDefaultForMap = new MyControls.XCheckBox();
+            this.xButtonDownloadPotaDefault = new MyControls.XButton();
+            this.xCheckBoxPotaDefaultForAutoComplete = new MyControls.XCheckBox();
+            this.xRadioButtonPOTADefault = new MyControls.XRadioButton();
+            this.xRadioButtonPOTACustom = new MyControls.XRadioButton();
+            this.tabPageSOTA = new MyControls.DarkTabPage();
+            this.panelSotaCustom2 = new System.Windows.Forms.Panel();
+            this.xLabelCustomSotaCSV = new XLabel2();
+            this.xTextCustomSotaCSV = new MyControls.XText();
+            this.xButtonSotaCSV = new MyControls.XButton();
+            this.panelSotaCustom1 = new System.Windows.Forms.Panel();
+            this.labelSotaCustomMyField = new XLabel2();
+            this.labelSotaCustomTheirField = new XLabel2();
+            this.xCheckBoxSotaCustomForMap = new MyControls.XCheckBox();
+            this.xCheckBoxSotaCustomForAutoComplete = new MyControls.XCheckBox();
+            this.xTextSotaCustomMyField = new MyControls.XText();
+            this.xTextSotaCustomTheirField = new MyControls.XText();
+            this.panelSotaDef = new System.Windows.Forms.Panel();
+            this.xCheckBoxSkipValidSOTA = new MyControls.XCheckBox();
+            this.xCheckBoxSotaDefaultForMap = new MyControls.XCheckBox();
+            this.xButtonDownloadSotaDefault = new MyControls.XButton();
+            this.xCheckBoxSotaDefaultForAutoComplete = new MyControls.XCheckBox();
+            this.xRadioButtonSOTADefault = new MyControls.XRadioButton();
+            this.xRadioButtonSOTACustom = new MyControls.XRadioButton();
+            this.tabPageWWFF = new MyControls.DarkTabPage();
+            this.panelWWFFCustom2 = new System.Windows.Forms.Panel();
+            this.xLabelCustomWWFFCSV = new XLabel2();
+            this.xTextCustomWWFFCSV = new MyControls.XText();
+            this.xButtonWWFFCSV = new MyControls.XButton();
+            this.panelWWFFCustom1 = new System.Windows.Forms.Panel();
+            this.labelWWFFCustomMyField = new XLabel2();
+            this.labelWWFFCustomTheirField = new XLabel2();
+            this.xCheckBoxWWFFCustomForMap = new MyControls.XCheckBox();
+            this.xCheckBoxWWFFCustomForAutoComplete = new MyControls.XCheckBox();
+            this.xTextWWFFCustomMyField = new MyControls.XText();
+            this.xTextWWFFCustomTheirField = new MyControls.XText();
+            this.panelWWFFDef = new System.Windows.Forms.Panel();
+            this.xCheckBoxSkipValidWWFF = new MyControls.XCheckBox();
+            this.xCheckBoxWWFFDefaultForMap = new MyControls.XCheckBox();
+            this.xButtonDownloadWWFFDefault = new MyControls.XButton();
+            this.xCheckBoxWWFFDefaultForAutoComplete = new MyControls.XCheckBox();
+            this.xRadioButtonWWFFDefault = new MyControls.XRadioButton();
+            this.xRadioButtonWWFFCustom = new MyControls.XRadioButton();
+            this.tabPageFIELD_DAY = new MyControls.DarkTabPage();
+            this.labelFieldDayInfo = new System.Windows.Forms.Label();
+            this.panelFieldDayCustom2 = new System.Windows.Forms.Panel();
+            this.xLabelCustomFieldDayCSV = new XLabel2();
+            this.xTextCustomFieldDayCSV = new MyControls.XText();
+            this.xButtonFieldDayCSV = new MyControls.XButton();
+            this.panelFieldDayCustom1 = new System.Windows.Forms.Panel();
+            this.labelFieldDayCustomMyField = new XLabel2();
+            this.labelFieldDayCustomTheirField = new XLabel2();
+            this.xCheckBoxFieldDayCustomForMap = new MyControls.XCheckBox();
+            this.xCheckBoxFieldDayCustomForAutoComplete = new MyControls.XCheckBox();
+            this.xTextFieldDayCustomMyField = new MyControls.XText();
+            this.xTextFieldDayCustomTheirField = new MyControls.XText();
+            this.xRadioButtonFieldDayDefault = new MyControls.XRadioButton();
+            this.xRadioButtonFieldDayCustom = new MyControls.XRadioButton();
+            this.tabPageSchedule = new System.Windows.Forms.TabPage();
+            this.labelScheduleLast48h = new System.Windows.Forms.Label();
+            this.groupBoxSheduleServices = new System.Windows.Forms.GroupBox();
+            this.xCheckBoxShedule = new MyControls.XCheckBox();
+            this.labelScheduleTime = new System.Windows.Forms.Label();
+            this.xCheckBoxClubLoginBackground = new MyControls.XCheckBox();
+            this.numericUpDownCheckEvery = new System.Windows.Forms.NumericUpDown();
+            this.xCheckBoxHRDLoginBackground = new MyControls.XCheckBox();
+            this.labelMin = new System.Windows.Forms.Label();
+            this.xCheckBoxLoTWinBackground = new MyControls.XCheckBox();
+            this.xCheckBoxQRZinBackground = new MyControls.XCheckBox();
+            this.groupBoxOnExit = new System.Windows.Forms.GroupBox();
+            this.xCheckBoxClubLogOnExit = new MyControls.XCheckBox();
+            this.xCheckBoxHrdLogOnExit = new MyControls.XCheckBox();
+            this.xCheckBoxLoTWOnExit = new MyControls.XCheckBox();
+            this.xCheckBoxQRZOnExit = new MyControls.XCheckBox();
+            this.xCheckBoxCheckOnExit = new MyControls.XCheckBox();
+            this.checkBoxUpdates2 = new MyControls.XCheckBox();
+            this.groupBoxClusterRefresh = new System.Windows.Forms.GroupBox();
+            this.numericUpDownClustersAutorefresh = new System.Windows.Forms.NumericUpDown();
+            this.labelClusterAutoRef2 = new System.Windows.Forms.Label();
+            this.labelSec = new System.Windows.Forms.Label();
+            this.labelClusterAutoRef1 = new System.Windows.Forms.Label();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.groupBoxBackup = new System.Windows.Forms.GroupBox();
+            this.numericUpDownBackup = new System.Windows.Forms.NumericUpDown();
+            this.labelDays = new System.Windows.Forms.Label();
+            this.checkBoxBackup = new MyControls.XCheckBox();
+            this.labelSchedInfo = new System.Windows.Forms.Label();
+            this.labelWine = new System.Windows.Forms.Label();
+            this.labelQRZPaid2 = new System.Windows.Forms.Label();
+            this.tabPageMisc = new System.Windows.Forms.TabPage();
+            this.xButtonContactForm = new MyControls.XButton();
+            this.xButtonResourceEditor = new MyControls.XButton();
+            this.checkBoxUpdates = new MyControls.XCheckBox();
+            this.xCheckBoxAllowMultipleRuns = new MyControls.XCheckBox();
+            this.labelAdiStatus = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.xButtonAssociate = new MyControls.XButton();
+            this.xButtonImportFromLog4OM = new MyControls.XButton();
+            this.xButtonLog4OM = new MyControls.XButton();
+            this.xButtonUpdateLog = new MyControls.XButton();
+            this.xButtonClearWebCache = new MyControls.XButton();
+            this.xButtonExportTemplates = new MyControls.XButton();
+            this.xButtonNet = new MyControls.XButton();
+            this.xButtonNoNet = new MyControls.XButton();
+            this.xButtonMakeBackup = new MyControls.XButton();
+            this.xButtonLanguage = new MyControls.XButton();
+            this.tabPageApperance = new System.Windows.Forms.TabPage();
+            this.labelSplashFaster = new System.Windows.Forms.Label();
+            this.xCheckBoxSplashScreen = new MyControls.XCheckBox();
+            this.labelFontInfo = new System.Windows.Forms.Label();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.labelBaseFont = new XLabel2();
+            this.comboBoxMenusFont = new System.Windows.Forms.ComboBox();
+            this.labelGridsFont = new XLabel2();
+            this.comboBoxGridsFont = new System.Windows.Forms.ComboBox();
+            this.labelMenusFont = new XLabel2();
+            this.comboBoxBaseFont = new System.Windows.Forms.ComboBox();
+            this.xRadioButtonCustomFonts = new MyControls.XRadioButton();
+            this.xRadioButtonDefaultFonts = new MyControls.XRadioButton();
+            this.labelFontSizes = new System.Windows.Forms.Label();
+            this.label5 = new System.Windows.Forms.Label();
+            this.numericUpDownTextBoxesSizes = new System.Windows.Forms.NumericUpDown();
+            this.labelDarkModeInfo = new System.Windows.Forms.Label();
+            this.labelTextBoxesSizes = new System.Windows.Forms.Label();
+            this.xCheckBoxDarkScheme = new MyControls.XCheckBox();
+            this.xButtonDefaults125 = new MyControls.XButton();
+            this.xButtonDefaults100 = new MyControls.XButton();
+            this.labelVisualStyles = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.xCheckBoxVisualStyles = new MyControls.XCheckBox();
+            this.numericUpDownListRowHeight = new System.Windows.Forms.NumericUpDown();
+            this.labelTextSize = new System.Windows.Forms.Label();
+            this.labelListRowHeight = new System.Windows.Forms.Label();
+            this.labelLogListTextSize = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.labelLogButtonsTextSize = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.numericUpDownLogTextSize = new System.Windows.Forms.NumericUpDown();
+            this.label9 = new System.Windows.Forms.Label();
+            this.numericUpDownLogListsSize = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownLogButtonsTextSize = new System.Windows.Forms.NumericUpDown();
+            this.tabPagePOTAMap = new System.Windows.Forms.TabPage();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.xTextOpenHamClockUDPPort = new MyControls.XText();
+            this.xCheckBoxTryChangeUDPport = new MyControls.XCheckBox();
+            this.labelStartRelayInfo = new System.Windows.Forms.Label();
+            this.xButtonFindStartRelayBat = new MyControls.XButton();
+            this.textBoxStartRelayFileName = new System.Windows.Forms.TextBox();
+            this.labelStartRelayPath = new System.Windows.Forms.Label();
+            this.xCheckBoxOpenHamClockRunRelayBat = new MyControls.XCheckBox();
+            this.labelMapChromiumDownloadInfo = new System.Windows.Forms.Label();
+            this.xCheckBoxOpenHamClockAutostart = new MyControls.XCheckBox();
+            this.xButtonDownload = new MyControls.XButton();
+            this.xCheckBoxForceWin7 = new MyControls.XCheckBox();
+            this.labelWineAndWin7 = new System.Windows.Forms.Label();
+            this.checkBoxMapSync = new MyControls.XCheckBox();
+            this.checkBoxMapEnable = new MyControls.XCheckBox();
+            this.checkBoxMapAutoDetails = new MyControls.XCheckBox();
+            this.checkBoxMapGrid = new MyControls.XCheckBox();
+            this.checkBoxAutoShowMap = new MyControls.XCheckBox();
+            this.tabPageAudio = new System.Windows.Forms.TabPage();
+            this.xButtonCleanAudioFolder = new MyControls.XButton();
+            this.xButtonDefaults = new MyControls.XButton();
+            this.comboBoxBitRate = new System.Windows.Forms.ComboBox();
+            this.labelmp3 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.numericUpDownAudioBuffer = new System.Windows.Forms.NumericUpDown();
+            this.xLabelBuffer = new XLabel2();
+            this.xCheckBoxRecordLoop = new MyControls.XCheckBox();
+            this.xTextAudioFileName = new MyControls.XText();
+            this.xLabelAudioFileName = new XLabel2();
+            this.label8 = new System.Windows.Forms.Label();
+            this.numericUpDownAudioLimit = new System.Windows.Forms.NumericUpDown();
+            this.labelAudioDevErr = new System.Windows.Forms.Label();
+            this.comboBoxAudioSampleRate = new System.Windows.Forms.ComboBox();
+            this.comboBoxAudioDev = new System.Windows.Forms.ComboBox();
+            this.xLabelAudioLimit = new XLabel2();
+            this.xButtonAudioFolder = new MyControls.XButton();
+            this.xLabelAudioFrequency = new XLabel2();
+            this.xLabelAudioDevice = new XLabel2();
+            this.xCheckBoxAudioButton = new MyControls.XCheckBox();
+            this.xCheckBoxAudioEnter = new MyControls.XCheckBox();
+            this.xCheckBoxAudioPTT = new MyControls.XCheckBox();
+            this.xLabelAudioRecordOn = new XLabel2();
+            this.xCheckBoxEnableAudio = new MyControls.XCheckBox();
+            this.labelAudioInfo = new System.Windows.Forms.Label();
+            this.tabPageWine = new System.Windows.Forms.TabPage();
+            this.labelWineWindowBug = new System.Windows.Forms.Label();
+            this.xCheckBoxWineMiniBug = new MyControls.XCheckBox();
+            this.xCheckBoxWineChinese = new MyControls.XCheckBox();
+            this.linkLabelOnlineHelp = new System.Windows.Forms.LinkLabel();
+            this.label13 = new System.Windows.Forms.Label();
+            this.labelWineCfg = new System.Windows.Forms.Label();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.labelBrowser = new System.Windows.Forms.Label();
+            this.comboBoxBrowser = new System.Windows.Forms.ComboBox();
+            this.labelMap = new System.Windows.Forms.Label();
+            this.textBoxWine = new System.Windows.Forms.TextBox();
+            this.labelWinePath = new System.Windows.Forms.Label();
+            this.labelWineErr = new System.Windows.Forms.Label();
+            this.xButtonWine = new MyControls.XButton();
+            this.xButtonRemove = new MyControls.XButton();
+            this.xButtonEditWine = new MyControls.XButton();
+            this.xButtonAddWine = new MyControls.XButton();
+            this.xButtonTestLocalWebPageWQ = new MyControls.XButton();
+            this.xButtonTestWineFile = new MyControls.XButton();
+            this.xButtonTestWineFolder = new MyControls.XButton();
+            this.xButtonTestInternetPage = new MyControls.XButton();
+            this.xButtonTestLocalWebPage = new MyControls.XButton();
+            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
+            this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.backgroundWorker1_PotaDownloader = new System.ComponentModel.BackgroundWorker();
+            this.timercoffe = new System.Windows.Forms.Timer(this.components);
+            this.contextMenuStripProfiles = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.editProfilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveCurrentProfileAsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+            this.profileListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.backgroundWorker2_SOTADownlaoder = new System.ComponentModel.BackgroundWorker();
+            this.openFileDialog2 = new System.Windows.Forms.OpenFileDialog();
+            this.xCheckBoxWSJTXLessWindowsFocus = new MyControls.XCheckBox();
+            this.tabControl1.SuspendLayout();
+            this.tabPageLogBook.SuspendLayout();
+            this.tabControlLogBook.SuspendLayout();
+            this.tabPageLogBehavior.SuspendLayout();
+            this.groupBoxEnter.SuspendLayout();
+            this.tabPageLogApperance.SuspendLayout();
+            this.tabPageLogTools.SuspendLayout();
+            this.panel10.SuspendLayout();
+            this.tabPageQRZ.SuspendLayout();
+            this.tabControlQRZAccount.SuspendLayout();
+            this.tabPageQRZAccount.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
+            this.tabPageQRZSettings.SuspendLayout();
+            this.tabPageQRZLog.SuspendLayout();
+            this.tabPageLOTW.SuspendLayout();
+            this.tabPageHrdLog.SuspendLayout();
+            this.tabPageEmail.SuspendLayout();
+            this.tabControlEmailInfos.SuspendLayout();
+            this.tabPageName.SuspendLayout();
+            this.tabPageQTH.SuspendLayout();
+            this.tabPageRIG.SuspendLayout();
+            this.tabPageAntenna.SuspendLayout();
+            this.tabPageAddInfo.SuspendLayout();
+            this.tabPageTelnet.SuspendLayout();
+            this.tabControlTelnet.SuspendLayout();
+            this.tabPageTelnetBehavior.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.tabPageTelnetMerge.SuspendLayout();
+            this.tabPageClustersOptions.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownClusterQSOLimit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownClusterDateLimit)).BeginInit();
+            this.tabPageWSJTX.SuspendLayout();
+            this.tabPagePrograms.SuspendLayout();
+            this.tabControlPrograms.SuspendLayout();
+            this.tabPagePOTA.SuspendLayout();
+            this.panelPotaCustom2.SuspendLayout();
+            this.panelPotaCustom1.SuspendLayout();
+            this.panelPotaDef.SuspendLayout();
+            this.tabPageSOTA.SuspendLayout();
+            this.panelSotaCustom2.SuspendLayout();
+            this.panelSotaCustom1.SuspendLayout();
+            this.panelSotaDef.SuspendLayout();
+            this.tabPageWWFF.SuspendLayout();
+            this.panelWWFFCustom2.SuspendLayout();
+            this.panelWWFFCustom1.SuspendLayout();
+            this.panelWWFFDef.SuspendLayout();
+            this.tabPageFIELD_DAY.SuspendLayout();
+            this.panelFieldDayCustom2.SuspendLayout();
+            this.panelFieldDayCustom1.SuspendLayout();
+            this.tabPageSchedule.SuspendLayout();
+            this.groupBoxSheduleServices.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownCheckEvery)).BeginInit();
+            this.groupBoxOnExit.SuspendLayout();
+            this.groupBoxClusterRefresh.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownClustersAutorefresh)).BeginInit();
+            this.groupBoxBackup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownBackup)).BeginInit();
+            this.tabPageMisc.SuspendLayout();
+            this.tabPageApperance.SuspendLayout();
+            this.panel9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTextBoxesSizes)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownListRowHeight)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLogTextSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLogListsSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownLogButtonsTextSize)).BeginInit();
+            this.tabPagePOTAMap.SuspendLayout();
+            this.tabPageAudio.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAudioBuffer)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownAudioLimit)).BeginInit();
+            this.tabPageWine.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider1)).BeginInit();
+            this.contextMenuStripProfiles.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // labelErr
+            // 
+            this.labelErr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.labelErr.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+            this.labelErr.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.labelErr.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.labelErr.ForeColor = System.Drawing.Color.White;
+            this.labelErr.Location = new System.Drawing.Point(489, 597);
+            this.labelErr.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.labelErr.Name = "labelErr";
+            this.labelErr.Size = new System.Drawing.Size(284, 27);
+            this.labelErr.TabIndex = 140;
+            this.labelErr.Text = "Errors. Check tabs.";
+            this.labelErr.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelErr.Visible = false;
+            // 
+            // xButtonChangeProfile
+            // 
+            this.xButtonChangeProfile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.xButtonChangeProfile.Location = new System.Drawing.Point(15, 597);
+            this.xButtonChangeProfile.Name = "xButtonChangeProfile";
+            this.xButtonChangeProfile.Size = new System.Drawing.Size(305, 46);
+            this.xButtonChangeProfile.SmallFont = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.xButtonChangeProfile.TabIndex = 142;
+            this.xButtonChangeProfile.Text = "Current profile:\r\nDEFAULT";
+            this.xButtonChangeProfile.TextLarge = "Current profile:";
+            this.xButtonChangeProfile.TextSmall = "DEFAULT";
+            this.xButtonChangeProfile.UseVisualStyleBackColor = true;
+            this.xButtonChangeProfile.Click += new System.EventHandler(this.xButtonChangeProfile_Click);
+            // 
+            // labelInfo2
+            // 
+            this.labelInfo2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.labelInfo2.AutoSize = true;
+            this.labelInfo2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.labelInfo2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.labelInfo2.Location = new System.Drawing.Point(327, 627);
+            this.labelInfo2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.labelInfo2.Name = "labelInfo2";
+            this.labelInfo2.Size = new System.Drawing.Size(431, 18);
+            this.labelInfo2.TabIndex = 115;
+            this.labelInfo2.Tag = "FontSize-1";
+            this.labelInfo2.Text = "After making changes, it is recommended to restart the program.";
+            // 
+            // xButtonCancel
+            // 
+            this.xButtonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.xButtonCancel.Location = new System.Drawing.Point(1097, 597);
+            this.xButtonCancel.Name = "xButtonCancel";
+            this.xButtonCancel.Size = new System.Drawing.Size(147, 46);
+            this.xButtonCancel.SmallFont = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.xButtonCancel.TabIndex = 110;
+            this.xButtonCancel.Text = "Cancel";
+            this.xButtonCancel.TextLarge = "Cancel";
+            this.xButtonCancel.TextSmall = "";
+            this.xButtonCancel.UseVisualStyleBackColor = true;
+            this.xButtonCancel.Click += new System.EventHandler(this.xButtonCancel_Click);
+            // 
+            // xButtonOK
+            // 
+            this.xButtonOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.xButtonOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.xButtonOK.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.xButtonOK.IgnoreForeColorChange = true;
+            this.xButtonOK.Location = new System.Drawing.Point(891, 597);
+            this.xButtonOK.Name = "xButtonOK";
+            this.xButtonOK.Size = new System.Drawing.Size(147, 46);
+            this.xButtonOK.SmallFont = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.xButtonOK.TabIndex = 109;
+            this.xButtonOK.Text = "OK";
+            this.xButtonOK.TextLarge = "OK";
+            this.xButtonOK.TextSmall = "";
+            this.xButtonOK.UseVisualStyleBackColor = true;
+            this.xButtonOK.Click += new System.EventHandler(this.buttonOK_Click);
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.tabControl1.Controls.Add(this.tabPageLogBook);
+            this.tabControl1.Controls.Add(this.tabPageQRZ);
+            this.tabControl1.Controls.Add(this.tabPageLOTW);
+            this.tabControl1.Controls.Add(this.tabPageHrdLog);
+            this.tabControl1.Controls.Add(this.tabPageEmail);
+            this.tabControl1.Controls.Add(this.tabPageTelnet);
+            this.tabControl1.Controls.Add(this.tabPageWSJTX);
+            this.tabControl1.Controls.Add(this.tabPagePrograms);
+            this.tabControl1.Controls.Add(this.tabPageSchedule);
+            this.tabControl1.Controls.Add(this.tabPageMisc);
+            this.tabControl1.Controls.Add(this.tabPageApperance);
+            this.tabControl1.Controls.Add(this.tabPagePOTAMap);
+            this.tabControl1.Controls.Add(this.tabPageAudio);
+            this.tabControl1.Controls.Add(this.tabPageWine);
+            this.tabControl1.ImageList = this.imageList1;
+            this.tabControl1.Location = new System.Drawing.Point(3, 6);
+            this.tabControl1.Margin = new System.Windows.Forms.Padding(0);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.Padding = new System.Drawing.Point(1, 3);
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(1256, 585);
+            this.tabControl1.TabIndex = 132;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // tabPageLogBook
+            // 
+            this.tabPageLogBook.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(32)))), ((int)(((byte)(32)))), ((int)(((byte)(32)))));
+            this.tabPageLogBook.Controls.Add(this.linkLabelContact);
+            this.tabPageLogBook.Controls.Add(this.tabControlLogBook);
+            this.tabPageLogBook.Controls.Add(this.comboBoxLogBookName);
+            this.tabPageLogBook.Controls.Add(this.panel10);
+            this.tabPageLogBook.Controls.Add(this.xButtonCheckLogBook);
+            this.tabPageLogBook.Controls.Add(this.linkLabelAbout2);
+            this.tabPageLogBook.Controls.Add(this.labellogBookName);
+            this.tabPageLogBook.Controls.Add(this.xButtonEdit);
+            this.tabPageLogBook.Controls.Add(this.textBoxCallSign);
+            this.tabPageLogBook.Controls.Add(this.labelLogBookTemplate);
+            this.tabPageLogBook.Controls.Add(this.labelMyGrid);
+            this.tabPageLogBook.Controls.Add(this.xTextMyGrid);
+            this.tabPageLogBook.Controls.Add(this.comboBoxProgram);
+            this.tabPageLogBook.Controls.Add(this.labelMyCallSIgn);
+            this.tabPageLogBook.Location = new System.Drawing.Point(4, 29);
+            this.tabPageLogBook.Name = "tabPageLogBook";
+            this.tabPageLogBook.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPageLogBook.Size = new System.Drawing.Size(1248, 552);
+            this.tabPageLogBook.TabIndex = 0;
+            this.tabPageLogBook.Text = "LogBook";
+            this.tabPageLogBook.Click += new System.EventHandler(this.tabPageLogBook_Click);
+            // 
+            // linkLabelContact
+            // 
+            this.linkLabelContact.ActiveLinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(128)))), ((int)(((byte)(255)))));
+            this.linkLabelContact.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.linkLabelContact.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.linkLabelContact.LinkColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            this.linkLabelContact.Location = new System.Drawing.Point(960, 193);
+            this.linkLabelContact.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.linkLabelContact.Name = "linkLabelContact";
+            this.linkLabelContact.Size = new System.Drawing.Size(271, 21);
+            this.linkLabelContact.TabIndex = 171;
+            this.linkLabelContact.TabStop = true;
+            this.linkLabelContact.Text = "Contact form";
+            this.linkLabelContact.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.linkLabelContact.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelContact_LinkClicked);
+            // 
+            // tabControlLogBook
+            // 
+            this.tabControlLogBook.Controls.Add(this.tabPageLogBehavior);
+            this.tabControlLogBook.Controls.Add(this.tabPageLogApperance);
+            this.tabControlLogBook.Controls.Add(this.tabPageLogTools);
+            this.tabControlLogBook.DrawMode = System.Windows.Forms.TabDrawMode.OwnerDrawFixed;
+            this.tabControlLogBook.ImageList = this.imageList2;
+            this.tabControlLogBook.ItemSize = new System.Drawing.Size(190, 25);
+            this.tabControlLogBook.Location = new System.Drawing.Point(4, 200);
+            this.tabControlLogBook.Name = "tabControlLogBook";
+            this.tabControlLogBook.Padding = new System.Drawing.Point(28, 6);
+            this.tabControlLogBook.SelectedIndex = 0;
+            this.tabControlLogBook.Size = new System.Drawing.Size(1240, 348);
+            this.tabControlLogBook.TabIndex = 693;
+            // 
+            // tabPageLogBehavior
+            // 
+            this.tabPageLogBehavior.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(54)))), ((int)(((byte)(54)))), ((int)(((byte)(54)))));
+            this.tabPageLogBehavior.Controls.Add(this.xCheckBoxRestoreWindows);
+            this.tabPageLogBehavior.Controls.Add(this.xButtonTRXConfig);
+            this.tabPageLogBehavior.Controls.Add(this.radioButtonFreqSingleClick);
+            this.tabPageLogBehavior.Controls.Add(this.checkBoxLogBookSelect);
+            this.tabPageLogBehavior.Controls.Add(this.checkBoxLOGisManinWindow);
+            this.tabPageLogBehavior.Controls.Add(this.radioButtonFreqDoubleClick);
+            this.tabPageLogBehavior.Controls.Add(this.checkBoxCheckDateTime);
+            this.tabPageLogBehavior.Controls.Add(this.checkBoxRunFirstOnDay);
+            this.tabPageLogBehavior.Controls.Add(this.checkBoxMapOnTop);
+            this.tabPageLogBehavior.Controls.Add(this.groupBoxEnter);
+            this.tabPageLogBehavior.Controls.Add(this.checkBoxLockClusters);
+            this.tabPageLogBehavior.Controls.Add(this.checkBoxAutosave);
+            this.tabPageLogBehavior.Location = new System.Drawing.Point(4, 29);
+            this.tabPageLogBehavior.Name = "tabPageLogBehavior";
+            this.tabPageLogBehavior.Size = new System.Drawing.Size(1232, 315);
+            this.tabPageLogBehavior.TabIndex = 3;
+            this.tabPageLogBehavior.Text = "Behavior";
+            // 
+            // xCheckBoxRestoreWindows
+            // 
+            this.xCheckBoxRestoreWindows.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.xCheckBoxRestoreWindows.Checked = true;
+            this.xCheckBoxRestoreWindows.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.xCheckBoxRestoreWindows.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.xCheckBoxRestoreWindows.Location = new System.Drawing.Point(31, 248);
+            this.xCheckBoxRestoreWindows.Name = "xCheckBoxRestoreWindows";
+            this.xCheckBoxRestoreWindows.Padding = new System.Windows.Forms.Padding(2);
+            this.xCheckBoxRestoreWindows.Size = new System.Drawing.Size(225, 27);
+            this.xCheckBoxRestoreWindows.TabIndex = 169;
+            this.xCheckBoxRestoreWindows.Text = "Reopen windows on start";
+            this.xCheckBoxRestoreWindows.UseVisualStyleBackColor = false;
+            // 
+            // xButtonTRXConfig
+            // 
+            this.xButtonTRXConfig.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.xButtonTRXConfig.Location = new System.Drawing.Point(665, 16);
+            this.xButtonTRXConfig.Name = "xButtonTRXConfig";
+            this.xButtonTRXConfig.Size = new System.Drawing.Size(223, 32);
+            this.xButtonTRXConfig.SmallFont = new System.Drawing.Font("Microsoft Sans Serif", 7.8F);
+            this.xButtonTRXConfig.TabIndex = 168;
+            this.xButtonTRXConfig.Text = "TRX Config";
+            this.xButtonTRXConfig.TextLarge = "TRX Config";
+            this.xButtonTRXConfig.TextSmall = "";
+            this.xButtonTRXConfig.UseVisualStyleBackColor = true;
+            this.xButtonTRXConfig.Click += new System.EventHandler(this.xButtonTRXConfig_Click);
+            // 
+            // radioButtonFreqSingleClick
+            // 
+            this.radioButtonFreqSingleClick.Checked = true;
+            this.radioButtonFreqSingleClick.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.radioButtonFreqSingleClick.Location = new System.Drawing.Point(729, 67);
+            this.radioButtonFreqSingleClick.Name = "radioButtonFreqSingleClick";
+            this.radioButtonFreqSingleClick.Size = new System.Drawing.Size(326, 27);
+            this.radioButtonFreqSingleClick.TabIndex = 0;
+            this.radioButtonFreqSingleClick.TabStop = true;
+            this.radioButtonFreqSingleClick.Text = "copy frequency from list by single click";
+            this.radioButtonFreqSingleClick.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxLogBookSelect
+            // 
+            this.checkBoxLogBookSelect.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.checkBoxLogBookSelect.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.checkBoxLogBookSelect.Location = new System.Drawing.Point(64, 121);
+            this.checkBoxLogBookSelect.Name = "checkBoxLogBookSelect";
+            this.checkBoxLogBookSelect.Padding = new System.Windows.Forms.Padding(2);
+            this.checkBoxLogBookSelect.Size = new System.Drawing.Size(223, 27);
+            this.checkBoxLogBookSelect.TabIndex = 134;
+            this.checkBoxLogBookSelect.Text = "Run only LogBook select";
+            this.checkBoxLogBookSelect.UseVisualStyleBackColor = false;
+            // 
+            // checkBoxLOGisManinWindow
+            // 
+            this.checkBoxLOGisManinWindow.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.checkBoxLOGisManinWindow.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.checkBoxLOGisManinWindow.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.checkBoxLOGisManinWindow.Location = new System.Drawing.Point(31, 8);
+            this.checkBoxLOGisManinWindow.Name = "checkBoxLOGisManinWindow";
+            this.checkBoxLOGisManinWindow.Padding = new System.Windows.Forms.Padding(2);
+            this.checkBoxLOGisManinWindow.Size = new System.Drawing.Size(567, 27);
+            this.checkBoxLOGisManinWindow.TabIndex = 114;
+            this.checkBoxLOGisManinWindow.Text = "Set LogBook as default Window. TRX controller is hidden and disabled.";
+            this.checkBoxLOGisManinWindow.UseVisualStyleBackColor = false;
+            this.checkBoxLOGisManinWindow.CheckedChanged += new System.EventHandler(this.checkBoxLOGisManinWindow_CheckedChanged);
+            // 
+            // radioButtonFreqDoubleClick
+            // 
+            this.radioButtonFreqDoubleClick.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.radioButtonFreqDoubleClick.Location = new System.Drawing.Point(729, 115);
+            this.radioButtonFreqDoubleClick.Name = "radioButtonFreqDoubleClick";
+            this.radioButtonFreqDoubleClick.Size = new System.Drawing.Size(331, 27);
+            this.radioButtonFreqDoubleClick.TabIndex = 114;
+            this.radioButtonFreqDoubleClick.Text = "copy frequency from list by double click";
+            this.radioButtonFreqDoubleClick.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxCheckDateTime
+            // 
+            this.checkBoxCheckDateTime.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.checkBoxCheckDateTime.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.checkBoxCheckDateTime.Location = new System.Drawing.Point(31, 168);
+            this.checkBoxCheckDateTime.Name = "checkBoxCheckDateTime";
+            this.checkBoxCheckDateTime.Padding = new System.Windows.Forms.Padding(2);
+            this.checkBoxCheckDateTime.Size = new System.Drawing.Size(548, 27);
+            this.checkBoxCheckDateTime.TabIndex = 149;
+            this.checkBoxCheckDateTime.Text = "Check the date and time of the last QSO. It may reduce performance";
+            this.checkBoxCheckDateTime.UseVisualStyleBackColor = false;
+            // 
+            // checkBoxRunFirstOnDay
+            // 
+            this.checkBoxRunFirstOnDay.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.checkBoxRunFirstOnDay.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.checkBoxRunFirstOnDay.Location = new System.Drawing.Point(31, 88);
+            this.checkBoxRunFirstOnDay.Name = "checkBoxRunFirstOnDay";
+            this.checkBoxRunFirstOnDay.Padding = new System.Windows.Forms.Padding(2);
+            this.checkBoxRunFirstOnDay.Size = new System.Drawing.Size(305, 27);
+            this.checkBoxRunFirstOnDay.TabIndex = 133;
+            this.checkBoxRunFirstOnDay.Text = "Run setup on first startup of the day";
+            this.checkBoxRunFirstOnDay.UseVisualStyleBackColor = false;
+            // 
+            // checkBoxMapOnTop
+            // 
+            this.checkBoxMapOnTop.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.checkBoxMapOnTop.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.checkBoxMapOnTop.Location = new System.Drawing.Point(31, 208);
+            this.checkBoxMapOnTop.Name = "checkBoxMapOnTop";
+            this.checkBoxMapOnTop.Padding = new System.Windows.Forms.Padding(2);
+            this.checkBoxMapOnTop.Size = new System.Drawing.Size(434, 27);
+            this.checkBoxMapOnTop.TabIndex = 131;
+            this.checkBoxMapOnTop.Text = "Map, Image and Info windows always on the LogBook";
+            this.checkBoxMapOnTop.UseVisualStyleBackColor = false;
+            // 
+            // groupBoxEnter
+            // 
+            this.groupBoxEnter.Controls.Add(this.radioButtonHome);
+            this.groupBoxEnter.Controls.Add(this.radioButtonField);
+            this.groupBoxEnter.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(225)))));
+            this.groupBoxEnter.Location = new System.Drawing.Point(703, 179);
+            this.groupBoxEnter.Name = "groupBoxEnter";
+            this.groupBoxEnter.Size = new System.Drawing.Size(515, 120);
+            this.groupBoxEnter.TabIndex = 147;
+            this.groupBoxEnter.TabStop = false;
+            this.groupBoxEnter.Text = "Pressing Enter in the CallSign ";
+            // 
+            // radioButtonHome
+            // 
+            this.radioButtonHome.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.radioButtonHome.Location = new System.Drawing.Point(26, 80);
+            this.radioButtonHome.Name = "radioButtonHome";
+            this.radioButtonHome.Size = new System.Drawing.Size(266, 27);
+            this.radioButtonHome.TabIndex = 145;
+            this.radioButtonHome.Text = "Home mode - Enter save QSO";
+            this.radioButtonHome.UseVisualStyleBackColor = true;
+            // 
+            // radioButtonField
+            // 
+            this.radioButtonField.Checked = true;
+            this.radioButtonField.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.radioButtonField.Location = new System.Drawing.Point(26, 32);
+            this.radioButtonField.Name = "radioButtonField";
+            this.radioButtonField.Size = new System.Drawing.Size(369, 27);
+            this.radioButtonField.TabIndex = 146;
+            this.radioButtonField.TabStop = true;
+            this.radioButtonField.Text = "Field activation mode - Enter goes to reports";
+            this.radioButtonField.UseVisualStyleBackColor = true;
+            // 
+            // checkBoxLockClusters
+            // 
+            this.checkBoxLockClusters.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.checkBoxLockClusters.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.checkBoxLockClusters.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(224)))), ((int)(((byte)(192)))));
+            this.checkBoxLockClusters.Location = new System.Drawing.Point(31, 288);
+            this.checkBoxLockClusters.Name = "checkBoxLockClusters";
+            this.checkBoxLockClusters.Padding = new System.Windows.Forms.Padding(2);
+            this.checkBoxLockClusters.Size = new System.Drawing.Size(279, 27);
+            this.checkBoxLockClusters.TabIndex = 143;
+            this.checkBoxLockClusters.Text = "Lock clusters - no internet mode";
+            this.checkBoxLockClusters.UseVisualStyleBackColor = false;
+            // 
+            // checkBoxAutosave
+            // 
+            this.checkBoxAutosave.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.checkBoxAutosave.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
+            this.checkBoxAutosave.Location = new System.Drawing.Point(31, 48);
+            this.checkBoxAutosave.Name = "checkBoxAutosave";
+            this.checkBoxAutosave.Size = new System.Drawing.Size(240, 27);
+            this.checkBoxAutosave.TabIndex = 159;
+            this.checkBoxAutosave.Text = "Auto save data in QSO edit";
+            this.checkBoxAutosave.UseVisualStyleBackColor = true;
+            // 
+            // tabPageLogApperance
+            // 
+            this.tabPageLogApperance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(54)))), ((int)(((byte)(54)))), ((int)(((byte)(54)))));
+            this.tabPageLogApperance.Controls.Add(this.xCheckBoxCallSignInfoAuto);
+            this.tabPageLogApperance.Controls.Add(this.xCheckBoxCallSignInfo);
+            this.tabPageLogApperance.Controls.Add(this.labelButtonExport);
+            this.tabPageLogApperance.Controls.Add(this.xRadioButtonSendQSL);
+            this.tabPageLogApperance.Controls.Add(this.xRadioButtonExportAdif);
+            this.tabPageLogApperance.Controls.Add(this.xCheckBoxSolarActivity);
+            this.tabPageLogApperance.Controls.Add(this.xCheckBoxHideProgram);
+            this.tabPageLogApperance.Controls.Add(this.checkBoxColorize);
+            this.tabPageLogApperance.Controls.Add(this.checkBoxUTC);
+            this.tabPageLogApperance.Controls.Add(this.xCheckBoxSpeeling);
+            this.tabPageLogApperance.Controls.Add(this.checkBoxFlags);
+            this.InitializeComponentPart2();
+            this.InitializeComponentPart3();
+            this.InitializeComponentPart4();
+            this.InitializeComponentPart5();
+            this.InitializeComponentPart6();
+            this.InitializeComponentPart7();
+            this.InitializeComponentPart8();
+        }
+    }
+}
