@@ -107,6 +107,46 @@ public class XButton : Button
         Invalidate();       // i przemalować
     }
 
+    [Category("Appearance")]
+    [Description("The color to use for the top portion of the gradient fill of the component.")]
+    public Color GradientTop
+    {
+        get { return gradientTop; }
+        set { gradientTop = value; updateColors(); }
+    }
+
+    [Category("Appearance")]
+    [Description("The color to use for the bottom portion of the gradient fill of the component.")]
+    public Color GradientBottom
+    {
+        get { return gradientBottom; }
+        set { gradientBottom = value; updateColors(); }
+    }
+
+    [Category("Appearance")]
+    [Description("The color of the gradient's highlight.")]
+    public Color GradientHighLight
+    {
+        get { return gradientHighLight; }
+        set { gradientHighLight = value; updateColors(); }
+    }
+
+    [Category("Appearance")]
+    [Description("The color of the outline.")]
+    public Color OutlineColor
+    {
+        get { return outlineColor; }
+        set { outlineColor = value; updateColors(); }
+    }
+
+    [Category("Appearance")]
+    [Description("The color of the outline drawn always.")]
+    public Color AlwaysOutlineColor
+    {
+        get { return alwaysOutlineColor; }
+        set { alwaysOutlineColor = value; updateColors(); }
+    }
+
     /// <summary>
     /// These getters fill the shade on first read, so RebuildGraphics can use them before
     /// updateColors has ever run.

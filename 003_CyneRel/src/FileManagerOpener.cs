@@ -27,9 +27,9 @@ public static class FileManagerOpener
     static bool OpenWindows(string path)
     {
         if (Directory.Exists(path))
-            PROCKI.ShowInExplorer(path, false, true);
-        else if (File.Exists(path))
-            PROCKI.ShowInExplorer(path, true, false);
+            return PROCKI.ShowInExplorer(path, false, true);
+        if (File.Exists(path))
+            return PROCKI.ShowInExplorer(path, true, false);
         return false;
 
     }

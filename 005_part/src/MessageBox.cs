@@ -1,7 +1,7 @@
 using System;
 using LANG;
 using System.Windows.Forms;
-using SelvaRa.VisualStyles;
+using static SelvaRa.VisualStyles;
 
 public static class MessageBox
 {
@@ -23,7 +23,7 @@ public static class MessageBox
     /// </summary>
     private static void ShowRed(string message, string title, MessageBoxButtons buttons, MessageBoxIcon icon)
     {
-        Show(message, title, buttons, icon, MessageBoxDefaultButton.None, "", "", "", ColorScheme.Red, true);
+        Show(message, title, buttons, icon, MessageBoxDefaultButton.None, "", "", "", ColorScheme.red, true);
     }
     public static void ShowWarning(string Message)
     {

@@ -1,4 +1,3 @@
-using DorneTo;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -8,7 +7,7 @@ public class XLabel : Label
 {
     protected override void OnPaint(PaintEventArgs e)
     {
-        if (!Program.useVisualStyles)
+        if (!SelvaRa.VisualStyles.useVisualStyles)
         {
             base.OnPaint(e);
             return;

@@ -1,4 +1,3 @@
-using DorneTo;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -16,7 +15,7 @@ public class XLabel2 : Label
 
     [Category("Appearance")]
     [Description("DisabledColor")]
-    public Color DisabledColor { get; private set; } = Color.FromArgb(100, 100, 100);
+    public Color DisabledColor { get; set; } = Color.FromArgb(100, 100, 100);
 
     public XLabel2()
     {
@@ -39,7 +38,7 @@ public class XLabel2 : Label
 
     protected override void OnPaint(PaintEventArgs e)
     {
-        if (!Program.useVisualStyles)
+        if (!SelvaRa.VisualStyles.useVisualStyles)
         {
             base.OnPaint(e);
             return;

@@ -1,16 +1,14 @@
-using ADMIN;
-using DorneTo;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Properties = DorneTo.Properties;
+using Properties = SelvaRa.Properties;
 
 
 /// <summary>
 /// Radio button drawn the same way as XCheckBox, from the same check and uncheck images, when
-/// Program.useVisualStyles is set.
+/// SelvaRa.VisualStyles.useVisualStyles is set.
 /// </summary>
 public class XRadioButton : RadioButton
 {
@@ -29,7 +27,7 @@ public class XRadioButton : RadioButton
         set
         {
             _autoSize = value;
-            if (!Program.useVisualStyles)
+            if (!SelvaRa.VisualStyles.useVisualStyles)
             {
                 base.AutoSize = value;
             }
@@ -54,7 +52,7 @@ public class XRadioButton : RadioButton
 
     protected override void OnPaint(PaintEventArgs pevent)
     {
-        if (!Program.useVisualStyles)
+        if (!SelvaRa.VisualStyles.useVisualStyles)
         {
             base.OnPaint(pevent);
             return;
@@ -149,7 +147,7 @@ public class XRadioButton : RadioButton
             int height = (int)Math.Ceiling(textSizeF.Height) + padding * 1;
             height += 2;
 
-            if (!Program.useVisualStyles)
+            if (!SelvaRa.VisualStyles.useVisualStyles)
             {
                 width += 4;
                 height += 2;

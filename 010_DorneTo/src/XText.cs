@@ -56,6 +56,16 @@ public class XText : TextBox
 
 
 
+    /// <summary>
+    /// Set to keep VisualStyles from changing this box's colours.
+    /// </summary>
+    public bool IgnoreColorChange = false;
+
+    /// <summary>
+    /// Text colour while the box is not focused and while it is; Empty leaves ForeColor as it is.
+    /// </summary>
+    public Color foreColor = Color.Empty, foreColorActive = Color.Empty;
+
     protected override void OnKeyPress(KeyPressEventArgs e)
     {
         base.OnKeyPress(e);
@@ -91,9 +101,12 @@ public class XText : TextBox
             setBColor();
         }
     }
-    private void setBColor()
+    public void setBColor()
     {
         if (!this.Enabled) return;
+
+        Color fore = isActive ? foreColorActive : foreColor;
+        if (!fore.IsEmpty) this.ForeColor = fore;
 
         // While focused, error beats active and required is ignored; while unfocused the order is
         // error, then required, then normal.

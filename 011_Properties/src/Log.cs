@@ -3,13 +3,65 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
+/// <summary>
+/// The program's log: one file a day, yyyy-MM-dd.log, in logSubFolder under the program's folder.
+/// Nothing is written while INIT.USELogs is off.
+/// </summary>
 public static class Log
 {
   static readonly object _lock = new object();
 
+  public static string logSubFolder = "LOGS\\LOGS_INSTALER";
+
+  /// <summary>
+  /// What happened to a window; dontchange writes nothing.
+  /// </summary>
+  public enum Event { dontchange, closeOk, OPEN_WINDOW, CLOSE_WINDOW }
+
   private static string LogDir
   {
-    get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LOGS", "LOGS_INSTALER"); }
+    get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, logSubFolder.Replace('\\', Path.DirectorySeparatorChar)); }
+  }
+
+  public static string getLogFileName()
+  {
+    return LogFile;
+  }
+
+  public static void Add(object sender, Event ev)
+  {
+    if (ev == Event.dontchange) return;
+    string name = sender is Control c ? c.Name : sender?.GetType().Name;
+    Write("[" + name + "] " + ev);
+  }
+
+  /// <summary>
+  /// An exception the program did not expect; with showError it is also shown, with exit the
+  /// program ends after it.
+  /// </summary>
+  public static void AddSysExc(Exception ex, bool showError = false, bool exit = false)
+  {
+    Write("SYSTEM EXCEPTION:");
+    AddException(ex);
+    if (showError) MessageBox.ShowError(ex);
+    if (exit) INIT.Exit(true);
+  }
+
+  /// <summary>
+  /// Deletes the log files last written more than days ago.
+  /// </summary>
+  public static void deleteOldLogs(int days = 30)
+  {
+    try
+    {
+      if (!Directory.Exists(LogDir)) return;
+      foreach (string f in Directory.GetFiles(LogDir, "*.log"))
+        if (File.GetLastWriteTime(f) < DateTime.Now.AddDays(-days)) File.Delete(f);
+    }
+    catch (Exception e)
+    {
+      AddException(e);
+    }
   }
 
   public static void Add(string message)
@@ -40,6 +92,7 @@ public static class Log
 
   private static void Write(string message)
   {
+    if (!INIT.USELogs) return;
     try
     {
       lock (_lock)

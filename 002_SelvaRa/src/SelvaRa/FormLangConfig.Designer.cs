@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Log;
+using static Log;
 using LANG;
 using System.Security.Cryptography;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Log;
+using static Log;
 using LANG;
 using System.Security.Cryptography;
 using System.IO;
@@ -115,9 +115,9 @@ namespace SelvaRa
             if (radioButtonDefaultLanguage.Checked)
             {
                 Lang.isBuildInLanguage = true;
-                Lang.langConvertType = internalLangConvertType.BOOL_INTERNAL;
+                Lang.langConvertType = internalLangConvertType.EN;
                 Lang.SAVE_cfg();
-                Lang.InitLang("", internalLangConvertType.BOOL_INTERNAL);
+                Lang.InitLang("", internalLangConvertType.EN);
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
@@ -143,11 +143,11 @@ namespace SelvaRa
                 Lang.isBuildInLanguage = false;
                 Lang.currentLanguage = comboBoxSelectLang.Text;
                 if (!Lang.isBuildInLanguage && Lang.currentLanguage.Equals("pl-PL", StringComparison.OrdinalIgnoreCase))
-                    Lang.langConvertType = internalLangConvertType.CONVERT_PL;
+                    Lang.langConvertType = internalLangConvertType.LangTranslateFromPL;
                 else if (string.IsNullOrEmpty(Lang.currentLanguage))
-                    Lang.langConvertType = internalLangConvertType.BOOL_INTERNAL;
+                    Lang.langConvertType = internalLangConvertType.EN;
                 else
-                    Lang.langConvertType = internalLangConvertType.TEXT_IN_PROGRAM;
+                    Lang.langConvertType = internalLangConvertType.LangTranslateFromEN;
                 Lang.SAVE_cfg();
                 Lang.InitLang(Lang.currentLanguage, Lang.langConvertType);
                 this.DialogResult = DialogResult.OK;

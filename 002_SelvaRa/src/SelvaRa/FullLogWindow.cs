@@ -42,7 +42,7 @@ namespace SelvaRa
             miniWidth = Width;
             miniHeight = Height;
 
-            PROCKI.loadFormSizeAndLog(this, Log.Event.AppStart);
+            PROCKI.loadFormSizeAndLog(this, Log.Event.OPEN_WINDOW);
             VisualStyles.setGreenScheme(this);
         }
 
@@ -85,7 +85,7 @@ namespace SelvaRa
 
         private void FullLogWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
-            PROCKI.saveFormSizeAndLog(this, Log.Event.AppStop);
+            PROCKI.saveFormSizeAndLog(this, Log.Event.CLOSE_WINDOW);
         }
 
         public void updateText(string value)

@@ -457,14 +457,14 @@ namespace SelvaRa
                 return;
             if (dark)
             {
-                c.backColorActivate = Color.FromArgb(192, 255, 192);
+                c.BackColorActivate = Color.FromArgb(192, 255, 192);
                 // The light error colour is halved for dark mode: (255, 192, 192) becomes (127,
                 // 96, 96).
-                c.backColorError = makeDarkColor(Color.FromArgb(255, 192, 192));
-                c.backColorErrorActivate = Color.FromArgb(255, 255, 128);
-                c.backColorNormal = Color.FromArgb(58, 58, 58);
+                c.BackColorError = makeDarkColor(Color.FromArgb(255, 192, 192));
+                c.BackColorErrorActivate = Color.FromArgb(255, 255, 128);
+                c.BackColorNormal = Color.FromArgb(58, 58, 58);
                 // (200, 222, 255) halved gives (100, 111, 127).
-                c.backColorRequired = makeDarkColor(Color.FromArgb(200, 222, 255));
+                c.BackColorRequired = makeDarkColor(Color.FromArgb(200, 222, 255));
                 // In dark mode, required boxes get a warm text colour (255, 224, 192) to set them
                 // apart. In light mode every box uses the same text colour.
                 if (!c.isRequired)
@@ -479,11 +479,11 @@ namespace SelvaRa
             }
             else
             {
-                c.backColorActivate = Color.FromArgb(192, 255, 192);
-                c.backColorError = Color.FromArgb(255, 192, 192);
-                c.backColorErrorActivate = Color.FromArgb(255, 255, 128);
-                c.backColorNormal = Color.FromArgb(234, 234, 234);
-                c.backColorRequired = Color.FromArgb(200, 222, 255);
+                c.BackColorActivate = Color.FromArgb(192, 255, 192);
+                c.BackColorError = Color.FromArgb(255, 192, 192);
+                c.BackColorErrorActivate = Color.FromArgb(255, 255, 128);
+                c.BackColorNormal = Color.FromArgb(234, 234, 234);
+                c.BackColorRequired = Color.FromArgb(200, 222, 255);
                 c.foreColor = Color.FromArgb(32, 32, 32);
                 c.foreColorActive = Color.FromArgb(32, 32, 32);
             }
@@ -499,7 +499,9 @@ namespace SelvaRa
             black,
             red,
             green,
-            yellow
+            yellow,
+            Classic,
+            dark_red
         }
         /// <summary>
         /// If the value matches no case, the gradients are left as they are, but updateColors still
@@ -535,6 +537,19 @@ namespace SelvaRa
                         // change the selection colour.
                         x.colorOutlineSelection = x.outlineColor;
                         x.disabledColor = Color.FromArgb(180, 90, 90);
+                    }
+                    break;
+                case VisualStyles.ColorScheme.dark_red:
+                    {
+                        x.gradientBottom = Color.FromArgb(32, 0, 0);
+                        x.gradientHighLight = Color.FromArgb(160, 64, 64);
+                        x.gradientTop = Color.FromArgb(96, 0, 0);
+                        if (!x.IgnoreForeColorChange)
+                            x.ForeColor = Color.FromArgb(255, 224, 192);
+                        x.alwaysOutlineColor = Color.FromArgb(192, 128, 128);
+                        x.outlineColor = Color.FromArgb(192, 128, 128);
+                        x.colorOutlineSelection = x.outlineColor;
+                        x.disabledColor = Color.FromArgb(120, 60, 60);
                     }
                     break;
                 case VisualStyles.ColorScheme.green:

@@ -61,7 +61,7 @@ namespace LANG
                 // Matching is case-insensitive, so "pl-PL" and "pl-PL.INI" both resolve to one
                 // file, e.g. exePathB + "LANGUAGES\pl-PL.ini".
                 if (!locale.EndsWith(".ini", StringComparison.OrdinalIgnoreCase)) locale += ".ini";
-                string lang = ELSAVAN.exePathB + subFolder + locale;
+                string lang = PROCKI.exePathB + subFolder + locale;
                 string folder = Path.GetDirectoryName(lang)
 ;                if(!Directory.Exists(folder))
                     Directory.CreateDirectory(folder);
@@ -124,7 +124,7 @@ namespace LANG
                     if (withPath==false||locale.IndexOf("\\") < 0)
                     {
                         if (!locale.EndsWith(".ini", StringComparison.OrdinalIgnoreCase)) locale += ".ini";
-                        locale = ELSAVAN.exePathB + subFolder + Path.GetFileName(locale);
+                        locale = PROCKI.exePathB + subFolder + Path.GetFileName(locale);
                     }
                     ini.WriteIni(locale);
                     currentFileName = locale;
@@ -170,7 +170,7 @@ namespace LANG
         {
             string ret = ReadValue(Section, Key);
             if (string.IsNullOrEmpty(ret)) ret = valueIfNull;
-            return ELSAVAN.StringToNonPrintingChars(ret);
+            return PROCKI.StringToNonPrintingChars(ret);
         }
         /// <summary>
         /// A null Value throws at the first statement and is logged; no key is written. Existing
