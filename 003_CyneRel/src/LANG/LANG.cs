@@ -22,7 +22,11 @@ namespace LANG
         public static Boolean isBuildInLanguage = false;
 
         public static string Sect = "LANGUAGE";
-        public static string subFolder = "LANGUAGES\\";
+        private static string _subFolder = "LANGUAGES\\";
+        /// <summary>
+        /// The languages folder under the program's folder; '\\' in it stands for the system's separator.
+        /// </summary>
+        public static string subFolder { get => _subFolder.Replace('\\', Path.DirectorySeparatorChar); set => _subFolder = value; }
         public static string currentLanguage;
         public static string _yes = "Yes";
         public static string _no = "No";
