@@ -12,7 +12,8 @@ namespace SelvaRa
         public enum LEDState
         {
             OFF,
-            ON
+            ON,
+            StateCustom1
         }
 
         public enum LEDTypes
@@ -22,7 +23,8 @@ namespace SelvaRa
             GREEN,
             BLUE,
             YELLOW,
-            GRAY
+            GRAY,
+            BlueBalloon
         }
 
         /// <summary>
