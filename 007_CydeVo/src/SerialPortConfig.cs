@@ -111,13 +111,13 @@ namespace CydeVo
         {
             PREFIX=_PREFIX;
             this.InitializeComponent();
-            this.AfterInit(components, true, DarkStyle.METRO, null);
+            this.AfterInit(components, true, DarkStyle.darkStyle, null);
         }
         public SerialPortConfig()
         {
             PREFIX=SerialPortCFG.PortCfgSection;
             this.InitializeComponent();
-            this.AfterInit(components, true, DarkStyle.METRO, null);
+            this.AfterInit(components, true, DarkStyle.darkStyle, null);
 
         }
 
@@ -637,8 +637,8 @@ namespace CydeVo
         {
             this.components=new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(typeof(SerialPortConfig));
-            this.myButtonStart=new CydeVo.XButton();
-            this.myButtonCancel=new CydeVo.XButton();
+            this.myButtonStart=new XButton();
+            this.myButtonCancel=new XButton();
             this.labelDefs=new System.Windows.Forms.Label();
             this.serialPort1=new System.IO.Ports.SerialPort(this.components);
             this.comboBoxCom=new System.Windows.Forms.ComboBox();
@@ -654,20 +654,20 @@ namespace CydeVo
             this.labelStopBits=new System.Windows.Forms.Label();
             this.comboBoxLineEnd=new System.Windows.Forms.ComboBox();
             this.labelLineEnd=new System.Windows.Forms.Label();
-            this.buttonTest=new CydeVo.XButton();
+            this.buttonTest=new XButton();
             this.panel1=new System.Windows.Forms.Panel();
-            this.checkBoxHEX=new CydeVo.XCheckBox();
-            this.checkBoxAuto=new CydeVo.XCheckBox();
-            this.buttonClear=new CydeVo.XButton();
-            this.buttonSend=new CydeVo.XButton();
+            this.checkBoxHEX=new XCheckBox();
+            this.checkBoxAuto=new XCheckBox();
+            this.buttonClear=new XButton();
+            this.buttonSend=new XButton();
             this.textBox2=new System.Windows.Forms.TextBox();
             this.labelTextToSend=new System.Windows.Forms.Label();
             this.labelRcvData=new System.Windows.Forms.Label();
             this.textBox1=new System.Windows.Forms.TextBox();
             this.errorProvider1=new System.Windows.Forms.ErrorProvider(this.components);
-            this.buttonDefaults=new CydeVo.XButton();
+            this.buttonDefaults=new XButton();
             this.labelName=new System.Windows.Forms.Label();
-            this.buttonStop=new CydeVo.XButton();
+            this.buttonStop=new XButton();
             this.timerClosePort=new System.Windows.Forms.Timer(this.components);
             this.labelEnabled=new System.Windows.Forms.Label();
             this.led1=new SelvaRa.LED();
