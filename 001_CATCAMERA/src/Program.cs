@@ -1,4 +1,3 @@
-using INI;
 using LANG;
 using System;
 using System.Threading;
