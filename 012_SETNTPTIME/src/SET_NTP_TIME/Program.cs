@@ -1,4 +1,3 @@
-using ELFCONTROLS;
 using LANG;
 using System;
 using System.Threading;
@@ -54,14 +53,14 @@ namespace SET_NTP_TIME
 
                 #region Zabezpieczenia Przed Zamknięciem
 
-                SET_NTP_TIME.Log.AddSysExc(e.Exception, false, false);
+                Log.AddSysExc(e.Exception, false, false);
 
-                CriticalException EXC = new SET_NTP_TIME.CriticalException(e.Exception, true);
+                CriticalException EXC = new CriticalException(e.Exception, true);
                 bool Loop = true; DialogResult result;
                 do
                 {
                     result = EXC.ShowDialog();
-                    SET_NTP_TIME.Log.Add("CRITICAL EXCEPTION:");
+                    Log.Add("CRITICAL EXCEPTION:");
 
                     // Any result not listed here, such as OK or Yes, leaves Loop true and shows
                     // the dialog again.
@@ -72,12 +71,12 @@ namespace SET_NTP_TIME
                         case DialogResult.Retry:
                         case DialogResult.Ignore:
                             {
-                                SET_NTP_TIME.Log.Add("\t\t - IGNORED BY USER"); Loop = false;
+                                Log.Add("\t\t - IGNORED BY USER"); Loop = false;
                             }; break;
 
                         case DialogResult.Abort:
                             {
-                                SET_NTP_TIME.Log.Add("\t\t - PROGRAM CLOSING BY USER");
+                                Log.Add("\t\t - PROGRAM CLOSING BY USER");
                                 try { INIT.Exit(true); } catch { } Loop = false;
                             }; break;
                     }
