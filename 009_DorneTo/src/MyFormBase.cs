@@ -59,6 +59,12 @@ static class NativeMethods
     [DllImport("user32.dll", CharSet = CharSet.Auto)]
     public static extern bool GetMonitorInfo(IntPtr hMonitor, ref MONITORINFO lpmi);
 
+    [DllImport("user32.dll")]
+    public static extern bool ReleaseCapture();
+
+    [DllImport("user32.dll")]
+    public static extern IntPtr SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
+
 
     [StructLayout(LayoutKind.Sequential)]
     public struct MONITORINFO
@@ -93,6 +99,21 @@ static class NativeMethods
         public int Top;
         public int Right;
         public int Bottom;
+    }
+}
+
+/// <summary>
+/// The window messages and hit-test results that MyFormBase answers.
+/// </summary>
+static class Win32
+{
+    public const int WM_GETMINMAXINFO = 0x0024;
+    public const int WM_NCHITTEST = 0x0084;
+
+    public enum HitTest
+    {
+        HTLEFT = 10, HTRIGHT = 11, HTTOP = 12, HTTOPLEFT = 13, HTTOPRIGHT = 14,
+        HTBOTTOM = 15, HTBOTTOMLEFT = 16, HTBOTTOMRIGHT = 17
     }
 }
 

@@ -117,6 +117,7 @@ namespace HamLibStarter
                     return;
                 }
 
+                runInWine = WineHelper.runInWine = WineHelper.CheckIfRunningUnderWine();
                 wineBrowser = runInWine;
                 if(runInWine)
                     useVisualStyles = false;
@@ -124,6 +125,7 @@ namespace HamLibStarter
                 
 
                 System.Windows.Forms.Application.EnableVisualStyles();
+                System.Windows.Forms.Application.ThreadException += Application_ThreadException;
                 System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
                 System.Windows.Forms.Application.Run(new FormHamLibStarter());
 
@@ -163,7 +165,7 @@ namespace HamLibStarter
         }
 
 
-        private static int clearWindowsRunning()
+        internal static int clearWindowsRunning()
         {
             try
             {
@@ -191,11 +193,11 @@ namespace HamLibStarter
 
 
 
-        private static int setWindowsRunning()
+        internal static int setWindowsRunning()
         {
             try
             {
-                RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                RegistryKey key = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
 
                 // The value name is the executable name without extension. Setting it again
                 // overwrites the path, while a renamed copy gets its own entry.
@@ -281,8 +283,8 @@ namespace HamLibStarter
                         { mBoxCaption = "Błąd Krytyczny !!!"; }
 
                         Forms.MessageBox.Show(ex.Message, mBoxCaption,
-                           MessageBoxButtons.OKCancel,
-                           MessageBoxIcon.Hand);
+                           Forms.MessageBoxButtons.OKCancel,
+                           Forms.MessageBoxIcon.Hand);
                     }
                     catch { try { INIT.Exit(true); } catch { Environment.Exit(0); } }
 

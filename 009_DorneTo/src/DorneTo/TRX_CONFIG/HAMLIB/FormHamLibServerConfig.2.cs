@@ -208,13 +208,13 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             if (hamlibIsRunningWithWinodws())
             {
                 labelWinStartStat.Text = LANG.Lang.getText(this, "isRunningWithWin", "Hamlib is running with Windows start");
-                panelWinStat.BackgroundImage = ValdatiaMessageBoxes.Properties.Resources.Very_Small_Symbol_Check;
+                panelWinStat.BackgroundImage = PelvaLio.Properties.Resources.Very_Small_Symbol_Check;
                 ok = true;
             }
             else
             {
                 labelWinStartStat.Text = LANG.Lang.getText(this, "isntRunningWithWin", "Hamlib not running with Windows start");
-                panelWinStat.BackgroundImage = ValdatiaMessageBoxes.Properties.Resources.Very_Small_Symbol_Delete;
+                panelWinStat.BackgroundImage = PelvaLio.Properties.Resources.Very_Small_Symbol_Delete;
             }
             panelWinStat.Width = labelWinStartStat.Height + labelWinStartStat.Height / 3;
             panelWinStat.Height = panelWinStat.Width;
@@ -271,15 +271,23 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
                 for (int i = 0; i < ArrayComPortsNames.Length; i++)
                     comList[i] = new SerialPortConfig.ComName(ArrayComPortsNames[i]);
 
-                var searcher = new ManagementObjectSearcher("SELECT * FROM WIN32_SerialPort");
-                foreach (ManagementObject device in searcher.Get())
+                try
                 {
-                    string devId = device.GetPropertyValue("DeviceID").ToString();
-                    string nam = device.GetPropertyValue("Caption").ToString();
-                    for (int i = 0; i < comList.Length; i++)
+                    var searcher = new ManagementObjectSearcher("SELECT * FROM WIN32_SerialPort");
+                    foreach (ManagementObject device in searcher.Get())
                     {
-                        comList[i].tryUpdate(devId, nam);
+                        string devId = device.GetPropertyValue("DeviceID").ToString();
+                        string nam = device.GetPropertyValue("Caption").ToString();
+                        for (int i = 0; i < comList.Length; i++)
+                        {
+                            comList[i].tryUpdate(devId, nam);
+                        }
                     }
+                }
+                catch (Exception e)
+                {
+                    // Without WMI (Mono) the ports are listed without their captions.
+                    Log.AddException(e);
                 }
                 comboBoxCom.Items.AddRange(comList);
 
@@ -416,7 +424,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             {
                 if (!PortIsOK(PortxText))
                 {
-                    errorProvider1.SetError(IPxText, LANG.Lang.getText(this, "Err4", "Port must be a number from 1 to 65535"));
+                    errorProvider1.SetError(PortxText, LANG.Lang.getText(this, "Err4", "Port must be a number from 1 to 65535"));
                     ok = false;
                 }
             }
@@ -606,7 +614,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
 
             for (int i = 0; i < comboBoxRigModel.Items.Count; i++)
             {
-                if (((HamLibServerConfig.rigModels)comboBoxRigModel.Items[i]).name == hlc.rigModelID)
+                if (((HamLibServerConfig.rigModels)comboBoxRigModel.Items[i]).Id == hlc.rigModelID)
                 {
                     comboBoxRigModel.SelectedIndex = i;
                     break;
@@ -754,8 +762,8 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
 #pragma warning restore CS0618 // Type or member is obsolete
                 switch (res)
                 {
-                    case FastQuestionResult.YES: break;
-                    case FastQuestionResult.NO:
+                    case FastQuestionResult.btn1: break;
+                    case FastQuestionResult.btn2:
                         cfg.parameters = nowGenStr;
                         break;
                     default:
@@ -796,11 +804,13 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
         private void xButtonWinSetRunWith_Click(object sender, EventArgs e)
         {
             HamLibStarter.Program.setWindowsRunning();
+            checkRunWithWindows();
         }
 
         private void xButtonWinClearRunWith_Click(object sender, EventArgs e)
         {
             HamLibStarter.Program.clearWindowsRunning();
+            checkRunWithWindows();
         }
 
         /// <summary>

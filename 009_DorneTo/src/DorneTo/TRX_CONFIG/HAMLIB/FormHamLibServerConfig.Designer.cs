@@ -35,9 +35,9 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             this.tabControl1 = new DarkTabControl();
             this.tabPageServer = new DarkTabPage();
             this.panelServer = new System.Windows.Forms.Panel();
-            this.xTextServerPort = new DorneTo.XText();
-            this.labelServerPort = new DorneTo.XLabel2();
-            this.labelServerIP = new DorneTo.XLabel2();
+            this.xTextServerPort = new XText();
+            this.labelServerPort = new XLabel2();
+            this.labelServerIP = new XLabel2();
             this.comboBoxServerIP = new System.Windows.Forms.ComboBox();
             this.tabControl2 = new DarkTabControl();
             this.tabPageWineInfo = new DarkTabPage();
@@ -47,57 +47,57 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             this.labelStopBits = new System.Windows.Forms.Label();
             this.comboBoxBaudRate = new System.Windows.Forms.ComboBox();
             this.labelBaudRate = new System.Windows.Forms.Label();
-            this.xCheckBoxDTR = new DorneTo.XCheckBox();
-            this.xCheckBoxRTS = new DorneTo.XCheckBox();
+            this.xCheckBoxDTR = new XCheckBox();
+            this.xCheckBoxRTS = new XCheckBox();
             this.comboBoxDataCarrier = new System.Windows.Forms.ComboBox();
             this.labelDataCarrier = new System.Windows.Forms.Label();
-            this.xTextICOM = new DorneTo.XText();
+            this.xTextICOM = new XText();
             this.labelForceIcom = new System.Windows.Forms.Label();
             this.comboBoxComPorts = new System.Windows.Forms.ComboBox();
             this.labelPortCom = new System.Windows.Forms.Label();
             this.tabPageNetwork = new DarkTabPage();
-            this.labelServerIpAdress = new DorneTo.XLabel2();
-            this.labelServerIpPort = new DorneTo.XLabel2();
-            this.xTextRadioPort = new DorneTo.XText();
-            this.xTextRadioIP = new DorneTo.XText();
+            this.labelServerIpAdress = new XLabel2();
+            this.labelServerIpPort = new XLabel2();
+            this.xTextRadioPort = new XText();
+            this.xTextRadioIP = new XText();
             this.tabPagePTT = new DarkTabPage();
             this.comboBoxPTT = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.comboBoxPTTPort = new System.Windows.Forms.ComboBox();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.xCheckBoxDefaultIP = new DorneTo.XCheckBox();
+            this.xCheckBoxDefaultIP = new XCheckBox();
             this.xCheckBoxHamLibServer = new System.Windows.Forms.Label();
             this.xButtonStopServer = new XButton();
             this.xButtonRunServer = new XButton();
-            this.xButtonGetModelsFromHamlib = new DorneTo.XButton();
-            this.xButtonGenerate = new DorneTo.XButton();
+            this.xButtonGetModelsFromHamlib = new XButton();
+            this.xButtonGenerate = new XButton();
             this.labelEnterParameters = new System.Windows.Forms.Label();
             this.labelParameters = new System.Windows.Forms.Label();
-            this.xRadioButtonNetworkConnected = new DorneTo.XRadioButton();
-            this.xTextParameterString = new DorneTo.XText();
-            this.xRadioButtonSerialConnected = new DorneTo.XRadioButton();
+            this.xRadioButtonNetworkConnected = new XRadioButton();
+            this.xTextParameterString = new XText();
+            this.xRadioButtonSerialConnected = new XRadioButton();
             this.comboBoxRigModel = new System.Windows.Forms.ComboBox();
             this.labelRigModel = new System.Windows.Forms.Label();
-            this.xButtonSearch = new DorneTo.XButton();
+            this.xButtonSearch = new XButton();
             this.labelPath = new System.Windows.Forms.Label();
             this.labelInfo = new System.Windows.Forms.Label();
-            this.xTextHamLibFile = new DorneTo.XText();
+            this.xTextHamLibFile = new XText();
             this.labelStat2 = new System.Windows.Forms.Label();
             this.tabPageRunWithWin = new DarkTabPage();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.xRadioButtonWinStartKill = new DorneTo.XRadioButton();
-            this.xCheckBoxWinStartExit = new DorneTo.XCheckBox();
-            this.xCheckBoxSoftwareAfterHamlib = new DorneTo.XCheckBox();
-            this.xRadioButtonWinStartDoNothing = new DorneTo.XRadioButton();
-            this.xTextRunSoftwareAfter = new DorneTo.XText();
-            this.xButton1 = new DorneTo.XButton();
-            this.xButtonSetForRigAndLog = new DorneTo.XButton();
+            this.xRadioButtonWinStartKill = new XRadioButton();
+            this.xCheckBoxWinStartExit = new XCheckBox();
+            this.xCheckBoxSoftwareAfterHamlib = new XCheckBox();
+            this.xRadioButtonWinStartDoNothing = new XRadioButton();
+            this.xTextRunSoftwareAfter = new XText();
+            this.xButton1 = new XButton();
+            this.xButtonSetForRigAndLog = new XButton();
             this.panel2 = new System.Windows.Forms.Panel();
             this.labelWinHamLibRunWith = new System.Windows.Forms.Label();
             this.labelWinAdminRequired = new System.Windows.Forms.Label();
-            this.xButtonWinSetRunWith = new DorneTo.XButton();
-            this.xButtonWinClearRunWith = new DorneTo.XButton();
+            this.xButtonWinSetRunWith = new XButton();
+            this.xButtonWinClearRunWith = new XButton();
             this.labelWinCurrentRunWithStatus = new System.Windows.Forms.Label();
             this.labelWinStartStat = new System.Windows.Forms.Label();
             this.panelWinStat = new System.Windows.Forms.Panel();
@@ -105,15 +105,15 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             this.labelWinInfo2 = new System.Windows.Forms.Label();
             this.panel5 = new System.Windows.Forms.Panel();
             this.labelWinInfo = new System.Windows.Forms.Label();
-            this.xCheckBoxWinShowErrors = new DorneTo.XCheckBox();
+            this.xCheckBoxWinShowErrors = new XCheckBox();
             this.labelWinSec = new System.Windows.Forms.Label();
             this.numericUpDownWinDelay = new System.Windows.Forms.NumericUpDown();
-            this.xCheckBoxWinDelayBeforeRun = new DorneTo.XCheckBox();
-            this.xCheckBoxWinShowRunningInfo = new DorneTo.XCheckBox();
-            this.xCheckBoxWinShowDelayTime = new DorneTo.XCheckBox();
-            this.xCheckBoxWinShowRunningWindow = new DorneTo.XCheckBox();
-            this.xButtonCancel = new DorneTo.XButton();
-            this.xButtonOK = new DorneTo.XButton();
+            this.xCheckBoxWinDelayBeforeRun = new XCheckBox();
+            this.xCheckBoxWinShowRunningInfo = new XCheckBox();
+            this.xCheckBoxWinShowDelayTime = new XCheckBox();
+            this.xCheckBoxWinShowRunningWindow = new XCheckBox();
+            this.xButtonCancel = new XButton();
+            this.xButtonOK = new XButton();
             this.labelWine = new System.Windows.Forms.Label();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
@@ -419,7 +419,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             "DSR",
             "CTS",
             "CD",
-            "PARALLER"});
+            "PARALLEL"});
             this.comboBoxDataCarrier.Location = new System.Drawing.Point(192, 97);
             this.comboBoxDataCarrier.Name = "comboBoxDataCarrier";
             this.comboBoxDataCarrier.Size = new System.Drawing.Size(139, 32);
@@ -1012,7 +1012,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             // 
             // panelWinStat
             // 
-            this.panelWinStat.BackgroundImage = global::DorneTo.HamLibStarter.Properties.Resources.image;
+            this.panelWinStat.BackgroundImage = global::HamLibStarter.Properties.Resources.image;
             this.panelWinStat.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panelWinStat.Location = new System.Drawing.Point(136, 121);
             this.panelWinStat.Name = "panelWinStat";
@@ -1043,7 +1043,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             // 
             // panel5
             // 
-            this.panel5.BackgroundImage = global::DorneTo.HamLibStarter.Properties.Resources.info;
+            this.panel5.BackgroundImage = global::HamLibStarter.Properties.Resources.info;
             this.panel5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel5.Location = new System.Drawing.Point(10, 10);
             this.panel5.Name = "panel5";
@@ -1221,7 +1221,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             this.XBorderColor = System.Drawing.Color.Gray;
             this.XButtonMaxVisible = false;
             this.XButtonMinVisible = false;
-            this.XLeftIconImage = global::DorneTo.HamLibStarter.Properties.Resources.satSmall;
+            this.XLeftIconImage = global::HamLibStarter.Properties.Resources.satSmall;
             this.XLeftText = "Configuration";
             this.XLeftTextForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.XPanelToControll = this.panel1;
