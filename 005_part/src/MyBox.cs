@@ -32,18 +32,17 @@ public class MyBox : BaseForm
     private readonly ColorScheme scheme;
     private readonly Label labelText = new Label { AutoSize = true, MaximumSize = new Size(560, 0), Padding = new Padding(8) };
     private readonly PictureBox pictureIcon = new PictureBox { Size = new Size(48, 48), SizeMode = PictureBoxSizeMode.CenterImage };
-    private readonly FlowLayoutPanel panelButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true, Padding = new Padding(6) };
+    private readonly FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(10) };
+    private readonly FlowLayoutPanel panelButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, WrapContents = false, AutoSize = true, Padding = new Padding(6) };
 
     public MyBox(ColorScheme colorScheme)
     {
         scheme = colorScheme;
         Name = nameof(MyBox);
+        StartPosition = FormStartPosition.CenterScreen;
         FormBorderStyle = FormBorderStyle.FixedDialog;
         MaximizeBox = MinimizeBox = false;
         ShowInTaskbar = false;
-        AutoSize = true;
-        AutoSizeMode = AutoSizeMode.GrowAndShrink;
-        var top = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, Padding = new Padding(10) };
         top.Controls.Add(pictureIcon);
         top.Controls.Add(labelText);
         Controls.Add(top);
@@ -96,6 +95,9 @@ public class MyBox : BaseForm
         SelvaRa.VisualStyles.setDefaultDarkScheme(this, dark || SelvaRa.VisualStyles.DARK_MODE, true, true);
         BackColor = dark || SelvaRa.VisualStyles.DARK_MODE ? SelvaRa.VisualStyles.BackColorDark : SelvaRa.VisualStyles.BackColorLight;
         labelText.ForeColor = dark || SelvaRa.VisualStyles.DARK_MODE ? SelvaRa.VisualStyles.ForeColorDark : SelvaRa.VisualStyles.ForeColorLight;
+
+        Size topSize = top.PreferredSize, buttonsSize = panelButtons.PreferredSize;
+        ClientSize = new Size(Math.Max(topSize.Width, buttonsSize.Width), topSize.Height + buttonsSize.Height);
 
         DialogResult r = ShowDialog();
         return r == DialogResult.None ? DialogResult.Cancel : r;
