@@ -29,7 +29,7 @@ public static class AutoStartManager
     {
         try
         {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RUN_KEY, true))
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(RUN_KEY))
             {
                 key.SetValue(AppName, AppPath);
             }
@@ -147,6 +147,7 @@ public sealed class UdpHubEngine
     private int _serverPort;
     private int _replyPort;
     private List<int> _targetPorts;
+    private volatile IPEndPoint _lastSender;
     #endregion
 
     #region praca watków
@@ -305,6 +306,7 @@ public sealed class UdpHubEngine
 
                 Interlocked.Increment(ref _receivedPackets);
                 Interlocked.Exchange(ref _lastPacketTicks, DateTime.UtcNow.Ticks);
+                _lastSender = result.RemoteEndPoint;
 
                 foreach (var port in targets)
                 {
@@ -343,12 +345,12 @@ public sealed class UdpHubEngine
                 if (result.RemoteEndPoint.Port != replyPort)
                     continue;
 
-                // The reply leaves from the listening socket, so the receiver sees it coming from
-                // the listening port.
+                // The reply leaves from the listening socket to the last sender, so the sender sees
+                // it coming from the listening port.
                 await server.SendAsync(
                     result.Buffer,
                     result.Buffer.Length,
-                    new IPEndPoint(SendIp, _serverPort));
+                    _lastSender);
                 Interlocked.Increment(ref _replyPackets);
             }
             catch (ObjectDisposedException) { break; }
@@ -404,7 +406,7 @@ public sealed class UdpHubEngine
     #endregion
 
     /// <summary>
-    /// Windows socket IOCTL SIO_UDP_CONNRESET.
+    /// Windows socket IOCTL SIO_UDP_CONNRESET. Other systems lack it (Mono on Linux throws).
     /// </summary>
     const int SIO_UDP_CONNRESET = -1744830452;
 
@@ -414,6 +416,7 @@ public sealed class UdpHubEngine
     /// </summary>
     private void DisableUdpConnectionReset(UdpClient client)
     {
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
         client.Client.IOControl(
             (IOControlCode)SIO_UDP_CONNRESET,
             new byte[1],

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SelvaRa;
-using CyneRel.ExternalLib;
 using LANG;
 
 namespace UDP_hub
@@ -376,9 +375,9 @@ namespace UDP_hub
 				FastQuestionResult fastQuestionResult = FastQuestion.ShowQuestion(Lang.getText(this, "CloseAsk", "What would You like to do?"), Lang.getText(this, "CloseAskTitle", "Attention"), ImageType.Information, IloscPrzyciskow.dwa, Lang.getText(this, "CloseAskClose", "Close na app"), Lang.getText(this, "CloseAskMinimize", "Minimize to tray"), Lang.getText(this, "CloseAskCancel", "Cancel"));
 				// Button 1 closes the app. Button 2 hides the window to the tray. Anything else,
 				// including dismissing the dialog, cancels the close.
-				if (fastQuestionResult != FastQuestionResult.przycisk_1)
+				if (fastQuestionResult != FastQuestionResult.btn1)
 				{
-					if (fastQuestionResult == FastQuestionResult.przycisk_2)
+					if (fastQuestionResult == FastQuestionResult.btn2)
 					{
 						MinimizeToTray();
 						e.Cancel = true;
@@ -782,7 +781,7 @@ namespace UDP_hub
 				bool isBuildInLanguage = Lang.isBuildInLanguage;
 				// Remembers whether the built-in language was active before the change.
 				FormLangConfig.LangChangeResult langChangeResult = new FormLangConfig(this, "Select buildIn language:  English", Program.Icon).setLangDialogBox(this);
-				if (langChangeResult == FormLangConfig.LangChangeResult.OK)
+				if (langChangeResult == FormLangConfig.LangChangeResult.changed)
 				{
 					// Switching from a loaded language back to the built-in one restores the
 					// designer texts first. Otherwise the old translated texts would remain.

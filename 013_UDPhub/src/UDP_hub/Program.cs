@@ -1,6 +1,3 @@
-using ElfroMessageBoxes;
-using CyneRel.Extensions;
-using CyneRel.Misc;
 using System;
 using System.Threading;
 using System.Windows.Forms;
@@ -84,24 +81,24 @@ namespace UDP_hub
 
             // The subfolder must be set before Lang.LOAD reads the language files.
             Lang.subFolder = "LANGUAGES\\UDP_HUB\\";
-            Lang.LOAD(internalLangConvertType.default1);
+            Lang.LOAD(internalLangConvertType.EN);
 
 
             // The conversion type is chosen after LOAD because it depends on the loaded
-            // currentLanguage and isBuildInLanguage. An empty language keeps default1.
+            // currentLanguage and isBuildInLanguage. An empty language keeps EN.
             if (!Lang.isBuildInLanguage && Lang.currentLanguage.Equals("pl-PL", StringComparison.OrdinalIgnoreCase))
             {
-                Lang.langConvertType = internalLangConvertType.plCharFix;
+                Lang.langConvertType = internalLangConvertType.LangTranslateFromPL;
             }
             else
             {
                 if (string.IsNullOrEmpty(Lang.currentLanguage))
                 {
-                    Lang.langConvertType = internalLangConvertType.default1;
+                    Lang.langConvertType = internalLangConvertType.EN;
                 }
                 else
                 {
-                    Lang.langConvertType = internalLangConvertType.plCharFix_for_public_languages;
+                    Lang.langConvertType = internalLangConvertType.LangTranslateFromEN;
                 }
             }
 
@@ -214,7 +211,7 @@ namespace UDP_hub
                             text = "Błąd Krytyczny !!!";
                         }
 
-                        System.Windows.Forms.MessageBox.Show(exc.Message, text, MessageBoxButtons.OKCancel, MessageBoxIcon.Error);
+                        System.Windows.Forms.MessageBox.Show(exc.Message, text, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Error);
                     }
                     catch
                     {
