@@ -364,6 +364,7 @@ namespace UDP_hub
 			// library is unloaded.
 			Log.deleteOldLogs(14);
 			INIT.UNLOAD();
+			trayIcon.Dispose();
 		}
 
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
