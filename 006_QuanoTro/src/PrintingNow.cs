@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Log;
+using static Log;
 using LANG;
 
 namespace QuanoTro
@@ -37,7 +37,7 @@ namespace QuanoTro
             this.MinimumSize = new System.Drawing.Size(base.Width, base.Height);
             miniWidth = base.Width;
             miniHeight = base.Height;
-            PROCKI.loadFormSizeAndLog(this, Event.Load);
+            PROCKI.loadFormSizeAndLog(this, Event.OPEN_WINDOW);
             FontSizes.setFormFontSize(this, components);
 
             Lang.translate("PRINTER", this, "Printing ...", "Drukuję ...");
@@ -55,7 +55,7 @@ namespace QuanoTro
             }
             else
             {
-                PROCKI.saveFormSizeAndLog(this, Event.FormClosing);
+                PROCKI.saveFormSizeAndLog(this, Event.CLOSE_WINDOW);
             }
         }
 

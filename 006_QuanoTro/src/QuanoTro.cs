@@ -6,9 +6,6 @@ using SelvaRa;
 using CyneRel;
 using LANG;
 using System.Linq;
-using MessageBox = ValdatiaMessageBoxes.MessageBox;
-using MessageBoxButtons = ValdatiaMessageBoxes.MessageBoxButtons;
-using MessageBoxIcon = ValdatiaMessageBoxes.MessageBoxIcon;
 
 namespace QuanoTro
 {
@@ -63,7 +60,8 @@ namespace QuanoTro
             DPI = Config.ReadIntValue(sect, "DPI", DPI);
             pion = Config.ReadBoolValue(sect, "pion", pion);
             poziom = Config.ReadBoolValue(sect, "poziom", poziom);
-            printDocument1.PrinterSettings.PrinterName = printerName;
+            printDocument1.PrinterSettings.PrinterName = drukarka_default ? GetDefaultPrinterName() : printerName;
+            printDocument1.PrinterSettings.Copies = (short)kopie;
             foreach (PaperSize item in printDocument1.DefaultPageSettings.PrinterSettings.PaperSizes)
             {
                 if (item.PaperName == pageName)

@@ -141,14 +141,22 @@ namespace CydeVo
                     coms[i]=new SerialPortConfig.ComName(portsCOM[i]);
 
                 // Every WMI port is offered to every ComName, so one port's name can pick up a
-                // caption whose text merely contains it.
-                ManagementObjectSearcher searcher=new ManagementObjectSearcher("SELECT * FROM WIN32_SerialPort");
-                foreach(ManagementObject mo in searcher.Get())
+                // caption whose text merely contains it. WMI is Windows-only: where it fails, the
+                // ports are listed without captions.
+                try
                 {
-                    String COM=mo.GetPropertyValue("DeviceID").ToString();
-                    String win32Port=mo.GetPropertyValue("Caption").ToString();
-                    for(int i=0;i<coms.Length;i++)
-                        coms[i].tryUpdate(COM, win32Port);
+                    ManagementObjectSearcher searcher=new ManagementObjectSearcher("SELECT * FROM WIN32_SerialPort");
+                    foreach(ManagementObject mo in searcher.Get())
+                    {
+                        String COM=mo.GetPropertyValue("DeviceID").ToString();
+                        String win32Port=mo.GetPropertyValue("Caption").ToString();
+                        for(int i=0;i<coms.Length;i++)
+                            coms[i].tryUpdate(COM, win32Port);
+                    }
+                }
+                catch(Exception ex)
+                {
+                    Log.AddException(ex);
                 }
                 this.comboBoxCom.Items.AddRange(coms);
 
@@ -1191,6 +1199,7 @@ namespace CydeVo
 
         private void checkBoxHEX_CheckedChanged(object sender, EventArgs e)
         {
+            HexMode=checkBoxHEX.Checked;
         }
 
         /// <summary>

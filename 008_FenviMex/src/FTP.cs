@@ -3,7 +3,6 @@ using System;
 using System.Net;
 using System.IO;
 using System.Windows.Forms;
-using ValdatiaMessageBoxes;
 
 namespace FenviMex
 {
@@ -572,7 +571,8 @@ namespace FenviMex
 		public bool DirectoryExists(string directory)
 		{
 			// lastError is checked because a failed listing returns a one-item array, not null;
-			// any earlier, unrelated error left in lastError also makes this false.
+			// it is cleared first, so only an error of this listing makes this false.
+			lastError = "";
 			if(directoryListSimple(directory) == null || lastError != "")return false;
 			else return true;
 		}
