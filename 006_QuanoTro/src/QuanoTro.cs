@@ -42,7 +42,7 @@ namespace QuanoTro
             string sect = Config.machine(Section);
             string printerName = "";
             string pageName = "";
-            bool drukarka_default = false;
+            bool drukarka_default = true;
             bool landscape = false;
             int margin = 20;
             int kopie = 1;

@@ -9,7 +9,7 @@ using QuanoTro;
 /// <summary>
 /// Example program of the shared library. It runs the parts that no program of the suite calls:
 ///   ftp HOST PORT USER PASSWORD FILE  uploads FILE, checks it, lists, downloads, renames, deletes
-///   serial [SECTION]                  the serial port dialog; OK stores the settings
+///   serial [SECTION [PORT]]           the serial port dialog, PORT preset; OK stores the settings
 ///   print                             a grid with printer settings, preview and print buttons
 /// </summary>
 static class Program
@@ -20,6 +20,7 @@ static class Program
         Config.FileName = "CONFIGS\\Config_LibraryExample.ini";
         Log.logSubFolder = "LOGS\\LOG_LibraryExample";
         INIT.INITIALIZE();
+        LANG.Lang.LOAD(LANG.internalLangConvertType.LangTranslateFromEN);
         Application.EnableVisualStyles();
         int rc = 1;
         switch (args.Length > 0 ? args[0] : "")
@@ -28,13 +29,13 @@ static class Program
                 rc = Ftp(args[1], args[2], args[3], args[4], args[5]);
                 break;
             case "serial":
-                rc = Serial(args.Length > 1 ? args[1] : null);
+                rc = Serial(args.Length > 1 ? args[1] : null, args.Length > 2 ? args[2] : null);
                 break;
             case "print":
                 rc = Print();
                 break;
             default:
-                Console.WriteLine("usage: LibraryExample.exe ftp HOST PORT USER PASSWORD FILE | serial [SECTION] | print");
+                Console.WriteLine("usage: LibraryExample.exe ftp HOST PORT USER PASSWORD FILE | serial [SECTION [PORT]] | print");
                 break;
         }
         INIT.UNLOAD();
@@ -68,8 +69,14 @@ static class Program
         return ok ? 0 : 1;
     }
 
-    static int Serial(string section)
+    static int Serial(string section, string port)
     {
+        if (port != null)
+        {
+            SerialPortCFG.ReadCFG(section);
+            SerialPortCFG.Port = port;
+            SerialPortCFG.WriteCFG(section);
+        }
         using (SerialPortConfig dialog = section == null ? new SerialPortConfig() : new SerialPortConfig(section))
         {
             if (dialog.ShowDialog() != DialogResult.OK) return 1;
