@@ -60,7 +60,7 @@ public class MyBox : BaseForm
         int kind = (int)icon / 100;
         pictureIcon.Visible = kind != 0;
         pictureIcon.Image = (kind == 16 ? SystemIcons.Error : kind == 32 ? SystemIcons.Question : kind == 48 ? SystemIcons.Warning : SystemIcons.Information).ToBitmap();
-        bool dark = (int)icon % 100 == (int)MessageBoxStyle.dark;
+        bool dark = (int)icon % 100 == (int)MessageBoxStyle.dark || SelvaRa.VisualStyles.DARK_MODE;
 
         var list = new List<(string text, DialogResult result)>();
         switch (buttons)
@@ -92,9 +92,9 @@ public class MyBox : BaseForm
             if (i == Math.Min(def, list.Count - 1)) AcceptButton = b;
         }
         if (scheme == ColorScheme.red || scheme == ColorScheme.dark_red) SelvaRa.VisualStyles.setRedScheme(this);
-        SelvaRa.VisualStyles.setDefaultDarkScheme(this, dark || SelvaRa.VisualStyles.DARK_MODE, true, true);
-        BackColor = dark || SelvaRa.VisualStyles.DARK_MODE ? SelvaRa.VisualStyles.BackColorDark : SelvaRa.VisualStyles.BackColorLight;
-        labelText.ForeColor = dark || SelvaRa.VisualStyles.DARK_MODE ? SelvaRa.VisualStyles.ForeColorDark : SelvaRa.VisualStyles.ForeColorLight;
+        SelvaRa.VisualStyles.setDefaultDarkScheme(this, dark, true, true);
+        BackColor = dark ? SelvaRa.VisualStyles.BackColorDark : SelvaRa.VisualStyles.BackColorLight;
+        labelText.ForeColor = dark ? SelvaRa.VisualStyles.ForeColorDark : SelvaRa.VisualStyles.ForeColorLight;
 
         Size topSize = top.PreferredSize, buttonsSize = panelButtons.PreferredSize;
         ClientSize = new Size(Math.Max(topSize.Width, buttonsSize.Width), topSize.Height + buttonsSize.Height);
