@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 
 namespace DorneTo
 {
-    public partial class Form1 : Form
+    public partial class Form1_RIG
     {
         private void Form1_KeyDown(object sender, KeyEventArgs e)
         {

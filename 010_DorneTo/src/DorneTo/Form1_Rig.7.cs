@@ -10,7 +10,7 @@ using System;
 using System.Windows.Forms;
 
 namespace DorneTo {
-    public partial class Form1 : Form {
+    public partial class Form1_RIG {
 
 
 

@@ -18,7 +18,7 @@ using System.Windows.Forms;
 
 namespace DorneTo
 {
-        public partial class Form1 : Form
+        public partial class Form1_RIG
 	{
             private void timerFocus_Tick(object sender, EventArgs e)
             {
