@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using DorneTo;
 using DorneTo.LOGBOOK;
+using MAP = DorneTo.LOGBOOK.MAP;
 
 namespace LOGBOOK
 {  

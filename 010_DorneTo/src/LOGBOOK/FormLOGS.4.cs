@@ -5,20 +5,15 @@ using System.IO;
 using System.Net.Http;
 using SelvaRa;
 using System.CodeDom.Compiler;
-using System.Data.SQLite;
 using NAudio.Wave;
 using NAudio.Lame;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
-using ColorPicker;
-using SelvaRa.Additional_Forms;
 using Microsoft.VisualBasic;
 using System.Media;
 using System.IO.Compression;
 using LANG;
 using DorneTo.LOGBOOK;
-using ElfroLib;
-using DorneTo.PRINTS;
 using System.Net.Http.Headers;
 namespace LOGBOOK
 {

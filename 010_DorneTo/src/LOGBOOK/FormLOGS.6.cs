@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO.Compression;
 using System.Windows.Forms;
-using System.Data.SQLite;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Globalization;
@@ -12,17 +11,13 @@ using Microsoft.VisualBasic;
 using System.Media;
 
 using SelvaRa;
-using ElfroMessageBoxes;
-using ElfroHTTP_SMTP;
 using CyneRel;
 using FenviMex;
 using LANG;
-using DATABASEManager;
 using DorneTo;
 using DorneTo.LOGBOOK;
 using DorneTo.LOGBOOK.CW;
 using CydeVo;
-using LOG4NET;
 using DorneTo.Properties;
 
 namespace LOGBOOK

@@ -1,8 +1,12 @@
 using Microsoft.Web.WebView2.WinForms;
-
-using DorneTo.LOGBOOK.BAND_PLANS;
-using DorneTo.LOGBOOK.DEFS;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using SelvaRa;
+using DorneTo;
+using DorneTo.LOGBOOK;
 using DorneTo.LOGBOOK.MAP;
+using LANG;
 using DorneTo.LOGBOOK.TELNET;
 
 using System.ComponentModel;

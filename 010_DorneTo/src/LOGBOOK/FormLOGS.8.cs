@@ -1,16 +1,9 @@
 using CyneRel;
-using CyneRel.ELF_UDP;
-using Valdatia.HTTP_SMTP;
 using CydeVo;
-using LOGBOOK.CLUSTER;
-using LOGBOOK.MAP;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
 using DorneTo;
 using DorneTo.LOGBOOK;
-using DorneTo.LOGBOOK.AmateurLog;
-using DorneTo.LOGBOOK.ANTENNA_ROTATOR;
-using DorneTo.LOGBOOK.SKIMMER.SKIM;
 using DorneTo.LOGBOOK.STATS;
 using System;
 using System.Collections.Concurrent;

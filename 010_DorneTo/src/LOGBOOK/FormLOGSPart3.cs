@@ -1,12 +1,9 @@
 using SelvaRa;
-using MeteorShowers;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using static LOGBOOK.Log4YMWSUtilities;
-using static LOGBOOK.LogStaticUtilities;
 
 namespace LOGBOOK
 {
