@@ -309,6 +309,17 @@ public class BaseForm : Form
         catch { }
     }
 
+    /// <summary>
+    /// The current size becomes the floor again, e.g. after the window was scaled.
+    /// </summary>
+    public void setSizes()
+    {
+        MinimumSize = Size.Empty;
+        MinimumSize = new Size(Width, Height);
+        miniWidth = Width;
+        miniHeight = Height;
+    }
+
     // --------- dark/styles - jobs after form shown ------------
 
     double _fadeOpacity;

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 
 /// <summary>
 /// The program's settings: one INI file under the program's folder (FileName), or, with
@@ -75,6 +76,47 @@ public static class Config
     public static string machine(string section)
     {
         return section + "_" + Environment.MachineName;
+    }
+
+    /// <summary>
+    /// Removes the keys of section whose names start with keyStart; gives how many went.
+    /// </summary>
+    public static int RemoveSimilarValues(string section, string keyStart)
+    {
+        int n;
+        lock (_lock)
+        {
+            var keys = Ini.Section(section, false);
+            if (keys == null) return 0;
+            var gone = keys.Keys.Where(k => k.StartsWith(keyStart, StringComparison.OrdinalIgnoreCase)).ToList();
+            foreach (string k in gone) keys.Remove(k);
+            n = gone.Count;
+        }
+        if (n > 0) WriteConfig();
+        return n;
+    }
+
+    /// <summary>
+    /// The section of this computer, machine(section). When it is not there yet, it is filled
+    /// first from the same section of another computer ("section_OTHERPC"), else from the plain
+    /// section, so settings carry over to a new computer.
+    /// </summary>
+    public static string CloneSectionToMachineNameFromOtherMachineOrSection(string section)
+    {
+        string target = machine(section);
+        lock (_lock)
+        {
+            if (Ini.Section(target, false) != null) return target;
+            string prefix = section + "_";
+            string source = Ini.SectionNames.FirstOrDefault(n => n.StartsWith(prefix, StringComparison.OrdinalIgnoreCase)
+                && n.Length > prefix.Length && n.IndexOf('_', prefix.Length) < 0);
+            if (source == null && Ini.Section(section, false) != null) source = section;
+            if (source == null) return target;
+            var copy = Ini.Section(target, true);
+            foreach (var kv in Ini.Section(source, false)) copy[kv.Key] = kv.Value;
+        }
+        WriteConfig();
+        return target;
     }
 
     public static string ReadValue(string section, string key, string def = "")

@@ -50,6 +50,11 @@ public class INI_FILES : IDisposable
         return keys;
     }
 
+    internal IEnumerable<string> SectionNames
+    {
+        get { return sections.Keys; }
+    }
+
     public string ReadValue(string section, string key, string defaultValue)
     {
         var keys = Section(section, false);

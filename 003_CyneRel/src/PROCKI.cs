@@ -16,6 +16,16 @@ using System.Xml.Serialization;
 public static class PROCKI
 {
     public static readonly string[] splitterNewLineBoth = new[] { "\r\n", "\n", "\r" };
+    public static readonly char[] splitterNewLineN = { '\n' };
+    public static readonly char[] splitterPrzecinek = { ',' };
+    public static readonly char[] splitterSrednik = { ';' };
+    public static readonly char[] splitterAnd = { '&' };
+
+    /// <summary>
+    /// Marks a stored setting that a build may keep encrypted; it changes nothing at run time.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property)]
+    public class ConditionalStringEncryptionAttribute : Attribute { }
 
     /// <summary>
     /// The program's folder, without and with the closing separator.
@@ -58,10 +68,60 @@ public static class PROCKI
     /// <summary>
     /// Puts the decimal separator of the current culture in place of '.' or ','.
     /// </summary>
-    public static string ConvDotToDecimalSep(string s)
+    public static string ConvDotToDecimalSep(this string s)
     {
         string sep = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
         return (s ?? "").Replace(".", sep).Replace(",", sep);
+    }
+
+    /// <summary>
+    /// Puts '.' in place of the current culture's decimal separator.
+    /// </summary>
+    public static string ConvDecimalSepToDot(string s)
+    {
+        return (s ?? "").Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".");
+    }
+
+    /// <summary>
+    /// Reads a number written with '.' or ','; 0 when the text is no number.
+    /// </summary>
+    public static double setToDouble(string s)
+    {
+        return double.TryParse((s ?? "").Trim().Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : 0;
+    }
+
+    /// <summary>
+    /// Sets value from a date and time such as "2024-05-01 12:30" (or in the current culture's
+    /// form); false leaves value as it was.
+    /// </summary>
+    public static bool setDateTime(string text, ref DateTime value)
+    {
+        string t = (text ?? "").Trim();
+        string[] formats = { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm", "yyyy-MM-dd" };
+        if (DateTime.TryParseExact(t, formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d)
+            || DateTime.TryParse(t, CultureInfo.CurrentCulture, DateTimeStyles.None, out d))
+        {
+            value = d;
+            return true;
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// The parts of s between the separators, empty parts left out.
+    /// </summary>
+    public static string[] Split(string s, string separator)
+    {
+        return (s ?? "").Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries);
+    }
+
+    /// <summary>
+    /// The characters a file name can't hold are left out.
+    /// </summary>
+    public static string removeBadCharsFromFileName(string name)
+    {
+        char[] bad = Path.GetInvalidFileNameChars().Concat(new[] { '\\', '/', ':', '*', '?', '"', '<', '>', '|' }).ToArray();
+        return new string((name ?? "").Where(c => !bad.Contains(c)).ToArray());
     }
 
     public static bool isDBNull(object o)
@@ -139,11 +199,28 @@ public static class PROCKI
     }
 
     /// <summary>
-    /// "0A 1B" for { 0x0A, 0x1B }.
+    /// "0A1B" for { 0x0A, 0x1B }: two digits a byte, so the rig program can cut replies by
+    /// position.
     /// </summary>
     public static string bytesToHexString(byte[] bytes)
     {
-        return string.Join(" ", (bytes ?? new byte[0]).Select(b => b.ToString("X2")));
+        return string.Concat((bytes ?? new byte[0]).Select(b => b.ToString("X2")));
+    }
+
+    /// <summary>
+    /// "0A" for 10; with twoDigits false, "A".
+    /// </summary>
+    public static string byteToHEX(byte b, bool twoDigits)
+    {
+        return b.ToString(twoDigits ? "X2" : "X");
+    }
+
+    /// <summary>
+    /// The bytes as text, one character a byte (as a rig or a UDP peer sends them).
+    /// </summary>
+    public static string bytesToString(byte[] bytes)
+    {
+        return bytes == null ? "" : Encoding.GetEncoding(28591).GetString(bytes);
     }
 
     /// <summary>
@@ -203,6 +280,74 @@ public static class PROCKI
         var serializer = new XmlSerializer(type);
         using (var sr = new StringReader(xml))
             return serializer.Deserialize(sr);
+    }
+
+    /// <summary>
+    /// A copy of the image in the pixel format; with onlyIfDifferent an image already in it is
+    /// returned as it is.
+    /// </summary>
+    public static Image ImageTo32Bit(Image img, System.Drawing.Imaging.PixelFormat format, bool onlyIfDifferent)
+    {
+        if (img == null || (onlyIfDifferent && img.PixelFormat == format)) return img;
+        var bmp = new Bitmap(img.Width, img.Height, format);
+        bmp.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+        using (Graphics g = Graphics.FromImage(bmp)) g.DrawImage(img, 0, 0, img.Width, img.Height);
+        return bmp;
+    }
+
+    /// <summary>
+    /// Turns the image as its EXIF orientation tag (0x0112) says, and drops the tag.
+    /// </summary>
+    public static void CorrectExifOrientation(Image img)
+    {
+        const int tag = 0x0112;
+        if (img == null || !img.PropertyIdList.Contains(tag)) return;
+        RotateFlipType r;
+        switch (img.GetPropertyItem(tag).Value[0])
+        {
+            case 2: r = RotateFlipType.RotateNoneFlipX; break;
+            case 3: r = RotateFlipType.Rotate180FlipNone; break;
+            case 4: r = RotateFlipType.Rotate180FlipX; break;
+            case 5: r = RotateFlipType.Rotate90FlipX; break;
+            case 6: r = RotateFlipType.Rotate90FlipNone; break;
+            case 7: r = RotateFlipType.Rotate270FlipX; break;
+            case 8: r = RotateFlipType.Rotate270FlipNone; break;
+            default: return;
+        }
+        img.RotateFlip(r);
+        img.RemovePropertyItem(tag);
+    }
+
+    /// <summary>
+    /// An image read from the bytes of an image file; it does not hold on to the bytes.
+    /// </summary>
+    public static Image FromArrayToImage(byte[] data)
+    {
+        using (var ms = new MemoryStream(data))
+        using (Image im = Image.FromStream(ms))
+            return new Bitmap(im);
+    }
+
+    /// <summary>
+    /// Puts the grid's visible columns on the clipboard as tab-separated text, header first.
+    /// </summary>
+    public static void CopyDataGridToClipboard(DataGridView grid)
+    {
+        var cols = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+        var sb = new StringBuilder();
+        sb.AppendLine(string.Join("\t", cols.Select(c => c.HeaderText)));
+        foreach (DataGridViewRow row in grid.Rows)
+            if (!row.IsNewRow) sb.AppendLine(string.Join("\t", cols.Select(c => Convert.ToString(row.Cells[c.Index].Value))));
+        Clipboard.SetText(sb.ToString());
+    }
+
+    /// <summary>
+    /// Brings the form to the front and keeps it above other windows.
+    /// </summary>
+    public static void SetWindowTop(Form f)
+    {
+        f.TopMost = true;
+        f.BringToFront();
     }
 
     public static void CenterMeOnScreen(Form f)
@@ -312,3 +457,4 @@ public static class PROCKI
         }
     }
 }
+

@@ -156,9 +156,14 @@ public class XText : TextBox
         }
     }
 
+    /// <summary>
+    /// While set, clearError leaves the error standing.
+    /// </summary>
+    public bool forceError = false;
+
     public void clearError()
     {
-        isError = false;
+        if (!forceError) isError = false;
     }
 
     bool isActive = false;

@@ -500,7 +500,7 @@ namespace LANG
         /// The key doubles as the English text. An empty key returns the Polish default in every
         /// mode.
         /// </summary>
-        public static string globalText(string key, string defValPL)
+        public static string globalText(string key, string defValPL = "")
         {
             if (string.IsNullOrEmpty(key)) return defValPL;
             string defValEN = key;
@@ -695,6 +695,41 @@ namespace LANG
                     break;
             }
             return string.Format(txt, param1, param2, param3, param4).Replace("\\n", "\r\n").Replace("\\t", "\t");
+        }
+
+        // Questions in a FastQuestion box with the translated words on its buttons.
+
+        /// <summary>
+        /// With a non-empty param the text is formatted with {0}; otherwise it is a plain lookup
+        /// with question as the default.
+        /// </summary>
+        public static FastQuestionResult ShowQuestionWarning(Form f, string key, string question, string param = "")
+        {
+            return AskWarning(f, key, question, param, _warning, IloscPrzyciskow.dwa);
+        }
+
+        public static FastQuestionResult ShowQuestionWarning3(Form f, string key, string question, string param = "")
+        {
+            return AskWarning(f, key, question, param, _warning, IloscPrzyciskow.TRZY);
+        }
+
+        /// <summary>
+        /// addString is appended untranslated, and the title uses the Attention word.
+        /// </summary>
+        public static FastQuestionResult ShowQuestionWarningAdds(Form f, string key, string question, string addString)
+        {
+            return FastQuestion.ShowQuestion(getText(f, key, question) + addString, _attention, ImageType.Warning, IloscPrzyciskow.dwa, _yes, _no, _cancel);
+        }
+
+        public static FastQuestionResult ShowQuestionAttention3(Form f, string key, string question, string param = "")
+        {
+            return AskWarning(f, key, question, param, _attention, IloscPrzyciskow.TRZY);
+        }
+
+        private static FastQuestionResult AskWarning(Form f, string key, string question, string param, string title, IloscPrzyciskow buttons)
+        {
+            string text = !string.IsNullOrEmpty(param) ? formatText(f, key, question, param) : getText(f, key, question);
+            return FastQuestion.ShowQuestion(text, title, ImageType.Warning, buttons, _yes, _no, _cancel);
         }
 
     }
