@@ -644,26 +644,26 @@ namespace LOGBOOK
                         switch (workingIndexex[b])
                         {
                             case 1:
-                                if (radioButtonSpots.Checked) url = "https://api.pota.app/spot/activator";
-                                else url = "https://api.pota.app/activation";
+                                if (radioButtonSpots.Checked) url = Config.ReadValue("URLS", "potaSpots", "https://api.pota.app/spot/activator");
+                                else url = Config.ReadValue("URLS", "potaActivations", "https://api.pota.app/activation");
                                 break;
                             case 2:
-                                if (radioButtonSpots.Checked) url = "https://api2.sota.org.uk/api/spots/200/all%7Call?client=sotawatch&user=anon";
-                                else url = "https://api2.sota.org.uk/api/alerts/12?client=sotawatch&user=anon";
+                                if (radioButtonSpots.Checked) url = Config.ReadValue("URLS", "sotaSpots", "https://api2.sota.org.uk/api/spots/200/all%7Call?client=sotawatch&user=anon");
+                                else url = Config.ReadValue("URLS", "sotaAlerts", "https://api2.sota.org.uk/api/alerts/12?client=sotawatch&user=anon");
                                 break;
                             case 3:
-                                url = "https://www.cqgma.org/wwff/ww1011.php";
+                                url = Config.ReadValue("URLS", "wwffSpots", "https://www.cqgma.org/wwff/ww1011.php");
                                 break;
                             case 4:
                                 // The tick count makes each URL unique, so no cached reply is
                                 // returned.
-                                url = "http://www.dxsummit.fi/api/v1/spots?limit_time=false&refresh=" + DateTime.Now.Ticks.ToString();
+                                url = Config.ReadValue("URLS", "dxSummit", "http://www.dxsummit.fi/api/v1/spots?limit_time=false&refresh=") + DateTime.Now.Ticks.ToString();
                                 break;
                             case 5:
-                                url = "https://web.cluster.iz3mez.it/spots.json/";
+                                url = Config.ReadValue("URLS", "iz3mez", "https://web.cluster.iz3mez.it/spots.json/");
                                 break;
                             case 6:
-                                url = "https://dxheat.com/source/spots/?a=100&b=SHF&b=UHF&b=VHF&b=4&b=6&b=10&b=12&b=15&b=17&b=20&b=30&b=40&b=60&b=80&b=160&b=LF&cdx=EU&cdx=NA&cdx=SA&cdx=AS&cdx=AF&cdx=OC&cdx=AN&cde=EU&cde=NA&cde=SA&cde=AS&cde=AF&cde=OC&cde=AN&m=CW&m=PHONE&m=DIGI&valid=1&spam=1";
+                                url = Config.ReadValue("URLS", "dxHeat", "https://dxheat.com/source/spots/?a=100&b=SHF&b=UHF&b=VHF&b=4&b=6&b=10&b=12&b=15&b=17&b=20&b=30&b=40&b=60&b=80&b=160&b=LF&cdx=EU&cdx=NA&cdx=SA&cdx=AS&cdx=AF&cdx=OC&cdx=AN&cde=EU&cde=NA&cde=SA&cde=AS&cde=AF&cde=OC&cde=AN&m=CW&m=PHONE&m=DIGI&valid=1&spam=1");
                                 break;
                         }
                         

@@ -453,7 +453,7 @@ namespace LOGBOOK
         {
             try
             {
-                updateString = HTTP.GET("https://updates.example/download/ver/DorneTo.ver");
+                updateString = HTTP.GET(Config.ReadValue("URLS", "updateCheck", "https://updates.example/download/ver/DorneTo.ver"));
             }
             catch
             {

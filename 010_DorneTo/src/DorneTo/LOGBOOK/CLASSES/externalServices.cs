@@ -248,7 +248,7 @@ namespace DorneTo.LOGBOOK.CLASSES
                         // wait for a while...
                         System.Threading.Thread.Sleep(25);
 
-                        string ret = FenviMex.HTTP.POST("https://logbook.qrz.com/api", post, userAgent);
+                        string ret = FenviMex.HTTP.POST(Config.ReadValue("URLS", "qrzLogbook", "https://logbook.qrz.com/api"), post, userAgent);
 
                         if (!string.IsNullOrEmpty(ret))
                         {
@@ -623,7 +623,7 @@ namespace DorneTo.LOGBOOK.CLASSES
 
         static string _HRDcall = null;
         static string _HRDuCode = null;
-        static string _HRDurl = "https://robot.hrdlog.net/NewEntry.aspx";
+        static string _HRDurl => Config.ReadValue("URLS", "hrdLog", "https://robot.hrdlog.net/NewEntry.aspx");
 
         /// <summary>
         /// Returns 0 when both values are present, -1 without a user name, -2 without an upload
@@ -944,7 +944,7 @@ namespace DorneTo.LOGBOOK.CLASSES
 
 
         public static readonly string clubLogApiKey = "YOUR_CLUBLOG_API_KEY";
-        public static readonly string clubLogUrl = "https://clublog.org/putlogs.php";
+        public static string clubLogUrl => Config.ReadValue("URLS", "clubLog", "https://clublog.org/putlogs.php");
 
         public static bool clubLogError = false;
         public static string clubLogErrorCode = "";
