@@ -409,12 +409,12 @@ namespace LOGBOOK
             {
                 if(comboBoxMode.Visible) SetError(comboBoxMode, LANG.Lang.globalText("ModeMustBeSet", "Mode must be set"), ErrorIconAlignment.MiddleLeft);
                 else SetError(comboBoxMode, LANG.Lang.globalText("ModeMustBeSet", "Mode must be set"), ErrorIconAlignment.MiddleLeft);
-                labelM1.BackColor = comboBoxMode.BackColor = textBoxPower.backColorError;
+                labelM1.BackColor = comboBoxMode.BackColor = textBoxPower.BackColorError;
                 ok = false;
             }
             else
             {
-                labelM1.BackColor = comboBoxMode.BackColor = textBoxPower.backColorRequired;
+                labelM1.BackColor = comboBoxMode.BackColor = textBoxPower.BackColorRequired;
             }
             if (!ok && cWithError == null) cWithError = comboBoxMode;
 
@@ -449,7 +449,7 @@ namespace LOGBOOK
             {
                 if ((dti - book.log[0].date).TotalMinutes < 20)
                 {
-                    if (!(FastQuestion.ShowQuestion(LANG.Lang.globalTextFormated("CallSignDuplicated", "The record with CallSign {0} appears to be duplicated.\nDo you want to add it anyway?", textBoxCallSign.Text, "")) == FastQuestionResult.Yes))
+                    if (!(MessageBox.ShowQuestion(LANG.Lang.globalTextFormated("CallSignDuplicated", "The record with CallSign {0} appears to be duplicated.\nDo you want to add it anyway?", textBoxCallSign.Text, "")) == DialogResult.Yes))
                         ok = false;
                 }
             }
@@ -476,7 +476,7 @@ namespace LOGBOOK
                     if (recorder.Status == RecorderStatus.Recording || recorder.Status == RecorderStatus.RecordTimeout)
                     {
                         string fn = stopRecording();
-                        string fname = PROCKI.exePathB + "RECORDS\\" + fn + ".mp3";
+                        string fname = Path.Combine(PROCKI.exePath, "RECORDS", fn + ".mp3");
                         if (File.Exists(fname)) cqlFile = fn;
 
                     }
@@ -737,15 +737,15 @@ namespace LOGBOOK
         }
         private void checkFreqBandMode()
         {
-            if (!string.IsNullOrEmpty(labelB1.Text)) labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.backColorRequired;
-            else labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.backColorError;
-            if (!string.IsNullOrEmpty(labelM1.Text)) labelM1.BackColor = comboBoxMode.BackColor = textBoxRstRec.backColorRequired;
-            else labelM1.BackColor = comboBoxMode.BackColor = textBoxRstRec.backColorError;
+            if (!string.IsNullOrEmpty(labelB1.Text)) labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.BackColorRequired;
+            else labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.BackColorError;
+            if (!string.IsNullOrEmpty(labelM1.Text)) labelM1.BackColor = comboBoxMode.BackColor = textBoxRstRec.BackColorRequired;
+            else labelM1.BackColor = comboBoxMode.BackColor = textBoxRstRec.BackColorError;
             labelF1.Text = textBoxFrequency.Text;
             if (string.IsNullOrEmpty(labelF1.Text))
             {
                 textBoxFrequency.isError = true;
-                labelF1.BackColor = textBoxRstRec.backColorError;
+                labelF1.BackColor = textBoxRstRec.BackColorError;
             }
             else
             {
@@ -753,14 +753,14 @@ namespace LOGBOOK
                 {
                     textBoxFrequency.isError = false;
                     textBoxFrequency.forceError = false;
-                    labelF1.BackColor = textBoxRstRec.backColorRequired;
+                    labelF1.BackColor = textBoxRstRec.BackColorRequired;
                     errorProvider1.SetError(textBoxFrequency, null);
                 }
                 else
                 {
                     textBoxFrequency.forceError = true;
                     textBoxFrequency.isError = true;
-                    labelF1.BackColor = textBoxRstRec.backColorError;
+                    labelF1.BackColor = textBoxRstRec.BackColorError;
                 }
             }
         }
@@ -813,8 +813,8 @@ namespace LOGBOOK
                 comboBoxBand.SelectedIndex = -1;
                 labelB1.Text = "";
             }
-            if (!string.IsNullOrEmpty(labelB1.Text)) labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.backColorRequired;
-            else labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.backColorError;
+            if (!string.IsNullOrEmpty(labelB1.Text)) labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.BackColorRequired;
+            else labelB1.BackColor = comboBoxBand.BackColor = textBoxRstRec.BackColorError;
         }
 
     }

@@ -142,7 +142,7 @@ namespace DorneTo.LOGBOOK.CW
                 // se GenerateWaveInBuffer nemůže volat extrémně často, vkládat v chuncích 
                 // + to je více nezávislé na windows.update (delay 15ms). 
                 double chunkMs = Math.Min(remainingMs, MaxAudioChunkMs);
-                _sidetone.GenerateWaveInBuffer(chunkMs, toneOn);
+                _sidetone?.GenerateWaveInBuffer(chunkMs, toneOn);
 
                 long sleepTicks = (long)(chunkMs * Stopwatch.Frequency / 1000.0);
                 long inner = Stopwatch.GetTimestamp() + sleepTicks;
@@ -165,14 +165,23 @@ namespace DorneTo.LOGBOOK.CW
         /// </summary>
         public CW_KEYER()
         {
-
-            InitSidetone();
+            trySidetone();
         }
 
         public CW_KEYER(System.IO.Ports.SerialPort _serialPort1, FormCW.KPTT keyOption, FormCW.KPTT pttOption)
         {
             updateParameters(_serialPort1, keyOption, pttOption);
-            InitSidetone();
+            trySidetone();
+        }
+
+        /// <summary>
+        /// Without an output device (or without WASAPI, as on Mono) the keyer keys the lines with
+        /// no sidetone.
+        /// </summary>
+        private void trySidetone()
+        {
+            try { InitSidetone(); }
+            catch (Exception e) { Log.AddException(e); }
         }
 
         public void updateParameters(System.IO.Ports.SerialPort _serialPort1, FormCW.KPTT keyOption, FormCW.KPTT pttOption)
@@ -202,7 +211,7 @@ namespace DorneTo.LOGBOOK.CW
             _usePCToneBeep = usePCToneBeep;
 
             _cwCancel = new CancellationTokenSource();
-            _sidetone.ResetForNewTransmission();
+            _sidetone?.ResetForNewTransmission();
 
             _cwThread = new Thread(CWThreadProc)
             {
@@ -244,9 +253,11 @@ namespace DorneTo.LOGBOOK.CW
                     _cwCancel.Token.ThrowIfCancellationRequested();
 
                     // WORD GAP: compose do bufferu, takže se bude hrát už při dalším slově
+                    // The character before already ended with a character gap, so a space adds
+                    // four dots, for seven in total between words.
                     if (c == ' ')
                     {
-                        t += MsToTicks(HumanGapMs(wordGapMs));
+                        t += MsToTicks(HumanGapMs(wordGapMs - charGapMs));
                         WaitUntil(t, false, _cwCancel.Token);
                         continue;
                     }
@@ -268,8 +279,10 @@ namespace DorneTo.LOGBOOK.CW
                         t += MsToTicks(on);
                         // This is raised on the keyer thread, so UI handlers must marshal to the
                         // UI thread themselves.
+                        setKEY(true);
                         KeyChanged?.Invoke(true);   // update UI key in sync
                         WaitUntil(t, true, _cwCancel.Token);
+                        setKEY(false);
                         KeyChanged?.Invoke(false);  // update UI key in sync
 
                         t += MsToTicks(HumanGapMs(dotMs));
@@ -283,11 +296,11 @@ namespace DorneTo.LOGBOOK.CW
                 }
 
                 // a na závěr tónu jej flushnem
-                if (!_sidetone.WasEverPrimed)
+                if (_sidetone != null && !_sidetone.WasEverPrimed)
                 {
                     _sidetone.ForcePrime();   // ← zajistí žádný prvek v bufferu
                 }
-                _sidetone.EndTransmission();
+                _sidetone?.EndTransmission();
             }
             catch (OperationCanceledException) 
             {
