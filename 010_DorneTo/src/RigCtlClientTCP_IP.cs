@@ -78,6 +78,7 @@ public class RigCtlClientTCP_IP : IDisposable
     public volatile HamlibConnectionStatus ConnectionStatus = HamlibConnectionStatus.UNKNOWN;
 
     private bool disposed = false;
+    private const string SecondLine = "(second line)";
 
     // internal caches
     private RigVfoState _vfoA;
@@ -102,14 +103,10 @@ public class RigCtlClientTCP_IP : IDisposable
     {
         ConnectionStatus = HamlibConnectionStatus.CONNECTING;
         stopRequested = false;
-        // If stopped before a connection is made, this still goes on to start the loops and report
-        // CONNECTED.
         await ConnectWithRetryAsync().ConfigureAwait(false);
 
         receiveTask = Task.Run(ReceiveLoop);
         pollTask = Task.Run(PollLoop);
-
-        ConnectionStatus = HamlibConnectionStatus.CONNECTED;
     }
 
     public async Task StopAsync()
@@ -167,21 +164,15 @@ public class RigCtlClientTCP_IP : IDisposable
 
     private async Task ConnectOnceAsync()
     {
-        // Connection errors are swallowed here, so the retry loop in ConnectWithRetryAsync never
-        // sees them.
-        try
-        {
-            CleanupConnection();
+        CleanupConnection();
 
-            client = new TcpClient();
-            await client.ConnectAsync(host, port).ConfigureAwait(false);
+        client = new TcpClient();
+        await client.ConnectAsync(host, port).ConfigureAwait(false);
 
-            stream = client.GetStream();
-            stream.ReadTimeout = 5000;
+        stream = client.GetStream();
+        stream.ReadTimeout = 5000;
 
-            await Task.Delay(500).ConfigureAwait(false);
-        }
-        catch { }
+        await Task.Delay(500).ConfigureAwait(false);
     }
 
     private void CleanupConnection()
@@ -190,6 +181,9 @@ public class RigCtlClientTCP_IP : IDisposable
         try { client?.Close(); } catch { }
         stream = null;
         client = null;
+        // Replies of a closed connection never come, so their waiters must not take the next
+        // connection's replies.
+        while (pendingCommands.TryDequeue(out var item)) item.Tcs.TrySetResult("CANCELLED");
 
         // This fires on every cleanup, including the one at the start of each connect attempt.
         OnConnectionChanged?.Invoke(false);
@@ -316,6 +310,7 @@ public class RigCtlClientTCP_IP : IDisposable
         if (pendingCommands.TryDequeue(out var pending))
         {
             pending.Tcs.TrySetResult(line);
+            if (pending.Command == SecondLine) return;
 
             // (re)apply extraction logic for command responses
             var freqSingle = TryExtractFrequency(line);
@@ -483,7 +478,7 @@ public class RigCtlClientTCP_IP : IDisposable
         if (string.IsNullOrWhiteSpace(resp)) return null;
 
         // Extract the first known mode token from the line.
-        var m = Regex.Match(resp, @"\b(USB|LSB|AM|FM|CW|DIGI|DATA|FMN|SAM)\b", RegexOptions.IgnoreCase);
+        var m = Regex.Match(resp, @"\b(PKTUSB|PKTLSB|CWR|USB|LSB|AM|FM|CW|DIGI|DATA|FMN|SAM)\b", RegexOptions.IgnoreCase);
 
         if (m.Success)
         {
@@ -511,14 +506,18 @@ public class RigCtlClientTCP_IP : IDisposable
         if (stream == null) throw new InvalidOperationException("Not connected");
 
         var tcs = new TaskCompletionSource<string>(TaskCreationOptions.RunContinuationsAsynchronously);
-        // The entry is queued before the write, so a fast reply always finds its waiter.
-        pendingCommands.Enqueue((command, tcs));
 
         try
         {
             await sendLock.WaitAsync().ConfigureAwait(false);
             try
             {
+                // The entry is queued before the write, so a fast reply always finds its waiter,
+                // and under the lock, so entries keep the order of the writes. rigctld answers
+                // "m" (mode, passband) and "s" (split, TX VFO) with two lines.
+                pendingCommands.Enqueue((command, tcs));
+                if (command == "m" || command == "s")
+                    pendingCommands.Enqueue((SecondLine, new TaskCompletionSource<string>()));
                 byte[] bytes = encoding.GetBytes(command + "\n");
                 await stream.WriteAsync(bytes, 0, bytes.Length).ConfigureAwait(false);
                 await stream.FlushAsync().ConfigureAwait(false);
@@ -623,28 +622,29 @@ public class RigCtlClientTCP_IP : IDisposable
 
     // ----------------- VFO-specific read/write -----------------
 
+    // rigctld reads and sets the active VFO with f/F and the other (split TX) VFO with i/I.
     public async Task<long?> ReadVfoA()
     {
-        var resp = await SendCommandAsync("FA").ConfigureAwait(false);
+        var resp = await SendCommandAsync(activeVfo == RigVfo.VFO_A ? "f" : "i").ConfigureAwait(false);
         return TryExtractFrequency(resp);
     }
 
     public async Task<long?> ReadVfoB()
     {
-        var resp = await SendCommandAsync("FB").ConfigureAwait(false);
+        var resp = await SendCommandAsync(activeVfo == RigVfo.VFO_B ? "f" : "i").ConfigureAwait(false);
         return TryExtractFrequency(resp);
     }
 
     public async Task<bool> SetVfoA(long freq)
     {
-        var r = await SendCommandAsync($"FA{freq}").ConfigureAwait(false);
+        var r = await SendCommandAsync((activeVfo == RigVfo.VFO_A ? "F " : "I ") + freq).ConfigureAwait(false);
         // Only an explicit "RPRT -" counts as failure. TIMEOUT and ERROR return true.
         return !r.StartsWith("RPRT -");
     }
 
     public async Task<bool> SetVfoB(long freq)
     {
-        var r = await SendCommandAsync($"FB{freq}").ConfigureAwait(false);
+        var r = await SendCommandAsync((activeVfo == RigVfo.VFO_B ? "F " : "I ") + freq).ConfigureAwait(false);
         return !r.StartsWith("RPRT -");
     }
 
@@ -704,15 +704,18 @@ public class RigCtlClientTCP_IP : IDisposable
             case "LSB": return RigParamX.PM_SSB_L;
             case "CW":
             case "CWU": return RigParamX.PM_CW_U;
-            case "CWL": return RigParamX.PM_CW_L;
+            case "CWL":
+            case "CWR": return RigParamX.PM_CW_L;
             case "DIG":
             case "DIGU":
             case "DATA":
             case "FT8":
-            case "PSK": return RigParamX.PM_DIG_U;
+            case "PSK":
+            case "PKTUSB": return RigParamX.PM_DIG_U;
             case "DIGL":
             case "DGL":
-            case "DATAL": return RigParamX.PM_DIG_L;
+            case "DATAL":
+            case "PKTLSB": return RigParamX.PM_DIG_L;
             case "AM": return RigParamX.PM_AM;
             case "FM": return RigParamX.PM_FM;
             default: return RigParamX.PM_UNKNOWN;
@@ -729,9 +732,9 @@ public class RigCtlClientTCP_IP : IDisposable
             case RigParamX.PM_SSB_U: return "USB";
             case RigParamX.PM_SSB_L: return "LSB";
             case RigParamX.PM_CW_U: return "CW";
-            case RigParamX.PM_CW_L: return "CWL";
-            case RigParamX.PM_DIG_U: return "DIGU";
-            case RigParamX.PM_DIG_L: return "DIGL";
+            case RigParamX.PM_CW_L: return "CWR";
+            case RigParamX.PM_DIG_U: return "PKTUSB";
+            case RigParamX.PM_DIG_L: return "PKTLSB";
             case RigParamX.PM_AM: return "AM";
             case RigParamX.PM_FM: return "FM";
             default: return "USB";
@@ -754,4 +757,15 @@ public class RigCtlClientTCP_IP : IDisposable
         if (disposed) return;
         try { await StopAsync().ConfigureAwait(false); } catch { }
     }
+}
+
+public enum HamlibConnectionStatus { UNKNOWN, CONNECTING, CONNECTED, DISCONNECTING, DISCONNECTED, TIMEOUT }
+
+public enum RigVfo { VFO_A, VFO_B }
+
+/// <summary>The last frequency and mode read from one VFO.</summary>
+public class RigVfoState
+{
+    public long Frequency;
+    public RigParamX Mode;
 }

@@ -1,4 +1,4 @@
-using RigDevices;
+using DorneTo.TRX_CONFIG;
 using System;
 using DorneTo;
 

@@ -1,4 +1,4 @@
-using ADMIN;
+using DorneTo.TRX_CONFIG;
 using System;
 using System.Windows.Forms;
 
@@ -8,7 +8,7 @@ namespace DorneTo
     /// Static settings for two transceivers. Each per-rig value has one field per rig, and the
     /// property that wraps it picks the field through currentRig.
     /// </summary>
-    public class TRX
+    public class TRX_OMNIRIG
     {
        
         public static TRXModels          _TRXmodelRig1        = TRXModels.UNKNOWN;             // What kind of TRX is this?, saved in ADIF file
@@ -200,5 +200,18 @@ namespace DorneTo
                 currentModel = TRXModels.UNKNOWN;
             }
         }
+    }
+
+    public enum TRXModels { NONE, UNKNOWN, IC_705, IC_7100, IC_7300, FT_710, FT_891, FT_991A, FTDX10, FTDX101D, FTDX101MP }
+
+    /// <summary>
+    /// The modes of OmniRig.RigParamX under the older name; rigEXToRigX casts by number, so the
+    /// values are OmniRig's.
+    /// </summary>
+    public enum RigParamEX
+    {
+        PM_UNKNOWN = (int)OmniRig.RigParamX.PM_UNKNOWN, PM_CW_U = (int)OmniRig.RigParamX.PM_CW_U, PM_CW_L = (int)OmniRig.RigParamX.PM_CW_L,
+        PM_SSB_U = (int)OmniRig.RigParamX.PM_SSB_U, PM_SSB_L = (int)OmniRig.RigParamX.PM_SSB_L, PM_DIG_U = (int)OmniRig.RigParamX.PM_DIG_U,
+        PM_DIG_L = (int)OmniRig.RigParamX.PM_DIG_L, PM_AM = (int)OmniRig.RigParamX.PM_AM, PM_FM = (int)OmniRig.RigParamX.PM_FM
     }
 }
