@@ -649,7 +649,7 @@ namespace DorneTo {
             showTRXBox(this.ShowTRXPanelToolStripMenuItem.Checked);
         }
 
-        private void TRXConfigPanelToolStripMenuItem_Click(object sender, EventArgs e) {
+        internal void TRXConfigPanelToolStripMenuItem_Click(object sender, EventArgs e) {
             // The panel and the SWR timer are refreshed only after the config is confirmed.
             if (new FormTRXConfig(this).ShowDialog() == DialogResult.OK) {
                 showTRXBox(ShowTRXPanelToolStripMenuItem.Checked);
@@ -760,7 +760,7 @@ namespace DorneTo {
                     case 0:
                         // The radio does not answer after power-off, so every other Icom button is
                         // reset to "?" and disabled. The first valid reply switches them back on.
-                        if (Lang.ShowQuestionAttention3(this, "TRXOFF", "Are You sure to switch power OFF TRX\r\nTurning On back may not be possible in the program.\r\nThen You must do it manually on TRX") == FastQuestionResult.Yes) {
+                        if (Lang.ShowQuestionAttention3(this, "TRXOFF", "Are You sure to switch power OFF TRX\r\nTurning On back may not be possible in the program.\r\nThen You must do it manually on TRX") == FastQuestionResult.btn1) {
                             icom.sendIcomCommand(currentRig, 0x18, 0x00);
                             offButton(buttonIcomON_OFF, "TRX OFF", true);
                             foreach (Control c in this.groupBoxIcom.Controls) {
@@ -776,7 +776,7 @@ namespace DorneTo {
                         }
                         break;
                     case 1:
-                        if (Lang.ShowQuestionAttention3(this, "TRXON", "Are You sure to switch power ON TRX\r\nTurning On may not be possible in the program.\r\nThen You must do it manually on TRX\r\nSometimes after TRX on Omnirig need restart in dialog window") == FastQuestionResult.Yes) {
+                        if (Lang.ShowQuestionAttention3(this, "TRXON", "Are You sure to switch power ON TRX\r\nTurning On may not be possible in the program.\r\nThen You must do it manually on TRX\r\nSometimes after TRX on Omnirig need restart in dialog window") == FastQuestionResult.btn1) {
                             // Power-on changes no buttons. They recover as replies arrive.
                             icom.sendIcomCommand(currentRig, 0x18, 0x01);
                         }

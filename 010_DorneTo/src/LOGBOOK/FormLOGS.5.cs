@@ -329,7 +329,7 @@ namespace LOGBOOK
                                           this.dataGridView1.SelectedRows[0].Cells["c9"].Value?.ToString() +
                                           "\r\n";
 
-              if (FastQuestion.ShowQuestionWarningAdds(this, "SureTodeleteRow", "Are You sure to delete this row:", "\r\n" + callFrqSpot) == FastQuestionResult.Yes)
+              if (LANG.Lang.ShowQuestionWarningAdds(this, "SureTodeleteRow", "Are You sure to delete this row:", "\r\n" + callFrqSpot) == FastQuestionResult.btn1)
               {
                 // The row is removed from the book, which is saved, and the grid is then refilled.
                 // Once the book changes, the grid indexes no longer match it.
@@ -348,7 +348,7 @@ namespace LOGBOOK
           }
           else
           {
-            if (FastQuestion.ShowQuestionWarning3(this, "SureTodeleteRow2", "Are You sure to delete {0} rows", this.dataGridView1.SelectedRows.Count.ToString()) == FastQuestionResult.Yes)
+            if (LANG.Lang.ShowQuestionWarning3(this, "SureTodeleteRow2", "Are You sure to delete {0} rows", this.dataGridView1.SelectedRows.Count.ToString()) == FastQuestionResult.btn1)
             {
               // The ids are read from the selection before the grid is refilled. The grid is
               // reloaded only once, after every removal.
@@ -491,7 +491,7 @@ namespace LOGBOOK
       this.labelF1.Visible = this.labelB1.Visible = updateFreqFromTRX;
       if (updateFreqFromTRX)
       {
-        this.labelF1.BackColor = this.labelB1.BackColor = textBoxRstSend.backColorRequired;
+        this.labelF1.BackColor = this.labelB1.BackColor = textBoxRstSend.BackColorRequired;
         if (VisualStyles.DARK_MODE)
           this.labelF1.ForeColor = this.labelB1.ForeColor = Color.FromArgb(180, 180, 180);
         else
@@ -499,7 +499,7 @@ namespace LOGBOOK
       }
       if (updateAlsoModeFromTRX)
       {
-        labelM1.BackColor = textBoxRstSend.backColorRequired;
+        labelM1.BackColor = textBoxRstSend.BackColorRequired;
         if (VisualStyles.DARK_MODE)
           this.labelM1.ForeColor = Color.FromArgb(180, 180, 180);
         else
@@ -732,9 +732,9 @@ namespace LOGBOOK
       }
 
       if (!string.IsNullOrEmpty(labelM1.Text))
-        this.comboBoxMode.BackColor = labelM1.BackColor = this.textBoxRstRec.backColorRequired;
+        this.comboBoxMode.BackColor = labelM1.BackColor = this.textBoxRstRec.BackColorRequired;
       else
-        this.comboBoxMode.BackColor = labelM1.BackColor = this.textBoxRstRec.backColorError;
+        this.comboBoxMode.BackColor = labelM1.BackColor = this.textBoxRstRec.BackColorError;
     }
 
     private void addToModes(string mode)

@@ -180,7 +180,7 @@ namespace LOGBOOK
             setRST();
             if (comboBoxMode.SelectedIndex > -1)
             {
-                comboBoxMode.BackColor = textBoxCallSign.backColorRequired;
+                comboBoxMode.BackColor = textBoxCallSign.BackColorRequired;
             }
             labelM1.Text = comboBoxMode.Text;
             checkFreqBandMode();

@@ -90,7 +90,7 @@ namespace LOGBOOK
 
             if (!fi.Visible)
             {
-                Program.ShowForm(fi, WindowType.FormInfo, mapAlwaysOnTop, this);
+                Program.ShowForm(fi, Program.formIDX.FormInfo, mapAlwaysOnTop, this);
             }
             fi.UpdateData(callSign);
         }

@@ -165,7 +165,7 @@ namespace DorneTo.LOGBOOK
                     // The three buttons map to Yes, Yes and remember, and No. Any other result,
                     // such as closing the box, counts as canceled and keeps the dialog on the
                     // current record.
-                    FastQuestionResult r = FastQuestion.Show(LANG.Lang.getText(this,"saveRecord","Data changed.\r\nSave It?"), LANG.Lang.WARNING, ImageType.exclamation,IloscPrzyciskow.YesNo, ImageType.on2, ImageType.on2,  ImageType.closex16, LANG.Lang.YES, LANG.Lang.getText(this, "YesAndRember", "Yes and remember my decision"), LANG.Lang.NO);
+                    FastQuestionResult r = FastQuestion.ShowQuestion(LANG.Lang.getText(this,"saveRecord","Data changed.\r\nSave It?"), LANG.Lang.WARNING, ImageType.Warning, IloscPrzyciskow.TRZY, LANG.Lang.YES, LANG.Lang.getText(this, "YesAndRember", "Yes and remember my decision"), LANG.Lang.NO);
                     switch (r)
                     {
                         case FastQuestionResult.btn1:saveRecord(false); return saveResults.saved;
@@ -678,7 +678,7 @@ namespace DorneTo.LOGBOOK
 
         private void deleteFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (FastQuestion.ShowQuestionWarning(this, "confirmDel", "Are You sure to delete this file?\r\nOperation cannot be undone.") == FastQuestionResult.btn1)
+            if (LANG.Lang.ShowQuestionWarning(this, "confirmDel", "Are You sure to delete this file?\r\nOperation cannot be undone.") == FastQuestionResult.btn1)
             {
                 // Sprawdź, czy plik istnieje
                 if (File.Exists(filePath))

@@ -60,7 +60,7 @@ namespace DorneTo.LOGBOOK {
         /// in error.
         /// </summary>
         private void InitializeComponentPart4() {
-            ((Control)xCheckBoxSendHrdLog).AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            xCheckBoxSendHrdLog.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             xCheckBoxSendHrdLog.DisabledColor = Color.FromArgb(100, 100, 100);
             ((Control)xCheckBoxSendHrdLog).Font = new Font("Microsoft Sans Serif", 10.2f, FontStyle.Bold, GraphicsUnit.Point, (byte)238);
             ((Control)xCheckBoxSendHrdLog).ForeColor = Color.FromArgb(255, 224, 192);
@@ -285,7 +285,7 @@ namespace DorneTo.LOGBOOK {
             xButtonEmailTemplates.TextSmall = "email message body";
             ((ButtonBase)xButtonEmailTemplates).UseVisualStyleBackColor = true;
             ((Control)xButtonEmailTemplates).Click += new EventHandler(xButtonEmailTemplates_Click);
-            ((Control)checkBoxUseEmail).AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            checkBoxUseEmail.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             checkBoxUseEmail.DisabledColor = Color.FromArgb(100, 100, 100);
             ((Control)checkBoxUseEmail).Font = new Font("Microsoft Sans Serif", 10.2f, FontStyle.Bold, GraphicsUnit.Point, (byte)238);
             ((Control)checkBoxUseEmail).ForeColor = Color.FromArgb(255, 224, 192);
@@ -617,7 +617,7 @@ namespace DorneTo.LOGBOOK {
             xButtonAddCluster.TextSmall = "";
             ((ButtonBase)xButtonAddCluster).UseVisualStyleBackColor = true;
             ((Control)xButtonAddCluster).Click += new EventHandler(xButtonAdd_Click);
-            ((Control)checkBoxUseTelnet).AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            checkBoxUseTelnet.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             checkBoxUseTelnet.DisabledColor = Color.FromArgb(100, 100, 100);
             ((Control)checkBoxUseTelnet).Font = new Font("Microsoft Sans Serif", 10.2f, FontStyle.Bold, GraphicsUnit.Point, (byte)238);
             ((Control)checkBoxUseTelnet).ForeColor = Color.FromArgb(255, 224, 192);
