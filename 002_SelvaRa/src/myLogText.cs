@@ -223,6 +223,40 @@ public class myLogText : UserControl
     {
         Add("");
     }
+    public void AddSingleLine()
+    {
+        Add(SingleLine);
+    }
+    public void AddDoubleLine()
+    {
+        Add(DoubleLine);
+    }
+    public void AddXLine()
+    {
+        Add(XLine);
+    }
+
+    /// <summary>
+    /// Font and colours of the log text itself.
+    /// </summary>
+    [Category("Appearance")]
+    public Font FontLog
+    {
+        get => textLog.Font;
+        set => textLog.Font = value;
+    }
+    [Category("Appearance")]
+    public Color BackLogColor
+    {
+        get => textLog.BackColor;
+        set => textLog.BackColor = value;
+    }
+    [Category("Appearance")]
+    public Color ForeLogColor
+    {
+        get => textLog.ForeColor;
+        set => textLog.ForeColor = value;
+    }
     #region Designer
     private System.ComponentModel.IContainer components;
     public System.Windows.Forms.TextBox textLog;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ElfroMessageBoxes;
 
 namespace DorneTo
 {
@@ -35,13 +34,13 @@ namespace DorneTo
 		{
 			this.f = f;
 			InitializeComponent();
-			AfterInit(components, TopMost: true, DarkStyle.Dark);
+			AfterInit(components, true, DarkStyle.darkStyle);
 			errMessage = ErrMessage;
 			xButtonCancel.Text = LANG.Lang.CANCEL;
 			// Fills the {0} in the template set by InitializeComponent, so it must run after that
 			// call; a null message shows as empty text.
 			labelErr.Text = string.Format(labelErr.Text, errMessage);
-			panel2.BackgroundImage = ElfroMessageBoxes.Properties.Resources.Symbol_Error;
+			panel2.BackgroundImage = PelvaLio.Properties.Resources.Symbol_Error;
 		}
 
 		private void FormBIG_ERROR_Load(object sender, EventArgs e)
@@ -88,15 +87,15 @@ namespace DorneTo
 
 		private void InitializeComponent()
 		{
-			this.xButtonConfigTRX = new DorneTo.XButton();
-			this.xButtonRetry = new DorneTo.XButton();
+			this.xButtonConfigTRX = new XButton();
+			this.xButtonRetry = new XButton();
 			this.panel3 = new System.Windows.Forms.Panel();
 			this.labelErr = new System.Windows.Forms.Label();
 			this.panel2 = new System.Windows.Forms.Panel();
 			this.labelInfo = new System.Windows.Forms.Label();
-			this.xButtonCancel = new DorneTo.XButton();
-			this.xButtonIgnore = new DorneTo.XButton();
-			this.xButtonLogBook = new DorneTo.XButton();
+			this.xButtonCancel = new XButton();
+			this.xButtonIgnore = new XButton();
+			this.xButtonLogBook = new XButton();
 			this.panel3.SuspendLayout();
 			base.SuspendLayout();
 			this.xButtonConfigTRX.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;

@@ -39,7 +39,7 @@ namespace DorneTo {
         public FormFirstRun() {
             InitializeComponent();
             langHelper.CollectDefaultLangValues(this);
-            AfterInit(components, true, DarkStyle.DARK_MENUSTRIP_AND_BUTTONS);
+            AfterInit(components, true, DarkStyle.defaultStyleNoTextBoxes);
             setLanguage();
             ActiveControl = xTextBoxCallSign;
             xTextBoxCallSign.Text = book.callSign;
@@ -162,7 +162,7 @@ namespace DorneTo {
                 // Only a change of built-in language reapplies texts. Designer defaults are
                 // restored first, so texts the new language does not translate fall back to
                 // English instead of keeping the old language.
-                if (form.setLangDialogBox(this) == LangChangeResult.BUILD_IN_LANG_CHG) {
+                if (form.setLangDialogBox(this) == LangChangeResult.changed) {
                     if (LANG.Lang.isBuildInLanguage) {
                         langHelper.RestoreDefaultLangValues(this);
                     }
