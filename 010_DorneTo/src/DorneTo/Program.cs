@@ -16,7 +16,7 @@ namespace DorneTo
     /// itself), /BLIND, /RIG and /LOG (force blind mode, the rig window or the logbook window);
     /// any other argument that names an existing file is an ADIF file to import.
     /// </summary>
-    static class Program
+    public static class Program
     {
         public static bool runInWine = false;
         public static bool useVisualStyles = true;
@@ -67,6 +67,19 @@ namespace DorneTo
 
         [STAThread]
         static void Main(string[] args)
+        {
+            startUp(args);
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Form1_RIG hooks Application.ThreadException to Application_ThreadException itself,
+            // as its first step, so it is not hooked here a second time.
+            Application.Run(new Form1_RIG());
+        }
+
+        /// <summary>
+        /// Everything before the main window: switches, library settings, config and log, language.
+        /// </summary>
+        public static void startUp(string[] args)
         {
             readArguments(args);
 
@@ -130,11 +143,6 @@ namespace DorneTo
             SelvaRa.VisualStyles.BETER_THAN_7 = SelvaRa.VisualStyles.isBetterThanWindows7();
 
             Log.Add("Prog Version: " + appVersion);
-            Application.EnableVisualStyles();
-            Application.SetCompatibleTextRenderingDefault(false);
-            // Form1_RIG hooks Application.ThreadException to Application_ThreadException itself,
-            // as its first step, so it is not hooked here a second time.
-            Application.Run(new Form1_RIG());
         }
 
         /// <summary>

@@ -1,0 +1,95 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DorneTo;
+using DorneTo.LOGBOOK;
+using DorneTo.TRX_CONFIG;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Program.startUp keeps the program to one instance, so a second call in the same process would
+/// end it: every test of DorneTo starts the program's set-up through here.
+/// </summary>
+public static class DorneToStart
+{
+    static bool started;
+
+    public static void Once()
+    {
+        if (started) return;
+        started = true;
+        Program.startUp(new string[0]);
+    }
+
+    /// <summary>
+    /// As at a first start: no config on the disk.
+    /// </summary>
+    public static void FreshConfig()
+    {
+        Once();
+        string configs = Path.Combine(PROCKI.exePath, "CONFIGS");
+        if (Directory.Exists(configs)) Directory.Delete(configs, true);
+        Config.Open();
+    }
+
+    public static T Find<T>(Control form, string name) where T : Control
+    {
+        return (T)form.Controls.Find(name, true).Single();
+    }
+}
+
+public class StartTests
+{
+    /// <summary>
+    /// The first-run dialog takes call sign, grid, rig+log and the rig controller into the rig
+    /// program's config, and the next start reads them back.
+    /// </summary>
+    [Fact]
+    public void FirstRunSettingsAreWrittenAndReadBackAtTheNextStart()
+    {
+        DorneToStart.FreshConfig();
+        Assert.EndsWith(Path.Combine("CONFIGS", "Config_RigAndLog.ini"), Config.currentFileName);
+
+        using (var first = new FormFirstRun())
+        {
+            first.Show();
+            Application.DoEvents();
+            first.xTextBoxCallSign.Text = "sp9abc";
+            DorneToStart.Find<XText>(first, "xTextGrid").Text = "KO02md";
+            DorneToStart.Find<XRadioButton>(first, "xRadioButtonRigAndLog").Checked = true;
+            DorneToStart.Find<XRadioButton>(first, "xRadioButtonHamlib").Checked = true;
+            DorneToStart.Find<XButton>(first, "xButtonOK").PerformClick();
+            Assert.Equal(DialogResult.OK, first.DialogResult);
+        }
+
+        Config.Open();
+        var book = new LogBook();
+        Assert.Equal("SP9ABC", book.callSign);
+        Assert.Equal("KO02md", book.myGrid);
+        Assert.False(Config.ReadBoolValue("cfg", "FormLOGisMainWindow", true));
+        Assert.True(Config.ReadBoolValue("LOGS", "isConfigured", false));
+        Assert.Equal(RIG_CONTROLLER.HAMLIB, new RIGsController().currentRigController);
+    }
+
+    /// <summary>
+    /// A call sign the logbook refuses keeps the dialog open, and no call sign is stored.
+    /// </summary>
+    [Fact]
+    public void FirstRunRefusesAnEmptyCallSign()
+    {
+        DorneToStart.FreshConfig();
+        using (var first = new FormFirstRun())
+        {
+            first.Show();
+            Application.DoEvents();
+            first.xTextBoxCallSign.Text = "";
+            DorneToStart.Find<XButton>(first, "xButtonOK").PerformClick();
+            Assert.NotEqual(DialogResult.OK, first.DialogResult);
+            Assert.True(first.xTextBoxCallSign.isError);
+        }
+        Config.Open();
+        Assert.Equal("", new LogBook().callSign);
+    }
+}
