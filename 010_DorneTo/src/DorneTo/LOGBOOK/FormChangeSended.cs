@@ -1,5 +1,4 @@
-using HelpersLib;
-using LogBook;
+using static DorneTo.LOGBOOK.LogBook;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,7 +18,7 @@ namespace DorneTo.LOGBOOK
         {
             this.fER = fER;
             InitializeComponent();
-            AfterInit(components, true, BaseForm.DarkStyle.Dark, null);
+            AfterInit(components, true, BaseForm.DarkStyle.darkStyle, null);
             this.xButtonClose.Text = LANG.Lang.CANCEL;
             // The shared radio captions are copied from the QRZ row so that every service row
             // shows the same text as that row.
@@ -71,7 +70,7 @@ namespace DorneTo.LOGBOOK
             this.timer1.Stop();
             // The log list is copied, so the loop below walks a snapshot; the flags are set on the
             // shared elements, not on copies, so the changes still land in the book.
-            List<logElement> l = new List<logElement>(this.fER.book.log);
+            List<logElement> l = new List<logElement>(this.fER.fLogs.book.log);
             // For each service, the first flag says whether it is touched at all and the "ch" flag
             // gives the value to write: true for Check, false for Uncheck.
             bool qrz = this.xRadioButtonQRZcheck.Checked || this.xRadioButtonQRZuncheck.Checked;
@@ -151,7 +150,7 @@ namespace DorneTo.LOGBOOK
             // the two cases apart by Yes versus Cancel.
             if (changed)
             {
-                this.fER.book.saveBook(true);
+                this.fER.fLogs.book.saveBook(true);
                 labelWorking.Text = LANG.Lang.getText(this, "Done", "", "");
                 // DoEvents lets the status text paint before the short pause, so the result is
                 // visible before the dialog closes.

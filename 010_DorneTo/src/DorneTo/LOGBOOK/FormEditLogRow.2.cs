@@ -1,22 +1,9 @@
 using System;
 using System.Windows.Forms;
-using ElfroMessageBoxes;
-using LOGBOOK;
-using DorneTo.TCP_RIG;
 using SelvaRa;
 using LANG;
-using DorneTo.Net;
-using DorneTo.LOGBOOK.MISC;
-using ElfroHTTP_SMTP;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using CyneRel;
-using System.Timers;
 using System.Drawing;
-using static NAudio.Wave.WaveOutBuffer;
 using System.Drawing.Printing;
-using static CyneRel.CFile;
-using DorneTo.PERSISTANCE;
-using System.Xml.Linq;
 
 namespace DorneTo.LOGBOOK
 {

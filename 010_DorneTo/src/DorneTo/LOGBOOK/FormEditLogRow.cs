@@ -10,7 +10,6 @@ using System.IO;
 using DorneTo.Properties;
 using DorneTo;
 using DorneTo.LOGBOOK;
-using DorneTo.LOGBOOK.QRZ;
 
 namespace DorneTo.LOGBOOK
 {

@@ -91,11 +91,12 @@ namespace DorneTo.LOGBOOK.MISC
                 labelStatus.ForeColor = Color.FromArgb(255, 255, 128);
                 // Lets the "sending" status paint before the send call blocks the UI thread.
                 Application.DoEvents();
-                bool check = true;
-                check &= xTextEmailTo.checkTextIsEmpty(errorProvider1, Lang.getText(this, "emailAdrEmpty", "Email to is empty"));
-                check &= xTextSubject.checkTextIsEmpty(errorProvider1, Lang.getText(this, "emailSubjectEmpty", "Email subject is empty"));
-                check &= xTextMessage.checkTextIsEmpty(errorProvider1, Lang.getText(this, "emailMessageEmpty", "Email message is empty"));
-                if (check) return;
+                // Any empty field stops the send; each one is checked so all get their error mark.
+                bool check = false;
+                check |= xTextEmailTo.checkTextIsEmpty(errorProvider1, Lang.getText(this, "emailAdrEmpty", "Email to is empty"));
+                check |= xTextSubject.checkTextIsEmpty(errorProvider1, Lang.getText(this, "emailSubjectEmpty", "Email subject is empty"));
+                check |= xTextMessage.checkTextIsEmpty(errorProvider1, Lang.getText(this, "emailMessageEmpty", "Email message is empty"));
+                if (check) { labelStatus.Visible = false; return; }
 
                 // The SMTP settings are loaded on first use when no host has been read yet.
                 if (String.IsNullOrEmpty(SMTP.Host))
@@ -117,11 +118,9 @@ namespace DorneTo.LOGBOOK.MISC
                     // logbook is skipped without any message.
                     if (!String.IsNullOrEmpty(isContest_s) && !String.IsNullOrEmpty(lbName_s))
                     {
-                        string logBookCsv = PROCKI.exePathB + "LOGBOOKS\\";
                         // The setting is upper-cased above, so any value starting with "t" or "T"
                         // (e.g. "true") selects the contests subfolder.
-                        if (isContest_s.StartsWith("T")) logBookCsv += "CONTESTS\\";
-                        logBookCsv += lbName_s + "\\logBook.csv";
+                        string logBookCsv = Path.Combine(PROCKI.exePath, "LOGBOOKS", isContest_s.StartsWith("T") ? "CONTESTS" : "", lbName_s, "logBook.csv");
                         if (File.Exists(logBookCsv))
                             sendFiles.Add(logBookCsv);
                     }

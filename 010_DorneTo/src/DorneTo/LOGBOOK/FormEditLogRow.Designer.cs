@@ -1,0 +1,308 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DorneTo.LOGBOOK
+{
+    public partial class FormEditLogRow : BaseForm
+    {
+        /// <summary>
+        /// The QSO's fields sit in panelFields, which is also what the print draws: their side on
+        /// the left, mine on the right, the "Copy" buttons copying my field to other QSOs.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panelFields = new Panel { Name = "panelFields", Location = new Point(10, 10), Size = new Size(980, 486), BorderStyle = BorderStyle.FixedSingle };
+            this.labelCallSign = new Label { Name = "labelCallSign", Location = new Point(10, 13), Size = new Size(135, 24), Text = "Their callsign:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxCallSign = new XText { Name = "textBoxCallSign", Location = new Point(150, 10), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 1 };
+            this.labelMyCallsign = new Label { Name = "labelMyCallsign", Location = new Point(500, 13), Size = new Size(135, 24), Text = "My callsign:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxMyCallSign = new XText { Name = "textBoxMyCallSign", Location = new Point(640, 10), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 2 };
+            this.xButtonAllCallsign = new XButton { Name = "xButtonAllCallsign", Location = new Point(895, 9), Size = new Size(80, 29), Text = "Copy", TextLarge = "Copy", TextSmall = "", TabStop = false };
+            this.labelDateTime = new Label { Name = "labelDateTime", Location = new Point(10, 47), Size = new Size(135, 24), Text = "Date and time:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxDateTime = new XText { Name = "textBoxDateTime", Location = new Point(150, 44), Size = new Size(170, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 3 };
+            this.xButtonDateNow = new XButton { Name = "xButtonDateNow", Location = new Point(325, 43), Size = new Size(80, 29), Text = "Now", TextLarge = "Now", TextSmall = "", TabStop = false };
+            this.labelMyGrid = new Label { Name = "labelMyGrid", Location = new Point(500, 47), Size = new Size(135, 24), Text = "My grid:", TextAlign = ContentAlignment.MiddleRight };
+            this.xTextMyGrid = new XText { Name = "xTextMyGrid", Location = new Point(640, 44), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 4 };
+            this.xButtonAllGrid = new XButton { Name = "xButtonAllGrid", Location = new Point(895, 43), Size = new Size(80, 29), Text = "Copy", TextLarge = "Copy", TextSmall = "", TabStop = false };
+            this.labelFrequency = new Label { Name = "labelFrequency", Location = new Point(10, 81), Size = new Size(135, 24), Text = "Frequency [kHz]:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxFrequency = new XText { Name = "textBoxFrequency", Location = new Point(150, 78), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 5 };
+            this.labelBand = new Label { Name = "labelBand", Location = new Point(500, 81), Size = new Size(135, 24), Text = "Band:", TextAlign = ContentAlignment.MiddleRight };
+            this.comboBoxBand = new ComboBox { Name = "comboBoxBand", Location = new Point(640, 78), Size = new Size(250, 28), TabIndex = 6 };
+            this.xButtonCopyBand = new XButton { Name = "xButtonCopyBand", Location = new Point(895, 77), Size = new Size(80, 29), Text = "Copy", TextLarge = "Copy", TextSmall = "", TabStop = false };
+            this.labelRstS = new Label { Name = "labelRstS", Location = new Point(10, 115), Size = new Size(135, 24), Text = "RST sent:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxRstSend = new XText { Name = "textBoxRstSend", Location = new Point(150, 112), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 7 };
+            this.labelMode = new Label { Name = "labelMode", Location = new Point(500, 115), Size = new Size(135, 24), Text = "Mode:", TextAlign = ContentAlignment.MiddleRight };
+            this.comboBoxMode = new ComboBox { Name = "comboBoxMode", Location = new Point(640, 112), Size = new Size(250, 28), TabIndex = 8 };
+            this.xButtonCopyMode = new XButton { Name = "xButtonCopyMode", Location = new Point(895, 111), Size = new Size(80, 29), Text = "Copy", TextLarge = "Copy", TextSmall = "", TabStop = false };
+            this.labelRstR = new Label { Name = "labelRstR", Location = new Point(10, 149), Size = new Size(135, 24), Text = "RST received:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxRstRec = new XText { Name = "textBoxRstRec", Location = new Point(150, 146), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 9 };
+            this.labelPower = new Label { Name = "labelPower", Location = new Point(500, 149), Size = new Size(135, 24), Text = "Power:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxPower = new XText { Name = "textBoxPower", Location = new Point(640, 146), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 10 };
+            this.xButtonCopyPower = new XButton { Name = "xButtonCopyPower", Location = new Point(895, 145), Size = new Size(80, 29), Text = "Copy", TextLarge = "Copy", TextSmall = "", TabStop = false };
+            this.labelName = new Label { Name = "labelName", Location = new Point(10, 183), Size = new Size(135, 24), Text = "Name:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxQRZName = new XText { Name = "textBoxQRZName", Location = new Point(150, 180), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 11 };
+            this.labelMyPark = new Label { Name = "labelMyPark", Location = new Point(500, 183), Size = new Size(135, 24), Text = "My park:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxMyPark = new XText { Name = "textBoxMyPark", Location = new Point(640, 180), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 12 };
+            this.labelCountry = new Label { Name = "labelCountry", Location = new Point(10, 217), Size = new Size(135, 24), Text = "Country:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxQRZCountry = new XText { Name = "textBoxQRZCountry", Location = new Point(150, 214), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 13 };
+            this.labelMySummit = new Label { Name = "labelMySummit", Location = new Point(500, 217), Size = new Size(135, 24), Text = "My summit:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxMySummit = new XText { Name = "textBoxMySummit", Location = new Point(640, 214), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 14 };
+            this.labelQTH = new Label { Name = "labelQTH", Location = new Point(10, 251), Size = new Size(135, 24), Text = "QTH:", TextAlign = ContentAlignment.MiddleRight };
+            this.xTextTQTH = new XText { Name = "xTextTQTH", Location = new Point(150, 248), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 15 };
+            this.labelMyRef = new Label { Name = "labelMyRef", Location = new Point(500, 251), Size = new Size(135, 24), Text = "My reference:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxMyRef = new XText { Name = "textBoxMyRef", Location = new Point(640, 248), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 16 };
+            this.labelEmail = new Label { Name = "labelEmail", Location = new Point(10, 285), Size = new Size(135, 24), Text = "Email:", TextAlign = ContentAlignment.MiddleRight };
+            this.xTextEmail = new XText { Name = "xTextEmail", Location = new Point(150, 282), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 17 };
+            this.labelMySect = new Label { Name = "labelMySect", Location = new Point(500, 285), Size = new Size(135, 24), Text = "My section:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxMySect = new XText { Name = "textBoxMySect", Location = new Point(640, 282), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 18 };
+            this.labelTGrid = new Label { Name = "labelTGrid", Location = new Point(10, 319), Size = new Size(135, 24), Text = "Their grid:", TextAlign = ContentAlignment.MiddleRight };
+            this.xTextTGrid = new XText { Name = "xTextTGrid", Location = new Point(150, 316), Size = new Size(170, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 19 };
+            this.buttonDist = new XButton { Name = "buttonDist", Location = new Point(325, 315), Size = new Size(80, 29), Text = "Distance", TextLarge = "Distance", TextSmall = "", TabStop = false };
+            this.labelMyComments = new Label { Name = "labelMyComments", Location = new Point(500, 319), Size = new Size(135, 24), Text = "My comments:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxMyComments = new XText { Name = "textBoxMyComments", Location = new Point(640, 316), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 20 };
+            this.xButtonAllCom = new XButton { Name = "xButtonAllCom", Location = new Point(895, 315), Size = new Size(80, 29), Text = "Copy", TextLarge = "Copy", TextSmall = "", TabStop = false };
+            this.labelTPark = new Label { Name = "labelTPark", Location = new Point(10, 353), Size = new Size(135, 24), Text = "Their park:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxTPark = new XText { Name = "textBoxTPark", Location = new Point(150, 350), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 21 };
+            this.labelTSummit = new Label { Name = "labelTSummit", Location = new Point(500, 353), Size = new Size(135, 24), Text = "Their summit:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxTSummit = new XText { Name = "textBoxTSummit", Location = new Point(640, 350), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 22 };
+            this.labelTRef = new Label { Name = "labelTRef", Location = new Point(10, 387), Size = new Size(135, 24), Text = "Their reference:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxTRef = new XText { Name = "textBoxTRef", Location = new Point(150, 384), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 23 };
+            this.labelTSect = new Label { Name = "labelTSect", Location = new Point(500, 387), Size = new Size(135, 24), Text = "Their section:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxTSect = new XText { Name = "textBoxTSect", Location = new Point(640, 384), Size = new Size(250, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 24 };
+            this.labelTComments = new Label { Name = "labelTComments", Location = new Point(10, 421), Size = new Size(135, 24), Text = "Comments:", TextAlign = ContentAlignment.MiddleRight };
+            this.textBoxTComments = new XText { Name = "textBoxTComments", Location = new Point(150, 418), Size = new Size(740, 27), BorderStyle = BorderStyle.FixedSingle, TabIndex = 25 };
+            this.checkBoxSendedToQRZ = new XCheckBox { Name = "checkBoxSendedToQRZ", Location = new Point(150, 452), Size = new Size(155, 27), Text = "Sent to QRZ", Enabled = false, TabIndex = 26 };
+            this.checkBoxSendedLOTW = new XCheckBox { Name = "checkBoxSendedLOTW", Location = new Point(310, 452), Size = new Size(155, 27), Text = "Sent to LoTW", Enabled = false, TabIndex = 27 };
+            this.checkBoxSendedHRD = new XCheckBox { Name = "checkBoxSendedHRD", Location = new Point(470, 452), Size = new Size(155, 27), Text = "Sent to HrdLog", Enabled = false, TabIndex = 28 };
+            this.checkBoxSendedCLUB = new XCheckBox { Name = "checkBoxSendedCLUB", Location = new Point(630, 452), Size = new Size(155, 27), Text = "Sent to ClubLog", Enabled = false, TabIndex = 29 };
+            this.checkBoxViaEmail = new XCheckBox { Name = "checkBoxViaEmail", Location = new Point(790, 452), Size = new Size(155, 27), Text = "QSL sent via email", Enabled = false, TabIndex = 30 };
+            this.panelFields.Controls.AddRange(new Control[] { this.labelCallSign, this.textBoxCallSign, this.labelMyCallsign, this.textBoxMyCallSign, this.xButtonAllCallsign, this.labelDateTime, this.textBoxDateTime, this.xButtonDateNow, this.labelMyGrid, this.xTextMyGrid, this.xButtonAllGrid, this.labelFrequency, this.textBoxFrequency, this.labelBand, this.comboBoxBand, this.xButtonCopyBand, this.labelRstS, this.textBoxRstSend, this.labelMode, this.comboBoxMode, this.xButtonCopyMode, this.labelRstR, this.textBoxRstRec, this.labelPower, this.textBoxPower, this.xButtonCopyPower, this.labelName, this.textBoxQRZName, this.labelMyPark, this.textBoxMyPark, this.labelCountry, this.textBoxQRZCountry, this.labelMySummit, this.textBoxMySummit, this.labelQTH, this.xTextTQTH, this.labelMyRef, this.textBoxMyRef, this.labelEmail, this.xTextEmail, this.labelMySect, this.textBoxMySect, this.labelTGrid, this.xTextTGrid, this.buttonDist, this.labelMyComments, this.textBoxMyComments, this.xButtonAllCom, this.labelTPark, this.textBoxTPark, this.labelTSummit, this.textBoxTSummit, this.labelTRef, this.textBoxTRef, this.labelTSect, this.textBoxTSect, this.labelTComments, this.textBoxTComments, this.checkBoxSendedToQRZ, this.checkBoxSendedLOTW, this.checkBoxSendedHRD, this.checkBoxSendedCLUB, this.checkBoxViaEmail });
+
+            // copying, sent flags and the audio player
+            this.groupBoxCopy = new GroupBox { Name = "groupBoxCopy", Location = new Point(10, 500), Size = new Size(500, 56), Text = "Copy my field to:", ForeColor = Color.FromArgb(224, 224, 224) };
+            this.xRadioButtonAll = new XRadioButton { Name = "xRadioButtonAll", Location = new Point(10, 22), Size = new Size(150, 27), Text = "All QSOs" };
+            this.xRadioButtonVisible = new XRadioButton { Name = "xRadioButtonVisible", Location = new Point(165, 22), Size = new Size(150, 27), Text = "Visible QSOs", Checked = true };
+            this.xRadioButtonSelected = new XRadioButton { Name = "xRadioButtonSelected", Location = new Point(320, 22), Size = new Size(170, 27), Text = "Selected QSOs" };
+            this.groupBoxCopy.Controls.AddRange(new Control[] { this.xRadioButtonAll, this.xRadioButtonVisible, this.xRadioButtonSelected });
+            this.xButtonChngSended = new XButton { Name = "xButtonChngSended", Location = new Point(520, 508), Size = new Size(200, 46), Text = "Change sent flags", TextLarge = "Change sent flags", TextSmall = "" };
+            this.panelAudio = new Panel { Name = "panelAudio", Location = new Point(730, 508), Size = new Size(260, 46), Visible = false };
+            this.playButton = new Button { Name = "playButton", Location = new Point(0, 6), Size = new Size(34, 34), BackgroundImageLayout = ImageLayout.Zoom };
+            this.stopButton = new Button { Name = "stopButton", Location = new Point(38, 6), Size = new Size(34, 34), Text = "\u25A0" };
+            this.progressTrackBar = new TrackBar { Name = "progressTrackBar", Location = new Point(76, 0), Size = new Size(110, 30), Maximum = 100, TickStyle = TickStyle.None, Enabled = false };
+            this.currentTimeLabel = new Label { Name = "currentTimeLabel", Location = new Point(76, 28), Size = new Size(55, 18), Text = "00:00", Font = new Font("Microsoft Sans Serif", 7.8F) };
+            this.totalTimeLabel = new Label { Name = "totalTimeLabel", Location = new Point(131, 28), Size = new Size(55, 18), Text = "00:00", Font = new Font("Microsoft Sans Serif", 7.8F) };
+            this.xButtonPlayerMenu = new XButton { Name = "xButtonPlayerMenu", Location = new Point(190, 6), Size = new Size(60, 34), Text = "...", TextLarge = "...", TextSmall = "" };
+            this.panelAudio.Controls.AddRange(new Control[] { this.playButton, this.stopButton, this.progressTrackBar, this.currentTimeLabel, this.totalTimeLabel, this.xButtonPlayerMenu });
+            this.labelNoneAudio = new Label { Name = "labelNoneAudio", Location = new Point(730, 518), Size = new Size(260, 27), Text = "No audio record" };
+
+            // advanced editing and QRZ
+            this.xCheckBoxAdv = new XCheckBox { Name = "xCheckBoxAdv", Location = new Point(10, 562), Size = new Size(120, 27), Text = "Advanced" };
+            this.panelCFGImg = new Panel { Name = "panelCFGImg", Location = new Point(132, 564), Size = new Size(22, 22) };
+            this.comboBoxProgram = new ComboBox { Name = "comboBoxProgram", Location = new Point(160, 562), Size = new Size(140, 28), DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            this.label1 = new Label { Name = "label1", Location = new Point(310, 565), Size = new Size(50, 24), Text = "QRZ", Cursor = Cursors.Hand, Visible = false };
+            this.label2 = new Label { Name = "label2", Location = new Point(360, 565), Size = new Size(50, 24), Text = "LoTW", Cursor = Cursors.Hand, Visible = false };
+            this.labelHRD = new Label { Name = "labelHRD", Location = new Point(410, 565), Size = new Size(60, 24), Text = "HrdLog", Cursor = Cursors.Hand, Visible = false };
+            this.labelClub = new Label { Name = "labelClub", Location = new Point(470, 565), Size = new Size(70, 24), Text = "ClubLog", Cursor = Cursors.Hand, Visible = false };
+            this.labelViaEmail = new Label { Name = "labelViaEmail", Location = new Point(540, 565), Size = new Size(55, 24), Text = "email", Cursor = Cursors.Hand, Visible = false };
+            this.xButtonShowQSL = new XButton { Name = "xButtonShowQSL", Location = new Point(600, 560), Size = new Size(100, 30), Text = "eQSL", TextLarge = "eQSL", TextSmall = "", Visible = false };
+            this.linkLabelQRZCOM = new LinkLabel { Name = "linkLabelQRZCOM", Location = new Point(705, 565), Size = new Size(70, 24), Text = "qrz.com", LinkColor = Color.FromArgb(128, 192, 255) };
+            this.linkLabel1 = new LinkLabel { Name = "linkLabel1", Location = new Point(775, 565), Size = new Size(95, 24), Text = "QRZ web", LinkColor = Color.FromArgb(128, 192, 255) };
+            this.xButtonAllQRZ = new XButton { Name = "xButtonAllQRZ", Location = new Point(870, 560), Size = new Size(120, 30), Text = "QRZ data: all", TextLarge = "QRZ data: all", TextSmall = "" };
+            this.progressBar1 = new ProgressBar { Name = "progressBar1", Location = new Point(10, 592), Size = new Size(980, 8), Visible = false };
+
+            // the bottom row
+            this.buttonPrev = new XButton { Name = "buttonPrev", Location = new Point(10, 606), Size = new Size(60, 46), Text = "<", TextLarge = "<", TextSmall = "" };
+            this.buttonNext = new XButton { Name = "buttonNext", Location = new Point(75, 606), Size = new Size(60, 46), Text = ">", TextLarge = ">", TextSmall = "" };
+            this.labelSaveOk = new Label { Name = "labelSaveOk", Location = new Point(140, 618), Size = new Size(90, 24), Text = "Saved", ForeColor = Color.Lime, Visible = false };
+            this.labelSaveErr = new Label { Name = "labelSaveErr", Location = new Point(140, 618), Size = new Size(140, 24), Text = "Save error", ForeColor = Color.FromArgb(255, 128, 128), Cursor = Cursors.Hand, Visible = false };
+            this.labelQRZErrors = new Label { Name = "labelQRZErrors", Location = new Point(285, 618), Size = new Size(110, 24), Text = "QRZ errors", ForeColor = Color.FromArgb(255, 128, 128), Cursor = Cursors.Hand, Visible = false };
+            this.labelNoQRZ = new Label { Name = "labelNoQRZ", Location = new Point(285, 618), Size = new Size(110, 24), Text = "No QRZ data", ForeColor = Color.FromArgb(255, 255, 128), Visible = false };
+            this.labelConfigQRZ = new Label { Name = "labelConfigQRZ", Location = new Point(400, 618), Size = new Size(150, 24), Text = "Configure QRZ", ForeColor = Color.FromArgb(255, 255, 128), Cursor = Cursors.Hand, Visible = false };
+            this.button1 = new XButton { Name = "button1", Location = new Point(555, 606), Size = new Size(100, 46), Text = "Print", TextLarge = "Print", TextSmall = "" };
+            this.xButtonSaveNoClose = new XButton { Name = "xButtonSaveNoClose", Location = new Point(660, 606), Size = new Size(105, 46), Text = "Save", TextLarge = "Save", TextSmall = "" };
+            this.xButtonSave = new XButton { Name = "xButtonSave", Location = new Point(770, 606), Size = new Size(110, 46), Text = "OK", TextLarge = "OK", TextSmall = "", Font = new Font("Microsoft Sans Serif", 10.2F, FontStyle.Bold), ForeColor = Color.FromArgb(255, 192, 192), IgnoreForeColorChange = true };
+            this.xButtonCancel = new XButton { Name = "xButtonCancel", Location = new Point(885, 606), Size = new Size(105, 46), Text = "Cancel", TextLarge = "Cancel", TextSmall = "" };
+
+            // menus, timers, workers
+            this.contextMenuStripRST = new ContextMenuStrip(this.components) { Name = "contextMenuStripRST" };
+            this.toolStripMenuItemR0 = new ToolStripMenuItem("59");
+            this.toolStripMenuItemR1 = new ToolStripMenuItem("59+5dB");
+            this.toolStripMenuItemR2 = new ToolStripMenuItem("59+10dB");
+            this.toolStripMenuItemR3 = new ToolStripMenuItem("59+15dB");
+            this.toolStripMenuItemR4 = new ToolStripMenuItem("59+20dB");
+            this.toolStripMenuItemR5 = new ToolStripMenuItem("59+25dB");
+            this.toolStripMenuItemR6 = new ToolStripMenuItem("59+30dB");
+            this.contextMenuStripRST.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItemR0, this.toolStripMenuItemR1, this.toolStripMenuItemR2, this.toolStripMenuItemR3, this.toolStripMenuItemR4, this.toolStripMenuItemR5, this.toolStripMenuItemR6 });
+            foreach (ToolStripItem i in this.contextMenuStripRST.Items) i.Click += new EventHandler(this.RST_Click);
+            this.contextMenuStrip1 = new ContextMenuStrip(this.components) { Name = "contextMenuStrip1" };
+            this.showErrorToolStripMenuItem = new ToolStripMenuItem("Show error") { Name = "showErrorToolStripMenuItem" };
+            this.openFileInExplorerToolStripMenuItem = new ToolStripMenuItem("Open file in explorer") { Name = "openFileInExplorerToolStripMenuItem" };
+            this.deleteFileToolStripMenuItem = new ToolStripMenuItem("Delete file") { Name = "deleteFileToolStripMenuItem" };
+            this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.showErrorToolStripMenuItem, this.openFileInExplorerToolStripMenuItem, this.deleteFileToolStripMenuItem });
+            this.errorProvider1 = new ErrorProvider(this.components) { ContainerControl = this };
+            this.printDocument1 = new System.Drawing.Printing.PrintDocument();
+            this.timerHideSavedLabel = new Timer(this.components) { Interval = 3000 };
+            this.timerDistanceOnLoad = new Timer(this.components) { Interval = 300 };
+            this.progressTimer = new Timer(this.components) { Interval = 250 };
+            this.backgroundWorkerQRZ = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorkerAllQRZ = new System.ComponentModel.BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+
+            // handlers
+            this.xButtonAllCallsign.Click += new EventHandler(this.xButtonAllCallsign_Click);
+            this.xButtonAllGrid.Click += new EventHandler(this.xButtonAllGrid_Click);
+            this.xButtonCopyBand.Click += new EventHandler(this.xButtonCopyBand_Click);
+            this.xButtonCopyMode.Click += new EventHandler(this.xButtonCopyMode_Click);
+            this.xButtonCopyPower.Click += new EventHandler(this.xButtonCopyPower_Click);
+            this.xButtonAllCom.Click += new EventHandler(this.xButtonAllCom_Click);
+            this.xButtonDateNow.Click += new EventHandler(this.xButtonDateNow_Click);
+            this.buttonDist.Click += new EventHandler(this.labelDist_Click);
+            this.labelRstS.Click += new EventHandler(this.labelRstS_Click);
+            this.labelRstR.Click += new EventHandler(this.labelRstR_Click);
+            this.xTextTGrid.TextChanged += new EventHandler(this.xTextTGrid_TextChanged);
+            this.xTextMyGrid.TextChanged += new EventHandler(this.xTextTGrid_TextChanged);
+            this.xTextTGrid.MouseDown += new MouseEventHandler(this.xTextTGrid_MouseDown);
+            this.xTextMyGrid.MouseDown += new MouseEventHandler(this.xTextMyGrid_MouseDown);
+            this.xTextTGrid.PreviewKeyDown += new PreviewKeyDownEventHandler(this.xTextTGrid_PreviewKeyDown);
+            this.xTextMyGrid.PreviewKeyDown += new PreviewKeyDownEventHandler(this.xTextTGrid_PreviewKeyDown);
+            this.xButtonChngSended.Click += new EventHandler(this.xButtonChngSended_Click);
+            this.playButton.Click += new EventHandler(this.PlayButton_Click);
+            this.stopButton.Click += new EventHandler(this.StopButton_Click);
+            this.progressTrackBar.Scroll += new EventHandler(this.ProgressTrackBar_Scroll);
+            this.progressTimer.Tick += new EventHandler(this.ProgressTimer_Tick);
+            this.xButtonPlayerMenu.Click += new EventHandler(this.xButtonPlayerMenu_Click);
+            this.showErrorToolStripMenuItem.Click += new EventHandler(this.showErrorToolStripMenuItem_Click);
+            this.openFileInExplorerToolStripMenuItem.Click += new EventHandler(this.openFileInExplorerToolStripMenuItem_Click);
+            this.deleteFileToolStripMenuItem.Click += new EventHandler(this.deleteFileToolStripMenuItem_Click);
+            this.xCheckBoxAdv.CheckedChanged += new EventHandler(this.xCheckBoxAdv_CheckedChanged);
+            this.panelCFGImg.Paint += new PaintEventHandler(this.panelCFGImg_Paint);
+            this.comboBoxProgram.SelectedIndexChanged += new EventHandler(this.comboBoxProgram_SelectedIndexChanged);
+            this.label1.Click += new EventHandler(this.label1_Click);
+            this.label2.Click += new EventHandler(this.label2_Click);
+            this.labelHRD.Click += new EventHandler(this.labelHRD_Click);
+            this.labelClub.Click += new EventHandler(this.labelClub_Click);
+            this.labelViaEmail.Click += new EventHandler(this.labelViaEmail_Click);
+            this.xButtonShowQSL.Click += new EventHandler(this.xButtonShowQSL_Click);
+            this.linkLabelQRZCOM.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabelQRZCOM_LinkClicked);
+            this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.xButtonAllQRZ.Click += new EventHandler(this.xButtonAllQRZ_Click);
+            this.buttonPrev.Click += new EventHandler(this.buttonPrev_Click);
+            this.buttonNext.Click += new EventHandler(this.buttonNext_Click);
+            this.labelSaveErr.Click += new EventHandler(this.labelSaveErr_Click);
+            this.labelQRZErrors.Click += new EventHandler(this.labelQRZErrors_Click);
+            this.labelConfigQRZ.Click += new EventHandler(this.config_Click);
+            this.button1.Click += new EventHandler(this.button1_Click);
+            this.xButtonSaveNoClose.Click += new EventHandler(this.xButtonSaveNoClose_Click);
+            this.xButtonSave.Click += new EventHandler(this.xButtonSave_Click);
+            this.xButtonCancel.Click += new EventHandler(this.xButtonCancel_Click);
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            this.timerHideSavedLabel.Tick += new EventHandler(this.timerHideSavedLabel_Tick);
+            this.timerDistanceOnLoad.Tick += new EventHandler(this.timerDistanceOnLoad_Tick);
+            this.backgroundWorkerAllQRZ.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerAllQRZ_DoWork);
+            this.backgroundWorkerAllQRZ.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorkerAllQRZ_ProgressChanged);
+            this.backgroundWorkerAllQRZ.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerAllQRZ_RunWorkerCompleted);
+
+            // FormEditLogRow
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.BackColor = Color.FromArgb(32, 32, 32);
+            this.ForeColor = Color.FromArgb(224, 224, 224);
+            this.ClientSize = new Size(1000, 662);
+            this.Controls.AddRange(new Control[] { this.panelFields, this.groupBoxCopy, this.xButtonChngSended, this.panelAudio, this.labelNoneAudio, this.xCheckBoxAdv, this.panelCFGImg, this.comboBoxProgram,
+                this.label1, this.label2, this.labelHRD, this.labelClub, this.labelViaEmail, this.xButtonShowQSL, this.linkLabelQRZCOM, this.linkLabel1, this.xButtonAllQRZ, this.progressBar1,
+                this.buttonPrev, this.buttonNext, this.labelSaveOk, this.labelSaveErr, this.labelQRZErrors, this.labelNoQRZ, this.labelConfigQRZ, this.button1, this.xButtonSaveNoClose, this.xButtonSave, this.xButtonCancel });
+            this.Font = new Font("Microsoft Sans Serif", 10.2F);
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FormEditLogRow";
+            this.ShowInTaskbar = false;
+            this.Text = "QSO details";
+            this.KeyDown += new KeyEventHandler(this.FormEditLogRow_KeyDown);
+            this.Shown += new EventHandler(this.FormEditLogRow_Shown);
+            this.FormClosing += new FormClosingEventHandler(this.FormEditLogRow_FormClosing);
+        }
+
+        private System.ComponentModel.IContainer components = null;
+        private Panel panelFields, panelAudio, panelCFGImg;
+        private Label labelCallSign;
+        private XText textBoxCallSign;
+        private Label labelMyCallsign;
+        private XText textBoxMyCallSign;
+        private XButton xButtonAllCallsign;
+        private Label labelDateTime;
+        private XText textBoxDateTime;
+        private XButton xButtonDateNow;
+        private Label labelMyGrid;
+        private XText xTextMyGrid;
+        private XButton xButtonAllGrid;
+        private Label labelFrequency;
+        private XText textBoxFrequency;
+        private Label labelBand;
+        private ComboBox comboBoxBand;
+        private XButton xButtonCopyBand;
+        private Label labelRstS;
+        private XText textBoxRstSend;
+        private Label labelMode;
+        private ComboBox comboBoxMode;
+        private XButton xButtonCopyMode;
+        private Label labelRstR;
+        private XText textBoxRstRec;
+        private Label labelPower;
+        private XText textBoxPower;
+        private XButton xButtonCopyPower;
+        private Label labelName;
+        private XText textBoxQRZName;
+        private Label labelMyPark;
+        private XText textBoxMyPark;
+        private Label labelCountry;
+        private XText textBoxQRZCountry;
+        private Label labelMySummit;
+        private XText textBoxMySummit;
+        private Label labelQTH;
+        private XText xTextTQTH;
+        private Label labelMyRef;
+        private XText textBoxMyRef;
+        private Label labelEmail;
+        private XText xTextEmail;
+        private Label labelMySect;
+        private XText textBoxMySect;
+        private Label labelTGrid;
+        private XText xTextTGrid;
+        private XButton buttonDist;
+        private Label labelMyComments;
+        private XText textBoxMyComments;
+        private XButton xButtonAllCom;
+        private Label labelTPark;
+        private XText textBoxTPark;
+        private Label labelTSummit;
+        private XText textBoxTSummit;
+        private Label labelTRef;
+        private XText textBoxTRef;
+        private Label labelTSect;
+        private XText textBoxTSect;
+        private XCheckBox checkBoxSendedToQRZ;
+        private XCheckBox checkBoxSendedLOTW;
+        private XCheckBox checkBoxSendedHRD;
+        private XCheckBox checkBoxSendedCLUB;
+        private XCheckBox checkBoxViaEmail;
+        private Label labelTComments;
+        private XText textBoxTComments;
+        private GroupBox groupBoxCopy;
+        private XRadioButton xRadioButtonAll, xRadioButtonVisible, xRadioButtonSelected;
+        private XButton xButtonChngSended, xButtonPlayerMenu, xButtonShowQSL, xButtonAllQRZ, buttonPrev, buttonNext, button1, xButtonSaveNoClose, xButtonSave, xButtonCancel;
+        private Button playButton, stopButton;
+        private TrackBar progressTrackBar;
+        private Label currentTimeLabel, totalTimeLabel, labelNoneAudio, label1, label2, labelHRD, labelClub, labelViaEmail, labelSaveOk, labelSaveErr, labelQRZErrors, labelNoQRZ, labelConfigQRZ;
+        private XCheckBox xCheckBoxAdv;
+        private ComboBox comboBoxProgram;
+        private LinkLabel linkLabelQRZCOM, linkLabel1;
+        private ProgressBar progressBar1;
+        private ContextMenuStrip contextMenuStripRST, contextMenuStrip1;
+        private ToolStripMenuItem toolStripMenuItemR0, toolStripMenuItemR1, toolStripMenuItemR2, toolStripMenuItemR3, toolStripMenuItemR4, toolStripMenuItemR5, toolStripMenuItemR6;
+        private ToolStripMenuItem showErrorToolStripMenuItem, openFileInExplorerToolStripMenuItem, deleteFileToolStripMenuItem;
+        private ErrorProvider errorProvider1;
+        private System.Drawing.Printing.PrintDocument printDocument1;
+        private Timer timerHideSavedLabel, timerDistanceOnLoad, progressTimer;
+        private System.ComponentModel.BackgroundWorker backgroundWorkerQRZ, backgroundWorkerAllQRZ;
+    }
+}
