@@ -609,8 +609,6 @@ namespace DorneTo
             }
         }
 
-        public enum SPLIT_OPTIONS { SPLIT_OFF, SPLIT_MINUS5, SPLIT_MINUS10, SPLIT_PLUS5, SPLIT_PLUS10, SPLIT_ON_MANUALLY, SPLIT_ON_CUSTOM };
-
         private void writeFrequency()
         {
             try
@@ -949,12 +947,6 @@ namespace DorneTo
         private void alwaysOnTopToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.TopMost = alwaysOnTopToolStripMenuItem.Checked;
-            SAVE();
-        }
-
-        private void hideInTaskBarToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            this.ShowInTaskbar = !hideInTaskBarToolStripMenuItem.Checked;
             SAVE();
         }
 

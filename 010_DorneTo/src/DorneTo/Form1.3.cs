@@ -489,12 +489,12 @@ namespace DorneTo
                 ShowTRXPanelToolStripMenuItem.Checked = true;
                 // Models whose enum name starts with "IC" get the Icom panel, and all others get
                 // the Yaesu panel.
-                if (TRX.currentModel.ToString().StartsWith("IC")) showBox = 1;
+                if (TRX_OMNIRIG.currentModel.ToString().StartsWith("IC")) showBox = 1;
                 else showBox = 0;
             }
 
             // NONE and UNKNOWN hide both panels even when show is true.
-            if (TRX.currentModel == TRXModels.NONE || TRX.currentModel == TRXModels.UNKNOWN) showBox = -1;
+            if (TRX_OMNIRIG.currentModel == TRXModels.NONE || TRX_OMNIRIG.currentModel == TRXModels.UNKNOWN) showBox = -1;
 
             switch (showBox)
             {
@@ -517,7 +517,7 @@ namespace DorneTo
                     setHeight(groupBoxIcom);
                     ActiveControl = groupBoxIcom;
 
-                    buttonIcomAGC.Led_ShowLed = TRX.currentModel == TRXModels.IC_7300;
+                    buttonIcomAGC.Led_ShowLed = TRX_OMNIRIG.currentModel == TRXModels.IC_7300;
 
                     break;
             }
@@ -591,9 +591,9 @@ namespace DorneTo
         {
             // The button caption tells the OmniRig-not-installed state apart from a runtime error,
             // so the comparison depends on the same localised text.
-            if (xButtonErr.TextLarge == ADMIN.LANG.Lang.getText(this, "Install Omnirig"))
+            if (xButtonErr.TextLarge == LANG.Lang.getText(this, "Install Omnirig"))
             {
-                showBigError(ADMIN.LANG.Lang.getText(this, "omnirigNotInstalled", "Omnirig is not Installed"));
+                showBigError(LANG.Lang.getText(this, "omnirigNotInstalled", "Omnirig is not Installed"));
             }
             else
             {
@@ -601,7 +601,7 @@ namespace DorneTo
 
                 if (currentRig.Status != OmniRig.RigStatusX.ST_ONLINE)
                 {
-                    if (MessageBox.ShowQuestion(ADMIN.LANG.Lang.formatText(this, "OmnirigReportStatus", "Omnirig report status: {0}\nWould You like configure it?", currentRig.StatusStr.ToString())) == DialogResult.Yes) omniRigEngine.DialogVisible = true;
+                    if (MessageBox.ShowQuestion(LANG.Lang.formatText(this, "OmnirigReportStatus", "Omnirig report status: {0}\nWould You like configure it?", currentRig.StatusStr.ToString())) == DialogResult.Yes) omniRigEngine.DialogVisible = true;
                 }
                 else
                 {
@@ -611,13 +611,13 @@ namespace DorneTo
                             MessageBox.ShowError(lastErr);
                         else
                         {
-                            if (MessageBox.ShowQuestion(ADMIN.LANG.Lang.formatText(this, "LastProgramError", "Last Program Error: {0}\nOmnirig report status: {1}\nWould You like configure it?", lastErr.Message, lastRigErrorStatus)) == DialogResult.Yes) omniRigEngine.DialogVisible = true;
+                            if (MessageBox.ShowQuestion(LANG.Lang.formatText(this, "LastProgramError", "Last Program Error: {0}\nOmnirig report status: {1}\nWould You like configure it?", lastErr.Message, lastRigErrorStatus)) == DialogResult.Yes) omniRigEngine.DialogVisible = true;
                         }
                     }
                     else
                     {
                         if (string.IsNullOrEmpty(lastRigErrorStatus)) lastRigErrorStatus = "UNKNOWN";
-                        if (MessageBox.ShowQuestion(ADMIN.LANG.Lang.formatText(this, "OmnirigReportStatus", "Omnirig report status: {0}\nWould You like configure it?", currentRig.StatusStr.ToString())) == DialogResult.Yes)
+                        if (MessageBox.ShowQuestion(LANG.Lang.formatText(this, "OmnirigReportStatus", "Omnirig report status: {0}\nWould You like configure it?", currentRig.StatusStr.ToString())) == DialogResult.Yes)
                             omniRigEngine.DialogVisible = true;
                     }
 
@@ -691,7 +691,7 @@ namespace DorneTo
 
         private void configureControlUDPPortToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string s = ADMIN.LANG.Lang.getText(this, "EnterUDPPort", "Enter UDP Port");
+            string s = LANG.Lang.getText(this, "EnterUDPPort", "Enter UDP Port");
             int x;
             // The port is limited to 1–65535, and on Cancel the old port is kept.
             if (InputBox.ShowDialog(s, s, UDP_PORT.ToString(), 1, 65535, out x, true) == DialogResult.OK)
@@ -742,7 +742,7 @@ namespace DorneTo
                 // The offset is in Hz, as the menu caption shows.
                 transponderOffset = f.frequency;
 
-                transponderOfffsetToolStripMenuItem.Text = ADMIN.LANG.Lang.getText(this, "TransponderOffset", "Transponder offset:") + " " + transponderOffset.ToString() + " Hz";
+                transponderOfffsetToolStripMenuItem.Text = LANG.Lang.getText(this, "TransponderOffset", "Transponder offset:") + " " + transponderOffset.ToString() + " Hz";
             }
         }
 
@@ -760,7 +760,7 @@ namespace DorneTo
             }
             catch (Exception ex)
             {
-                ADMIN.Log.AddException(ex);
+                Log.AddException(ex);
             }
         }
 
@@ -831,7 +831,7 @@ namespace DorneTo
             // the rig is left untouched and the cleaned mode text is returned.
             mode = mode.ToUpper().Trim();
 
-            freq = ADMIN.PROCKI.ConvDotToDecimalSep(freq).ToUpper().Trim();
+            freq = PROCKI.ConvDotToDecimalSep(freq).ToUpper().Trim();
             string tx = freq.Replace("MHZ", "").Replace("KHZ", "").Replace(")", "").Replace("(", "").Trim();
             if (!string.IsNullOrEmpty(tx))
             {
@@ -859,7 +859,7 @@ namespace DorneTo
                     if (!string.IsNullOrEmpty(mode))
                     {
                         mode = mode.Replace(",", " ").Replace(".", " ").Replace(";", " ").Replace("-", " ").Replace("\r", "").Replace("\n", "").Replace("  ", " ").Replace("  ", " ").Trim().ToUpper();
-                        string[] arr = ADMIN.PROCKI.Split(mode, " ");
+                        string[] arr = PROCKI.Split(mode, " ");
                         // If the split yields nothing, the whole cleaned mode text is used as a
                         // single token.
                         if (arr == null || arr.Length == 0)
@@ -881,34 +881,34 @@ namespace DorneTo
                                 // it the upper. For example, 7074000 selects LSB and 14074000
                                 // selects USB.
                                 case "CW":
-                                    if (f < 10000000) mode = setTRXMode(RigParamEX.PM_CW_L);
-                                    else mode = setTRXMode(RigParamEX.PM_CW_U);
+                                    if (f < 10000000) mode = setTRXMode(rigEXToRigX(RigParamEX.PM_CW_L));
+                                    else mode = setTRXMode(rigEXToRigX(RigParamEX.PM_CW_U));
                                     break;
 
                                 case "FM":
-                                    mode = setTRXMode(RigParamEX.PM_FM);
+                                    mode = setTRXMode(rigEXToRigX(RigParamEX.PM_FM));
                                     break;
 
                                 case "AM":
-                                    mode = setTRXMode(RigParamEX.PM_AM);
+                                    mode = setTRXMode(rigEXToRigX(RigParamEX.PM_AM));
                                     break;
 
                                 case "FT8":
                                 case "FT4":
-                                    mode = setTRXMode(RigParamEX.PM_SSB_U);
+                                    mode = setTRXMode(rigEXToRigX(RigParamEX.PM_SSB_U));
                                     break;
 
                                 case "SSB":
-                                    if (f < 10000000) mode = setTRXMode(RigParamEX.PM_SSB_L);
-                                    else mode = setTRXMode(RigParamEX.PM_SSB_U);
+                                    if (f < 10000000) mode = setTRXMode(rigEXToRigX(RigParamEX.PM_SSB_L));
+                                    else mode = setTRXMode(rigEXToRigX(RigParamEX.PM_SSB_U));
                                     break;
 
                                 case "USB":
-                                    mode = setTRXMode(RigParamEX.PM_SSB_U);
+                                    mode = setTRXMode(rigEXToRigX(RigParamEX.PM_SSB_U));
                                     break;
 
                                 case "LSB":
-                                    mode = setTRXMode(RigParamEX.PM_SSB_L);
+                                    mode = setTRXMode(rigEXToRigX(RigParamEX.PM_SSB_L));
                                     break;
 
                                 default:

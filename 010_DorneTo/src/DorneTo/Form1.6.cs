@@ -775,15 +775,6 @@ namespace DorneTo
 
         }
 
-        public bool blindMode
-        {
-            get
-            {
-                // Forced blind mode overrides the user's toggle.
-                return (_blindMode || Program.forceBlindMode);
-            }
-        }
-
         /// <summary>
         /// Reads Icom settings one query per tick, stepping timerReadIcomCntr from 0 to 27. Past 27
         /// the sequence ends, re-enables the load button and starts the SWR timer.

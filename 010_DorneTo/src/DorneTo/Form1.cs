@@ -29,11 +29,8 @@ namespace DorneTo {
     private int t2Cntr = 0;
 
     private int longPanel2Width;
-    public delegate void OmnirigDelegate();
     public OmnirigDelegate OminRigDel;
-    private int txDelta = 0;
 
-    public delegate void keyDelegate(bool TX);
     public keyDelegate keyDel;
     private UDPServer udp;
 
@@ -52,7 +49,6 @@ namespace DorneTo {
     private int lx;
     private int ly;
 
-    private Doppler dp;
 
     public string customMode = "";
 
@@ -120,7 +116,6 @@ namespace DorneTo {
     private ToolStripMenuItem workWithTransponderToolStripMenuItem;
     private ToolStripMenuItem transponderOfffsetToolStripMenuItem;
     private ToolStripSeparator toolStripMenuItem5;
-    private ToolStripMenuItem showDoplerEffectModuleToolStripMenuItem;
     private ToolStripSeparator toolStripMenuItem6;
     private ToolStripMenuItem nTPTimeToolStripMenuItem;
     private ToolStripMenuItem runCameraModuleNowToolStripMenuItem;
@@ -174,8 +169,6 @@ namespace DorneTo {
     private ToolStripMenuItem leftMouseButtoToolStripMenuItem;
     private ToolStripMenuItem windowToolStripMenuItem;
     private ToolStripMenuItem alwaysOnTopToolStripMenuItem;
-    private ToolStripMenuItem hideInTaskBarToolStripMenuItem;
-    private ToolStripMenuItem hideWindowHeaderToolStripMenuItem;
     private ToolStripSeparator toolStripMenuItem8;
     private ToolStripMenuItem displayToolStripMenuItem;
     private ToolStripMenuItem onBandChangedSlelectDefaultSSBModeToolStripMenuItem;
@@ -230,7 +223,6 @@ namespace DorneTo {
     public GroupBox groupBoxIcom;
     private System.Windows.Forms.Timer timerToClose;
     private ToolStripMenuItem logbookConfigurationToolStripMenuItem;
-    private ToolStripMenuItem alwaysOnLogbookToolStripMenuItem;
     private ToolStripMenuItem showBandPlanTableToolStripMenuItem;
     public ToolStripMenuItem runNTPTimeSyncOnStartToolStripMenuItem;
     private ToolStripMenuItem nTPSyncOpitionsToolStripMenuItem;
@@ -272,7 +264,6 @@ namespace DorneTo {
     private int YaesuShiftValue = 0;
     private int YaesuWidthValue = 0;
 
-    private FormWindowState oldWinState = FormWindowState.Normal;
 
     private int cmdErr = 0;
 
@@ -307,7 +298,6 @@ namespace DorneTo {
     private string lastRigErrorStatus = "";
     private string lastTimerOmnirigStatusString = "";
     private bool firstOnlyLogBookSelectA = false;
-    public bool alwaysOnLogBook = false;
 
     private bool canUpdateButton = true;
 
@@ -491,23 +481,6 @@ namespace DorneTo {
         res = false;
       }
       return res;
-    }
-
-    private bool isBetterThanWindows7() {
-
-      try {
-        string winVersion = win_version.WinVersion.windowsName();
-        Log.Add("Win Version: " + winVersion);
-
-        // Spaces are removed and the text uppercased, so "Windows 7 Professional" matches. An
-        // empty or unreadable name counts as newer than Windows 7.
-        if (!string.IsNullOrEmpty(winVersion))
-          return (winVersion.Replace(" ", "").ToUpper().IndexOf("WINDOWS7") < 0);
-      } catch {
-      }
-
-      return (true);
-
     }
 
     public void RESTART() {

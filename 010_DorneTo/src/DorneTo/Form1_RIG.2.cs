@@ -2,14 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
-using PROCKI;
 using SelvaRa;
 using DorneTo.LOGBOOK;
 using DorneTo.LOGBOOK.Filter;
 using DorneTo.LOGBOOK.IMPORT_EXPORT;
 using System.Drawing;
 using LOGBOOK;
-using SerialRtsPtt;
 using DorneTo.TRX_CONFIG;
 using DorneTo.RIG_CONTROLLERS;
 using DorneTo.RIG_CONTROLLERS.HAMLIB;
@@ -18,13 +16,9 @@ using OmniRig;
 using System.Diagnostics;
 using hooks;
 using DorneTo.KEYBOARD;
-using DorneTo.CAT_CAMERA;
 using ElfroMessageBoxes;
-using DorneTo.LOGBOOK.Exceptions;
 using System.Threading.Tasks;
-using DorneTo.UDP;
 using CyneRel;
-using CyneRel.Hash;
 
 
 
@@ -146,6 +140,20 @@ namespace DorneTo
     
         }
 
+
+        private void timerHamlibStatus_Tick(object sender, EventArgs e)
+        {
+            statusHamlib();
+        }
+
+        /// <summary>
+        /// Started by Retry in the big error dialog: one more attempt to open the rig.
+        /// </summary>
+        private void timerRetry_Tick(object sender, EventArgs e)
+        {
+            timerRetry.Stop();
+            initializeRIG(false);
+        }
 
         private bool sprawdzProces(string v)
         {

@@ -488,6 +488,8 @@ namespace DorneTo
                 }
             }
         }
+        public enum SPLIT_OPTIONS { SPLIT_UNKNOWN, SPLIT_OFF, SPLIT_MINUS5, SPLIT_MINUS10, SPLIT_PLUS5, SPLIT_PLUS10, SPLIT_ON_MANUALLY, SPLIT_ON_CUSTOM };
+
         void writeFrequency()
         {
             try
@@ -866,6 +868,12 @@ namespace DorneTo
         {
             if (WineHelper.runInWine == false)
                 TopMost = alwaysOnTopToolStripMenuItem.Checked;
+            SAVE();
+        }
+
+        private void hideInTaskBarToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.ShowInTaskbar = !hideInTaskBarToolStripMenuItem.Checked;
             SAVE();
         }
 

@@ -2,46 +2,16 @@ namespace DorneTo
 {
     using System;
     using System.Windows.Forms;
-    using RT_LANG;
     using System.IO.Ports;
-    using Invite;
     using System.Diagnostics;
 
-    using CPB_AUTO_COLOR;
     using System.Net.Http;
     using System.Threading;
-    using System.Windows;
     using System.Management;
     using System.Net.Sockets;
-    using RT_SERIAL;
-    using SHOW_ECHOLINK_MSG;
-    using System.Speech.Synthesis;
-    using SMTP_LOG_CLUB;
-    using System.Speech.Recognition;
-    using RT;
-    using RT_TIMER_VOLTAGE;
-    using XtraLog;
-    using BASS_UDP;
-    using Toolbar;
-    using CW_TABLE;
-    using SO_AF;
-    using CTY_LIST;
-    using ADIF_SQLite;
-    using SHOW_BAND;
-    using SHOW_CALLSIGN_MESSAGE;
-    using WinFormsColorPicker;
-    using USER_DB;
-    using ENC_DEC;
-    using SMTP_LOG;
     using Microsoft.Web.WebView2.WinForms;
-    using IWshRuntimeLibrary;
-    using XML_READ;
-    using MULTI_SPOT;
     using System.IO.Compression;
     using TRX_CONFIG;
-    using System.Data.SQLite;
-    using PRINT;
-    using OmnirigMono;
     public partial class Form1_RIG : BaseForm
     {
         /// <summary>
@@ -55,7 +25,7 @@ namespace DorneTo
             {
                 // Dividing by 1000 turns the frequency into kHz, the unit every case below uses.
                 // For example, 14074000 becomes 14074.
-                double frq = frequency / 1000;
+                double frq = fq / 1000;
                 // Each digital window spans ±1.5 kHz around its centre. For example, 3573 covers
                 // 3571.5 to 3574.5 inclusive.
                 double tolerance1_5 = 1.5;

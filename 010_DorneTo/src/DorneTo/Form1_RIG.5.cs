@@ -9,18 +9,9 @@ using System.Management;
 using System.Drawing.Drawing2D;
 using System.Net.Http;
 using Microsoft.Web.WebView2.WinForms;
-using ColorPickerRAL;
 using CyneRel;
-using CyneRel.LogBook.BandPlan;
-using CyneRel.Updates;
-using CyneRelTrxIcomDORRARO;
-using CyneRelYaesuDORRARO;
-using ElfroHTTP_SMTP;
 using CydeVo;
 using DorneTo.LOGBOOK;
-using DorneTo.My;
-using DorneTo.My.Resources;
-using DorneTo.My.Setting;
 using DorneTo.TRX_CONFIG;
 using DorneTo.TRX_CONFIG.HAMLIB;
 
@@ -430,6 +421,15 @@ namespace DorneTo
             }
         }
 
+        public bool blindMode
+        {
+            get
+            {
+                // Forced blind mode overrides the user's toggle.
+                return (_blindMode || Program.forceBlindMode);
+            }
+        }
+
         private void setBlindMode()
         {
             MessageBox.BLIND_MODE = blindMode;
@@ -490,8 +490,8 @@ namespace DorneTo
             FormAsk ask;
             // selectedButton 1..15 maps to the bands in list order (160m..23cm). The blind list
             // keeps the same order, only without the frequency ranges.
-            if (!blindMode) ask = new FormAsk(this, LANG.Lang.getText(this, "SelectBand ", "Select Band:", ""), 15, "", "160m - 1810 - 2000 kHz", "80m  - 3500 - 3800 kHz", "60m  - 5351 - 5366 kHz", "40m  - 7000 - 7200 kHz", "30m  - 10100 - 10150 kHz", "20m  - 14000 - 14350 kHz", "17m  - 18068 - 18168 kHz", "15m  - 21000 - 21450 kHz", "12m  - 24890 - 24990 kHz", "10m  - 28000 - 29700 kHz", "6m   - 50 - 50,5 MHz", "4m   - 70 - 70,3 MHz", "2m   - 144 - 146 MHz", "70cm - 430 - 440 MHz", "23cm - 1240 - 1300 MHz", "", "", "", "");
-            else ask = new FormAsk(this, LANG.Lang.getText(this, "Select", "", "") + " Band:", 15, "", "160m", "80m", "60m", "40m", "30m", "20m", "17m", "15m", "12m", "10m", "6m", "4m", "2m", "70cm", "23cm", "", "", "", "");
+            if (!blindMode) ask = new FormAsk(this, LANG.Lang.getText(this, "SelectBand ", "Select Band:", ""), 16, "", "160m - 1810 - 2000 kHz", "80m  - 3500 - 3800 kHz", "60m  - 5351 - 5366 kHz", "40m  - 7000 - 7200 kHz", "30m  - 10100 - 10150 kHz", "20m  - 14000 - 14350 kHz", "17m  - 18068 - 18168 kHz", "15m  - 21000 - 21450 kHz", "12m  - 24890 - 24990 kHz", "10m  - 28000 - 29700 kHz", "6m   - 50 - 50,5 MHz", "4m   - 70 - 70,3 MHz", "2m   - 144 - 146 MHz", "70cm - 430 - 440 MHz", "23cm - 1240 - 1300 MHz", "", "", "", "");
+            else ask = new FormAsk(this, LANG.Lang.getText(this, "Select", "", "") + " Band:", 16, "", "160m", "80m", "60m", "40m", "30m", "20m", "17m", "15m", "12m", "10m", "6m", "4m", "2m", "70cm", "23cm", "", "", "", "");
             if (ask.ShowDialog(this) == DialogResult.OK)
             {
                 switch (ask.selectedButton)
@@ -605,7 +605,7 @@ namespace DorneTo
                 {
                     // A non-empty customMode (DV, WFM) was already sent as a raw Icom command.
                     // Only its label is shown here, and the rig mode is not overwritten.
-                    if (customMode == "")
+                    if (string.IsNullOrEmpty(customMode))
                     {
                         currentRig.Mode = mode;
                         buttonMode.TextSmall = niceModeString(mode);

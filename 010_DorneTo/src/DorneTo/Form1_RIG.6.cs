@@ -8,25 +8,44 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
-using DscpLnk;
 using ElfroMessageBoxes;
 using CydeVo;
 using LANG;
 using LOGBOOK;
-using LOGBOOK.PDF;
-using LPlogs;
 using Microsoft.Web.WebView2.WinForms;
 using NAudio;
 using NAudio.CoreAudioApi;
 using NAudio.Wave;
-using PlaneListBrowserLib;
 using DorneTo.Properties;
-using RotateLib;
 
 namespace DorneTo
 {
 	public partial class Form1_RIG : BaseForm
 	{
+		/// <summary>
+		/// The stored ScaleLevel is the percentage itself.
+		/// </summary>
+		public enum ScaleLevels { Scale50 = 50, Scale70 = 70, Scale85 = 85, Scale100 = 100 }
+
+		/// <summary>
+		/// decrease to 50% of the size
+		/// </summary>
+		private void Scale50()
+		{
+			float num = 50f;
+			this.scaleLevel = Form1_RIG.ScaleLevels.Scale50;
+			num /= 100f;
+			float num2 = num / this.currentScale;
+			base.Scale(new SizeF(num2, num2));
+			this.currentScale = num;
+			base.setSizes();
+			this.SaveScale();
+			this.scale85ToolStripMenuItem.Checked = false;
+			this.scale70ToolStripMenuItem.Checked = false;
+			this.scale50ToolStripMenuItem.Checked = true;
+			this.scale100ToolStripMenuItem.Checked = false;
+		}
+
 		/// <summary>
 		/// decrease to 70% of the size
 		/// </summary>

@@ -1,9 +1,6 @@
 using LOGBOOK;
-using MY_LABELS;
 using OmniRig;
-using DorneTo.CAT;
 using DorneTo.LOGBOOK.CW;
-using DorneTo.LOGBOOK.DXCLUSTER.PACKETCLUSTER;
 using DorneTo.TRX_CONFIG;
 using DorneTo.TRX_CONFIG.HAMLIB;
 using System;
@@ -29,6 +26,21 @@ namespace DorneTo
         private int t2Cntr;
         private int longPanel2Width;
         public OmnirigDelegate OminRigDel;
+        public delegate void OmnirigDelegate(int RigNumber, object Command, object Reply);
+        public delegate void keyDelegate(bool TX);
+        private int txDelta = 0;
+        private Doppler dp;
+        private FormWindowState oldWinState = FormWindowState.Normal;
+        public bool alwaysOnLogBook = false;
+
+        /// <summary>
+        /// Config section of the main window; FormFirstRun writes FormLOGisMainWindow to the same
+        /// "cfg" section.
+        /// </summary>
+        public static string sect = "cfg";
+        public static bool lockClusters = false;
+        public static bool forceWin7Wine = false;
+        public static bool _blindMode = false;
 
         public keyDelegate keyDel;
 
@@ -349,6 +361,10 @@ namespace DorneTo
         private ToolStripMenuItem centerAllToolStripMenuItem;
         private ToolStripMenuItem restoreLastLocationToolStripMenuItem;
         private ToolStripMenuItem findWindowToolStripMenuItem;
+        private ToolStripMenuItem showDoplerEffectModuleToolStripMenuItem;
+        private ToolStripMenuItem hideInTaskBarToolStripMenuItem;
+        private ToolStripMenuItem hideWindowHeaderToolStripMenuItem;
+        private ToolStripMenuItem alwaysOnLogbookToolStripMenuItem;
 
         #endregion
 
@@ -426,7 +442,7 @@ namespace DorneTo
             AppDomain.CurrentDomain.SetData("icon", Icon);
             // Must follow InitializeComponent, since it works on the components container that
             // InitializeComponent fills.
-            AfterInit(this.components, true, BaseForm.DarkStyle.DEFAULT_STYLE);
+            AfterInit(this.components, true, BaseForm.DarkStyle.defaultStyle);
 
 
             powerMonitor = new PowerMonitor();
@@ -573,7 +589,7 @@ namespace DorneTo
         /// With now false the splash is closed by timerSplashClose after 1000 ms instead of at
         /// once.
         /// </summary>
-        public void closeSplashScreen(bool now)
+        public void closeSplashScreen(bool now = true)
         {
             if (now) CSP();
             else
@@ -665,6 +681,25 @@ namespace DorneTo
                 acces = false;
             }
             return acces;
+        }
+
+        private bool isBetterThanWindows7()
+        {
+            try
+            {
+                string winVersion = win_version.WinVersion.windowsName();
+                Log.Add("Win Version: " + winVersion);
+
+                // Spaces are removed and the text uppercased, so "Windows 7 Professional" matches. An
+                // empty or unreadable name counts as newer than Windows 7.
+                if (!string.IsNullOrEmpty(winVersion))
+                    return (winVersion.Replace(" ", "").ToUpper().IndexOf("WINDOWS7") < 0);
+            }
+            catch
+            {
+            }
+
+            return (true);
         }
 
         /// <summary>
@@ -845,9 +880,9 @@ namespace DorneTo
             }
             else
             {
-                SelvaRa.VisualStyles.setXButtonGradients(xButtonErr, SelvaRa.VisualStyles.ColorScheme.Red);
+                SelvaRa.VisualStyles.setXButtonGradients(xButtonErr, SelvaRa.VisualStyles.ColorScheme.red);
 
-                SelvaRa.VisualStyles.setXButtonGradients(buttonTX, SelvaRa.VisualStyles.ColorScheme.Red);
+                SelvaRa.VisualStyles.setXButtonGradients(buttonTX, SelvaRa.VisualStyles.ColorScheme.red);
 
                 setNTPOpitons();
 

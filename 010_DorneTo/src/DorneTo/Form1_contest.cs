@@ -1,15 +1,7 @@
-using ADMIN;
 using LOGBOOK;
 using Microsoft.Win32;
-using DorneTo.ADMIN;
-using DorneTo.ADMIN.IC7300DATA;
-using DorneTo.ADMIN.LANG;
-using DorneTo.CONTEST_LOGS;
 using DorneTo.LOGBOOK;
 using DorneTo.LOGBOOK.BAND_PLANS;
-using DorneTo.LOGBOOK.WKD.EQSL;
-using DorneTo.LOGBOOK.WKD.QRZ_ru;
-using DorneTo.UREC;
 using System;
 using System.ComponentModel;
 using System.Net.NetworkInformation;
@@ -37,7 +29,7 @@ namespace DorneTo
                     {
                         lastRigErrorStatus = currentRig.StatusStr.ToString();
                         lastTimerOmnirigStatusString = lastRigErrorStatus;
-                        setError("Rig ERROR");
+                        setError("Rig ERROR", null);
                     }
                 }
                 else
@@ -64,16 +56,16 @@ namespace DorneTo
             {
                 try
                 {
-                    FormLangConfig formLang = new FormLangConfig(this, "Select buildIn language:  English");
+                    FormLangConfig formLang = new FormLangConfig(this, "Select buildIn language:  English", Program.Icon);
                     if (formLang.ShowDialog() == DialogResult.OK)
                     {
-                        ADMIN.LANG.Lang.setLanguage(this, components);
+                        LANG.Lang.setLanguage(this, components);
 
                     }
                 }
                 catch (Exception E)
                 {
-                    ADMIN.Log.AddException(E);
+                    Log.AddException(E);
                 }
             }
 
@@ -98,7 +90,7 @@ namespace DorneTo
                 // This is a one-shot timer. Polling continues only if a readSWR call below returns
                 // true, so a failed read or turning getSWR off ends it.
                 timerSWR.Stop();
-                if (!TRX.getSWR)
+                if (!TRX_OMNIRIG.getSWR)
                 {
                     if ((SWR != null) && SWR.Visible)
                     {
@@ -290,59 +282,12 @@ namespace DorneTo
 
 
 
-            internal void setFontSizes()
+            internal void setFontSizes(bool ignoreButtons = false)
             {
                 FontSizes.setFormFontSize(this, components,
-                    false,
+                    ignoreButtons,
                     false,
                     false);
             }
-
-            internal void updateMainFormFastClose()
-            {
-                // A fast close happens only when the logbook is not the main window.
-                if (fastCloseForUpdate)
-                    if (!logIsMainWindow)
-                        timerToClose.Start();
-            }
-
-            public void startRestartTimer()
-            {
-                // The guard keeps a running restart countdown from being started again.
-                if (!timerRestart.Enabled)
-                 timerRestart.Start();
-            }
-
-            internal void hideLogBook()
-            {
-                try
-                {
-                    if (formLogs != null)
-                        if (!formLogs.IsDisposed)
-                    {
-                        // addsClose is called before Close on the logbook form.
-                        formLogs.addsClose();
-                        formLogs.Close();
-                    }
-                }
-                catch (Exception E)
-                {
-                    Log.AddException(E);
-                }
-            }
-
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                    components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }
