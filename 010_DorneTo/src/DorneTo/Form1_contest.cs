@@ -1,4 +1,5 @@
 using LOGBOOK;
+using SelvaRa;
 using Microsoft.Win32;
 using DorneTo.LOGBOOK;
 using DorneTo.LOGBOOK.BAND_PLANS;

@@ -71,7 +71,6 @@ namespace DorneTo.RIG_CONTROLLERS.HAMLIB
     /// <summary>
     /// Sends a command string (FAST_INIT, CLOSE) to the HamLibStarter window over WM_COPYDATA.
     /// With startIfMissing, a starter that is not running is started with the command as its switch.
-    /// user32 is Windows only: on Mono FindWindow throws into the caller's error path.
     /// </summary>
     public static class HamlibStarterWndProcs
     {
@@ -91,7 +90,11 @@ namespace DorneTo.RIG_CONTROLLERS.HAMLIB
 
         public static void SendStringCommand(string command, bool startIfMissing = false)
         {
-            IntPtr win = FindWindow(null, "HamlibStarter");
+            IntPtr win;
+            // Without user32 (Mono on Linux) no starter window can be found: as with no window,
+            // FAST_INIT starts HamLibStarter; CLOSE has nothing to reach.
+            try { win = FindWindow(null, "HamlibStarter"); }
+            catch (Exception ex) when (ex is EntryPointNotFoundException || ex is DllNotFoundException) { win = IntPtr.Zero; }
             if (win == IntPtr.Zero)
             {
                 if (startIfMissing) SafeProcessStart.Start(System.IO.Path.Combine(PROCKI.exePath, "HamLibStarter.exe"), "/" + command);
