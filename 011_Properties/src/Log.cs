@@ -16,7 +16,7 @@ public static class Log
   /// <summary>
   /// What happened to a window; dontchange writes nothing.
   /// </summary>
-  public enum Event { dontchange, closeOk, OPEN_WINDOW, CLOSE_WINDOW, LOADING_FORM, CLOSING_FORM, formClose, Close }
+  public enum Event { dontchange, closeOk, OPEN_WINDOW, CLOSE_WINDOW, LOADING_FORM, CLOSING_FORM, formClose, Close, Default }
 
   private static string LogDir
   {

@@ -36,7 +36,7 @@ namespace DorneTo.LOGBOOK
         private void FormSpotDX_Load(object sender, EventArgs e)
         {
             FontSizes.setFormFontSize(this);
-            ADMIN.PROCKI.loadFormSizeAndLog(this);
+            PROCKI.loadFormSizeAndLog(this);
             Lang.setLanguage(this, components, "FormPotaOnMap");
             webView21.EnsureCoreWebView2Async(null);
         }
@@ -56,8 +56,8 @@ namespace DorneTo.LOGBOOK
             }
             else
             {
-                if (e.InitializationException != null) ADMIN.Log.Add("FormSpotDX-Excepiton:" + e.InitializationException.Message);
-                else ADMIN.Log.Add("FormSpotDX - WebView2.CoreWebView2 init error");
+                if (e.InitializationException != null) Log.Add("FormSpotDX-Excepiton:" + e.InitializationException.Message);
+                else Log.Add("FormSpotDX - WebView2.CoreWebView2 init error");
                 // Shown instead of the page when WebView2 cannot start.
                 labelError.Visible = true;
             }
@@ -65,7 +65,7 @@ namespace DorneTo.LOGBOOK
 
         private void FormSpotDX_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ADMIN.PROCKI.saveFormSizeAndLog(this, ADMIN.Log.Event.Close);
+            PROCKI.saveFormSizeAndLog(this, Log.Event.Close);
         }
 
         /// <summary>

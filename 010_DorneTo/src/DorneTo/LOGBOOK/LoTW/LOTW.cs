@@ -19,6 +19,7 @@ namespace DorneTo.LOGBOOK.LoTW
         public bool cleanCallSignPortable = true;
         public bool hideLOTW = false;
         public bool sendUpdatedData = false;
+        public bool useLOTW = false;
 
         public LOTW()
         {
@@ -32,6 +33,7 @@ namespace DorneTo.LOGBOOK.LoTW
             cleanCallSignPortable = Config.ReadBoolValue(sect, "cleanCallSignPortable", cleanCallSignPortable);
             hideLOTW = Config.ReadBoolValue(sect, "hideLOTW", hideLOTW);
             sendUpdatedData = Config.ReadBoolValue(sect, "sendUpdatedData", sendUpdatedData);
+            useLOTW = Config.ReadBoolValue(sect, "useLOTW", useLOTW);
         }
 
         public void SAVE()
@@ -46,6 +48,7 @@ namespace DorneTo.LOGBOOK.LoTW
             Config.WriteValue(sect, "cleanCallSignPortable", cleanCallSignPortable);
             Config.WriteValue(sect, "hideLOTW", hideLOTW);
             Config.WriteValue(sect, "sendUpdatedData", sendUpdatedData);
+            Config.WriteValue(sect, "useLOTW", useLOTW);
         }
     }
 }

@@ -8,8 +8,7 @@ using System.Windows.Forms;
 using SelvaRa;
 using CyneRel;
 using LANG;
-using Log;
-using CyneRel.MyForms;
+using static Log;
 
 namespace DorneTo.LOGBOOK.MAP
 {
@@ -49,7 +48,7 @@ namespace DorneTo.LOGBOOK.MAP
             // The relay starts before the saved minimized state is applied, so a window restored
             // minimized still runs the helper.
             StartRelay();
-            if (CyneRel.Config.ReadBoolValue(Name, "minimized")) WindowState = FormWindowState.Minimized;
+            if (Config.ReadBoolValue(Name, "minimized")) WindowState = FormWindowState.Minimized;
         }
 
         /// <summary>
@@ -58,7 +57,7 @@ namespace DorneTo.LOGBOOK.MAP
         /// </summary>
         private void FormStartRelay_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CyneRel.Config.WriteValue(Name, "minimized", WindowState == FormWindowState.Minimized);
+            Config.WriteValue(Name, "minimized", WindowState == FormWindowState.Minimized);
             PROCKI.saveFormSizeAndLog(this, Event.Close);
 
             if (relayProcess != null && !relayProcess.HasExited)

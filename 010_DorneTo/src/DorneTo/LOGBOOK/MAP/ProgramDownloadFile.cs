@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using CyneRel;
-using LogBookDatabase;
-using Log;
 
 namespace DorneTo.LOGBOOK.MAP
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using CyneRel;
-using LogBookDatabase;
-using Log;
 
 namespace DorneTo.LOGBOOK.MAP
 {

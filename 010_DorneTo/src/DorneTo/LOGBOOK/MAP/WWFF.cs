@@ -1,9 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
-using CyneRel;
-using Log;
-using LogBookDatabase;
 
 namespace DorneTo.LOGBOOK.MAP
 {

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.NetworkInformation;
-using static DorneTo.LOGBOOK.ROTATOR.rotatorSettings;
 
 namespace DorneTo.LOGBOOK.STATS
 {

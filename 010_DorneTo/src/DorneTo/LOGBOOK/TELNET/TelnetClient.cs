@@ -248,6 +248,8 @@ namespace DorneTo.LOGBOOK.TELNET
                     try
                     {
                         int bytesRead = await _reader.ReadAsync(buffer, 0, buffer.Length);
+                        // No characters means the server has closed the connection.
+                        if (bytesRead == 0) throw new IOException("Connection closed by the server");
                         // A chunk can end mid-line; the unfinished tail is kept in lines until the
                         // next read completes it.
                         lines = lines + new string(buffer, 0, bytesRead);
@@ -261,6 +263,7 @@ namespace DorneTo.LOGBOOK.TELNET
                             if (token.IsCancellationRequested) Log.Add("Telnet Thread token.IsCancellationRequested ReadLoop exit(2)");
                             return;
                         }
+                        throw;
                     }
                     if (lines.Length > 0)
                     {
@@ -343,10 +346,12 @@ namespace DorneTo.LOGBOOK.TELNET
                         return;
                     }
 
-                    // Reconnect reuses the last host and port but no timeout; if it fails the loop
-                    // keeps trying with the old streams.
+                    // Reconnect reuses the last host and port after a 5 s pause; if it fails the
+                    // next read fails too and the loop tries again after the same pause.
                     try
                     {
+                        _isConnected = ClusterConnections.ConnectionError;
+                        await Task.Delay(5000, token);
                         _reader?.Dispose();
                         _writer?.Dispose();
                         _networkStream?.Dispose();
@@ -358,6 +363,7 @@ namespace DorneTo.LOGBOOK.TELNET
                         _networkStream = _tcpClient.GetStream();
                         _reader = new StreamReader(_networkStream, Encoding.ASCII);
                         _writer = new StreamWriter(_networkStream) { AutoFlush = true };
+                        _isConnected = ClusterConnections.Connected;
                     }
                     catch
                     {

@@ -210,7 +210,7 @@ namespace DorneTo.LOGBOOK.TELNET
             switch (joinMethod)
             {
                 case joinType.ignoreAndNoJoin:
-                    return true;
+                    return false;
 
                 case joinType.callSign:
                     t = org.DXCallSign.Equals(el.DXCallSign);
@@ -280,9 +280,8 @@ namespace DorneTo.LOGBOOK.TELNET
                             c.telnet.ConnectionChanged += Cluster_ConnectionChanged;
                         }
 
-                        // Run is only called when the client's state is something other than
-                        // Disconnected.
-                        if (c.telnet.isConnected != ClusterConnections.Disconnected)
+                        // Run is only called when the client is not already connected.
+                        if (c.telnet.isConnected != ClusterConnections.Connected)
                             c.telnet.Run(c, c.getUserNameOrCall(callSign), limitDate, limitDateValue, keepAlive);
                     }
                     catch (Exception ex)
