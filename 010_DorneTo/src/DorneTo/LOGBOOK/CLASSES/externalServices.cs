@@ -7,6 +7,7 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
+using DorneTo.LOGBOOK.IMPORT_EXPORT;
 
 namespace DorneTo.LOGBOOK.CLASSES
 {
