@@ -36,32 +36,6 @@ namespace LOGBOOK
 
         #region QRZ lookup
 
-        /// <summary>
-        /// After a lookup: QRZ's data goes into the fields; without it the service's error is
-        /// shown and the offline data fill what they can.
-        /// </summary>
-        private void endQueryQRZ()
-        {
-            lock (_lock) kolejka.Clear();
-            if (qrz.callSignData != null)
-            {
-                textBoxQRZName.Text = qrz.queryUserName;
-                xTextTQTH.Text = qrz.queryQTH;
-                if (!string.IsNullOrEmpty(qrz.queryCountry)) textBoxQRZCountry.Text = qrz.queryCountry;
-                if (!string.IsNullOrEmpty(qrz.queryGrid)) xTextTGrid.Text = qrz.queryGrid;
-                xTextEmail.Text = qrz.queryEmail.ToLower();
-                string flag = Countries.getFlagByCountryName(qrz.queryCountry);
-                if (string.IsNullOrEmpty(flag)) flag = Countries.getFastCountryFlagByCallSign(Countries.cleanCallSign(textBoxCallSign.Text));
-                getFlag(flag, panelQRZflag);
-                return;
-            }
-            string error = qrz.getCallSignElement("<error>");
-            labelNoQRZdata.Text = string.IsNullOrEmpty(error) ? LANG.Lang.getText(this, "labelNoQRZdata", "No QRZ data") : "QRZ: " + error;
-            labelNoQRZdata.Visible = true;
-            timerHideSavedLabel.Start();
-            if (book.countryOffline || qrz.dataFromLogbook) getOfflineData();
-        }
-
         private void downloadFreeQRZData()
         {
             try
@@ -113,13 +87,6 @@ namespace LOGBOOK
                 .Cast<System.Text.RegularExpressions.Match>()
                 .Select(m => m.Groups[1].Value + ": " + WebUtility.HtmlDecode(m.Groups[2].Value));
             MessageBox.ShowInfo(string.Join("\r\n", lines));
-        }
-
-        private void savePictureToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (pictureBox1.Image == null) return;
-            using (SaveFileDialog d = new SaveFileDialog { Filter = "PNG|*.png", FileName = LogBook.removeBadPathChars(pictureCallsign, false) + ".png" })
-                if (d.ShowDialog(this) == DialogResult.OK) pictureBox1.Image.Save(d.FileName, System.Drawing.Imaging.ImageFormat.Png);
         }
 
         #endregion
