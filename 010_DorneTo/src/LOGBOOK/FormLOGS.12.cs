@@ -143,10 +143,12 @@ namespace LOGBOOK
 
         /// <summary>
         /// The scheduled run: the services chosen on the settings' Schedule tab (section
-        /// "SCHEDULE") get the QSOs of the last 48 hours, without messages.
+        /// "SCHEDULE") get the QSOs of the last 48 hours, without messages. One run per start of
+        /// the timer (checkHarmonogram starts it after a new QSO).
         /// </summary>
         private void timerQRZLOTW_Tick(object sender, EventArgs e)
         {
+            timerQRZLOTW.Stop();
             if (Form1_RIG.lockClusters || backgroundWorkerSendToQRZ.IsBusy) return;
             startSending(false, true,
                 Config.ReadBoolValue("SCHEDULE", "QRZinBackground", false),
