@@ -390,3 +390,119 @@ namespace LOGBOOK
         private System.Windows.Forms.Label labelGridErrors;
     }
 }
+
+namespace LOGBOOK
+{
+    // The logbook window's state, its options and the Windows calls it makes.
+    public partial class FormLOGS
+    {
+        public enum currentGridType { LogBook, printLogbook, potaSpot, potaAct, sotaSpot, sotaAct, WWFF, dxsummit, dxIz3mez, DXCluster, dxHeat }
+
+        /// <summary>
+        /// At most this many autocomplete suggestions.
+        /// </summary>
+        private const int MAX_RESULTS = 100;
+        /// <summary>
+        /// The scheduled uploads are counted in minutes.
+        /// </summary>
+        private const int BaseIntervalMs = 60000;
+        /// <summary>
+        /// Time limit of one spot list download.
+        /// </summary>
+        private const int TIMEOUT_MSEC = 15000;
+
+        private const int WM_SETREDRAW = 0x000B;
+        public static readonly System.IntPtr HWND_TOP = System.IntPtr.Zero;
+        private const int GR_GDIOBJECTS = 0, GR_USEROBJECTS = 1;
+
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern int SendMessage(System.IntPtr hWnd, int wMsg, bool wParam, int lParam);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        public static extern bool SetWindowPos(System.IntPtr hWnd, System.IntPtr hWndInsertAfter, int X, int Y, int cx, int cy, uint uFlags);
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern int GetGuiResources(System.IntPtr hProcess, int uiFlags);
+
+        public DorneTo.LOGBOOK.LogBook book;
+        internal DorneTo.Form1_RIG f;
+        internal DorneTo.LOGBOOK.filtered fil;
+        internal DorneTo.LOGBOOK.gridHelper dgh = new DorneTo.LOGBOOK.gridHelper(8);
+
+        public static bool isClosed = true;
+        public static bool isVisible = false;
+        public System.Windows.Forms.FormWindowState oldState = System.Windows.Forms.FormWindowState.Normal;
+        public bool showCFG = false;
+
+        private bool loading = true;
+        private bool haveChildern = false;
+
+        // QRZ lookup queue and its state
+        private System.Collections.Generic.List<DorneTo.LOGBOOK.queue> kolejka = new System.Collections.Generic.List<DorneTo.LOGBOOK.queue>();
+        private readonly object _lock = new object();
+        private string lastCallSignQuery = "";
+        private bool backgroundQRZEnabled = false, qrzInProgress = false, inProgresQRZ = false, queryCompleted = false;
+        // free QRZ web page lookups (FormEditLogRow)
+        public bool autoFetchEnabled = true;
+        public System.DateTime autoFetchDisabledAt = System.DateTime.MinValue;
+        public bool warnedThisSession = false;
+        private System.Collections.Generic.List<System.DateTime> qrzWebRequests = new System.Collections.Generic.List<System.DateTime>();
+
+        // spot lists
+        private readonly object dxLock = new object();
+        private string html = "";
+        private int workingIndex = 0;
+        private System.Collections.Generic.List<int> workingIndexex = new System.Collections.Generic.List<int>();
+        private System.Threading.CancellationTokenSource ctsPota;
+        private string lastExceptionPota = "";
+        private int telnetHelperCntr = 0;
+        private string updateString = "";
+
+        // grid
+        private currentGridType gridType = currentGridType.LogBook, lastGridType = currentGridType.LogBook, layoutType = currentGridType.LogBook;
+        private bool layoutLoaded = false;
+        private int prevComboBoxSelectListTypeIndex = -1;
+        private System.Collections.Generic.Dictionary<string, int> czyDuplikat = new System.Collections.Generic.Dictionary<string, int>(System.StringComparer.OrdinalIgnoreCase);
+        private bool findFlagByCall = false, inCell = false, inChange = false, filterWorkingBefore = false, rowsErrors = false;
+        private string rowsErrorText = "";
+        private System.Exception fillGridErr;
+        private int rowIndex = -1, colIndex = -1, headerColumIndex = -1, findIndex = -1;
+        private string copyPasteText = "";
+        private DorneTo.LOGBOOK.LedType lastBGid = (DorneTo.LOGBOOK.LedType)(-1);
+
+        // worked before and contest counts
+        private System.Collections.Generic.Dictionary<string, string> workingBefore = new System.Collections.Generic.Dictionary<string, string>(System.StringComparer.OrdinalIgnoreCase);
+        private System.Collections.Generic.Dictionary<string, int> bandsPH = new System.Collections.Generic.Dictionary<string, int>(),
+            bandsCW = new System.Collections.Generic.Dictionary<string, int>(), bandsDIG = new System.Collections.Generic.Dictionary<string, int>();
+        /// <summary>
+        /// The name endings of the contest panel's band squares, in the order of template.bands.
+        /// </summary>
+        private readonly string[] contextBandsPanels = { "160", "80", "60", "40", "30", "20", "17", "15", "12", "10", "6", "4", "V", "U" };
+
+        // form
+        private bool inRes = false, inAct = false, inIMG = false, loadedPICTURE = false, loadingProgramsData_isInit = false;
+        private bool gdiWarnLogged = false, gdiAlertShown = false;
+        private string pictureCallsign = "", otherRegion = "", udperr = "";
+        private XText txtCurrent, rstToControl;
+        private int myX, myY;
+        private int pA0W, pA1W, pA2L, pA2W, pA3L, pA3W, pA4L, pA4W;
+        private bool pictureBoxInfoVisible = false, pictureBoxInfoSolar = false;
+        private System.Drawing.Drawing2D.GraphicsPath _pathTime, _pathCallsign;
+        private System.Drawing.Brush _brushTime, _brushCallsign, _brushLabelBg, toolTipTextBrush;
+        private System.Drawing.Pen _penOutline, toolTipBorderPen;
+        private System.Drawing.Font toolTipFont;
+
+        // options (loadSettings/saveSettings, section FormLOGS)
+        private bool colorizeDuplicates = true, useFlags = true, fieldMode = false, hidePrograms = false, helpSpelling = false, useEmails = true;
+        private bool buttonExportAdif = true, showButtonInfo = true, showButtonInfoAuto = false;
+        private int getExtendedQRZAtPictureClick = 0;
+        private bool updateFreqFromTRX = true, updateAlsoModeFromTRX = true, checkLastQSODateAndTime = true, advancedWSJTXLogs = false;
+        private bool alwaysFocus = true, updateTextBoxDateFromTimer = true;
+        public bool mapEnable = true, mapOnGridClick = true, autoShowMap = false, autoShowMapQSODetail = false;
+        private bool mapSync = false, mapAlwaysOnTop = false;
+        private int timerAutorefreshValue = 90;
+        private bool useSchedule = false;
+        private int scheduleMinutes = 15;
+        private bool useUDP = false, udpAutoSave = true;
+        private string udpIP = "127.0.0.1";
+        private int udpPort = 2237;
+    }
+}

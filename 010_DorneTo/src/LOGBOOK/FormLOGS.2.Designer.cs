@@ -600,7 +600,7 @@ namespace LOGBOOK
             // radioButtonSpots
             // 
             this.radioButtonSpots.Checked = true;
-            this.radioButtonSpots.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(MAX_RESULTS)))), ((int)(((byte)(MAX_RESULTS)))), ((int)(((byte)(MAX_RESULTS)))));
+            this.radioButtonSpots.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
             this.radioButtonSpots.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.radioButtonSpots.Location = new System.Drawing.Point(0, 4);
             this.radioButtonSpots.Margin = new System.Windows.Forms.Padding(2);
@@ -616,7 +616,7 @@ namespace LOGBOOK
             // 
             // radioButtonActivations
             // 
-            this.radioButtonActivations.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(MAX_RESULTS)))), ((int)(((byte)(MAX_RESULTS)))), ((int)(((byte)(MAX_RESULTS)))));
+            this.radioButtonActivations.DisabledColor = System.Drawing.Color.FromArgb(((int)(((byte)(100)))), ((int)(((byte)(100)))), ((int)(((byte)(100)))));
             this.radioButtonActivations.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.radioButtonActivations.Location = new System.Drawing.Point(96, 4);
             this.radioButtonActivations.Margin = new System.Windows.Forms.Padding(2);

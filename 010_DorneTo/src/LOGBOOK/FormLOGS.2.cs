@@ -244,12 +244,12 @@ namespace LOGBOOK
                             {
                                 case 1:
                                     frq = updateFrequency(dataGridView1.Rows[rowIndex].Cells["c4"].Value.ToString());
-                                    mode = f.modeFromFrequency(frq).ToString();
+                                    mode = f?.modeFromFrequency(frq).ToString();
                                     updateLogInfo(frq, dataGridView1.Rows[rowIndex].Cells["c5"].Value.ToString(), dataGridView1.Rows[rowIndex].Cells["c5"].Value.ToString(), mode);
                                     break;
                                 case 2:
                                     frq = updateFrequency(dataGridView1.Rows[rowIndex].Cells["c4"].Value.ToString());
-                                    mode = f.modeFromFrequency(frq).ToString();
+                                    mode = f?.modeFromFrequency(frq).ToString();
                                     updateLogInfo(frq, dataGridView1.Rows[rowIndex].Cells["c5"].Value.ToString(), dataGridView1.Rows[rowIndex].Cells["c5"].Value.ToString(), mode);
                                     break;
                                 case 3:
@@ -462,7 +462,7 @@ namespace LOGBOOK
             // mode2 is used only when mode is empty. "UNKNOWN" selects the Other entry, because
             // niceModeString is not applied to it.
             if (string.IsNullOrEmpty(mode)) mode = mode2;
-            if (mode != "UNKNOWN") findMode(f.niceModeString(mode));
+            if (mode != "UNKNOWN") findMode(f != null ? f.niceModeString(mode) : mode);
             else
             {
                 findMode("Other");
@@ -510,8 +510,7 @@ namespace LOGBOOK
                     case 4: ln = "DX summit"; break;
                     case 5: ln = "DX iz3mez"; break;
                     case 6: ln = "DX heat"; break;
-                    // Index 7 takes its label from combo item 6, not item 7.
-                    case 7: ln = ((ComboBox)clusterList).Items[6].ToString(); break;
+                    case 7: ln = ((ComboBox)clusterList).Items[7].ToString(); break;
                 }
 
                 labelLoading.Text = LANG.Lang.getText(this, "labelLoading", "Loading", "") + " " + ln;

@@ -342,6 +342,7 @@ dataGridView1.Location = new System.Drawing.Point(2, 307);
 dataGridView1.Margin = new System.Windows.Forms.Padding(2);
 dataGridView1.Name = "dataGridView1";
 dataGridView1.ReadOnly = true;
+dataGridView1.VirtualMode = true;
 dataGridView1.RowHeadersVisible = false;
 dataGridView1.RowHeadersWidth = 51;
 dataGridView1.RowTemplate.Height = 28;
@@ -1150,9 +1151,9 @@ this.timerUpdates.Tick += new System.EventHandler(this.timerUpdates_Tick);
 // 
 // toolTipBIG
 // 
-this.toolTipBIG.AutomaticDelay = MAX_RESULTS;
+this.toolTipBIG.AutomaticDelay = 100;
 this.toolTipBIG.AutoPopDelay = 6001;
-this.toolTipBIG.InitialDelay = MAX_RESULTS;
+this.toolTipBIG.InitialDelay = 100;
 this.toolTipBIG.OwnerDraw = true;
 this.toolTipBIG.ReshowDelay = 1000;
 this.toolTipBIG.Tag = "";

@@ -688,7 +688,7 @@ namespace LOGBOOK
                 if (bandsCW.Count < template.bands.Count) fillDict(bandsCW); else clearDict(bandsCW);
                 if (bandsDIG.Count < template.bands.Count) fillDict(bandsDIG); else clearDict(bandsDIG);
                 string band = this.comboBoxBand.Text.ToLower().Trim();
-                string mode = this.removeModeLSB(this.comboBoxMode.Text);
+                string mode = removeModeLSB(this.comboBoxMode.Text);
                 string callsign = Countries.cleanCallSign(this.textBoxCallSign.Text).ToUpper().Trim();
                 string country = this.textBoxQRZCountry.Text.Trim();
 
@@ -708,7 +708,7 @@ namespace LOGBOOK
                 foreach (LogBook.logElement log in this.book.log)
                 {
                     //band, mode, callsign and country
-                    string rMode = this.removeModeLSB(log.mode);
+                    string rMode = removeModeLSB(log.mode);
                     string rBand = convertBand(log.band, log.frequency);
                     // Each flag goes false on the first earlier contact that matches, so "new"
                     // means no logged contact has that value.
@@ -827,7 +827,7 @@ namespace LOGBOOK
 
         private string convertMode(string mode)
         {
-            mode = this.removeModeLSB(mode);
+            mode = removeModeLSB(mode);
             // Only SSB, AM and FM count as phone, and only CW counts as CW. Every other mode,
             // including unknown ones, counts as digital.
             switch (mode)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using SelvaRa;
 using DorneTo;
 using DorneTo.LOGBOOK;
+using DorneTo.LOGBOOK.BAND_PLANS;
 using DorneTo.LOGBOOK.MAP;
 using LANG;
 using DorneTo.LOGBOOK.TELNET;

@@ -150,7 +150,7 @@ namespace LOGBOOK
             this.backgroundWorkerINITParks.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerINITParks_RunWorkerCompleted);
             this.toolTipSmall.AutoPopDelay = 5001;
             this.toolTipSmall.InitialDelay = 500;
-            this.toolTipSmall.ReshowDelay = MAX_RESULTS;
+            this.toolTipSmall.ReshowDelay = 100;
             this.panelFind.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.panelFind.BackColor = System.Drawing.Color.FromArgb(0, 64, 0);
             this.panelFind.BorderStyle = BorderStyle.Fixed3D;

@@ -669,7 +669,7 @@ namespace LOGBOOK
                                         // The target row is clamped back to 0 when the offset
                                         // would scroll past the start of the grid.
                                         if (rowPos < 0) rowPos = 0;
-                                        if (rowPos > dataGridView1.Rows.Count) rowPos = 0;
+                                        if (rowPos >= dataGridView1.Rows.Count) rowPos = 0;
                                         if (dataGridView1.Rows[rowPos].Visible)
                                             dataGridView1.FirstDisplayedScrollingRowIndex = rowPos;
                                     }

@@ -30,7 +30,7 @@ namespace LOGBOOK
                 // users may type either.
                 textBox.Text = textBox.Text.Replace(";", ",");
                     
-                if (myFields.fields[1].fieldType == ProgramFieldType.DEF && myFields.fields[1].useDefaultForAutocomplete && myFields.sSummits != null)
+                if (myFields.fields[1].fieldType == ProgramFieldType.DEFAULT && myFields.fields[1].useDefaultForAutocomplete && myFields.sSummits != null)
                 {
                     string section = "FormSotaInfo";
                     // Spaces are removed and the text is upper-cased before splitting, so "
@@ -290,9 +290,9 @@ namespace LOGBOOK
                             r1,r2, new wwFloraFaunaField(), new wwFloraFaunaField()).ShowDialog(this);
                     }
                     else if (b1 && !b2)
-                        showShortCustomInfo(r1, program, false);
+                        showShortCustomInfo(r1, program, true);
                     else if (!b1 && b2)
-                        showShortCustomInfo(r2, program, true);
+                        showShortCustomInfo(r2, program, false);
 
                     changeFocus(8);
                     // Recalculates the distance only if the map was visible before it was closed
@@ -404,7 +404,7 @@ namespace LOGBOOK
                     { 
 
                     programField fld = myFields.fields[(int)ProgramFieldName.POTA];
-                    if (fld.fieldType == ProgramFieldType.DEF && fld.useDefaultForMap && myFields.pParksLoaded())
+                    if (fld.fieldType == ProgramFieldType.DEFAULT && fld.useDefaultForMap && myFields.pParksLoaded())
                     {
                         bool my = book.checkPotaIdentifiers(textBoxMyPark.Text);
                         bool th = book.checkPotaIdentifiers(textBoxTPark.Text);
@@ -473,7 +473,7 @@ namespace LOGBOOK
             try
             {
                 textBox.Text = text.Replace(";", ",");
-                if (myFields.fields[(int)ProgramFieldName.POTA].fieldType == ProgramFieldType.DEF && 
+                if (myFields.fields[(int)ProgramFieldName.POTA].fieldType == ProgramFieldType.DEFAULT && 
                     myFields.fields[(int)ProgramFieldName.POTA].useDefaultForAutocomplete && myFields.pParks != null)
                 {
                     string section = "FormPotaInfo";
@@ -583,7 +583,7 @@ namespace LOGBOOK
                         (book.currentLogType != LogBook.logType.FIELD_DAY || myFields.fields[(int)ProgramFieldName.FIELD_DAY].useCustom))
                     {
                         programField fld = myFields.fields[(int)ProgramFieldName.WWFF];
-                    if (fld.fieldType == ProgramFieldType.DEF && fld.useDefaultForMap && myFields.wwFFLoaded())
+                    if (fld.fieldType == ProgramFieldType.DEFAULT && fld.useDefaultForMap && myFields.wwFFLoaded())
                     {
 
                         bool my = book.checkWWFFIdentifier(textBoxMyRef.Text);
@@ -610,9 +610,9 @@ namespace LOGBOOK
                                 showShortWWFFInfo(myRef, thRef, r1, r2);
                             }
                             else if (b1 && !b2)
-                                showShortWWFFInfo(r1, false);
+                                showShortWWFFInfo(r1, true);
                             else if (!b1 && b2)
-                                showShortWWFFInfo(r2, true);
+                                showShortWWFFInfo(r2, false);
 
                             changeFocus(13);
 

@@ -28,7 +28,7 @@ namespace DorneTo.LOGBOOK
         public static string dataFolder = Path.Combine(PROCKI.exePath, "DATA");
         public static string dataFolderB = PROCKI.addFolderSeparator(dataFolder);
 
-        const string sect = "LogBook";
+        public const string sect = "LogBook";
 
         public List<logElement> log = new List<logElement>();
         public Exception lastException = null;
@@ -59,6 +59,10 @@ namespace DorneTo.LOGBOOK
             public bool autoGenerate = true;
             public bool overwriteCQ = false;
             public string overwriteCQstring = "";
+            /// <summary>
+            /// The contest's period ("yyyy-MM-dd HH:mm"); empty is open.
+            /// </summary>
+            public string dateFrom = "", dateTo = "";
         }
 
         public LogBook()
@@ -86,6 +90,8 @@ namespace DorneTo.LOGBOOK
             contest.contestData.autoGenerate = Config.ReadBoolValue(sect, "contestAutoGenerate", true);
             contest.contestData.overwriteCQ = Config.ReadBoolValue(sect, "contestOverwriteCQ", false);
             contest.contestData.overwriteCQstring = Config.ReadValue(sect, "contestOverwriteCQstring", "");
+            contest.contestData.dateFrom = Config.ReadValue(sect, "contestDateFrom", "");
+            contest.contestData.dateTo = Config.ReadValue(sect, "contestDateTo", "");
 
             string folder = Path.Combine(PROCKI.exePath, "LOGBOOKS");
             if (isContestMode) folder = Path.Combine(folder, "CONTESTS");
@@ -109,6 +115,8 @@ namespace DorneTo.LOGBOOK
             Config.WriteValue(sect, "contestAutoGenerate", contest.contestData.autoGenerate);
             Config.WriteValue(sect, "contestOverwriteCQ", contest.contestData.overwriteCQ);
             Config.WriteValue(sect, "contestOverwriteCQstring", contest.contestData.overwriteCQstring);
+            Config.WriteValue(sect, "contestDateFrom", contest.contestData.dateFrom);
+            Config.WriteValue(sect, "contestDateTo", contest.contestData.dateTo);
         }
 
         /// <summary>
