@@ -8,7 +8,6 @@ using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
-using ElfroMessageBoxes;
 using CydeVo;
 using LANG;
 using LOGBOOK;

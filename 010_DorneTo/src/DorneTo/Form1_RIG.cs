@@ -703,6 +703,32 @@ namespace DorneTo
         }
 
         /// <summary>
+        /// Called when the logbook, as the main window, closes: counts the starts and, at most once
+        /// in 30 days and 10 starts, asks for support.
+        /// </summary>
+        public void ShowCoffeeInfo()
+        {
+            try
+            {
+                int count = Config.ReadIntValue(Sect, KeyCurrentCount, 0) + 1;
+                Config.WriteValue(Sect, KeyCurrentCount, count);
+                long ticks;
+                if (!long.TryParse(Config.ReadValue(Sect, KeyLastDate, "0"), out ticks)) ticks = 0;
+                if (count - Config.ReadIntValue(Sect, KeyStartCount, 0) >= 10 && (DateTime.Now - new DateTime(ticks)).TotalDays >= 30)
+                {
+                    Config.WriteValue(Sect, KeyLastDate, DateTime.Now.Ticks.ToString());
+                    Config.WriteValue(Sect, KeyStartCount, count);
+                    MessageBox.ShowInfo(LANG.Lang.getText(this, "coffeeInfo", "If Rig and Log helps you, please consider supporting its author."));
+                }
+                Config.WriteConfig();
+            }
+            catch (Exception ex)
+            {
+                Log.AddException(ex);
+            }
+        }
+
+        /// <summary>
         /// Closes the logbook first, then runs the close handlers with null arguments so settings
         /// are saved before Application.Restart; each step's failure is logged without stopping the
         /// restart.
