@@ -36,6 +36,58 @@ namespace LOGBOOK
 
         #region QRZ lookup
 
+        /// <summary>
+        /// After a lookup: the call's data fill the empty fields (unless the call has changed
+        /// meanwhile). Without data QRZ's error (a refused login, an unknown call) is shown and
+        /// the offline data fill what they can.
+        /// </summary>
+        private void endQueryQRZ()
+        {
+            try
+            {
+                lock (_lock) kolejka.RemoveAll(q => !q.udp);
+                if (qrz.callSignData == null)
+                {
+                    string error = qrz.getCallSignElement("<error>");
+                    labelNoQRZdata.Text = string.IsNullOrEmpty(error) ? LANG.Lang.getText(this, "labelNoQRZdata", "No QRZ data") : "QRZ: " + error;
+                    labelNoQRZdata.Visible = true;
+                    timerHideSavedLabel.Start();
+                    if (book.countryOffline || qrz.dataFromLogbook) getOfflineData();
+                    return;
+                }
+                string call = qrz.getCallSignElement("<call>");
+                if (!string.IsNullOrEmpty(call) && !LogBook.cleanCallSign(textBoxCallSign.Text).Equals(LogBook.cleanCallSign(call), StringComparison.OrdinalIgnoreCase)) return;
+                if (string.IsNullOrEmpty(textBoxQRZName.Text)) textBoxQRZName.Text = qrz.queryUserName;
+                if (string.IsNullOrEmpty(textBoxQRZCountry.Text)) textBoxQRZCountry.Text = qrz.queryCountry;
+                if (string.IsNullOrEmpty(xTextEmail.Text)) xTextEmail.Text = qrz.queryEmail.ToLower();
+                if (string.IsNullOrEmpty(xTextTQTH.Text)) xTextTQTH.Text = qrz.queryQTH;
+                if (string.IsNullOrEmpty(xTextTGrid.Text)) xTextTGrid.Text = qrz.queryGrid;
+                getFlag(Countries.getFlagByCountryName(textBoxQRZCountry.Text), panelQRZflag);
+            }
+            catch (Exception ex)
+            {
+                Log.AddException(ex);
+            }
+        }
+
+        private void savePictureToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (pictureBox1.Image == null) return;
+            using (SaveFileDialog d = new SaveFileDialog { Filter = "JPEG|*.jpg|PNG|*.png", FileName = LogBook.removeBadPathChars(pictureCallsign, false) + ".jpg" })
+            {
+                if (d.ShowDialog(this) != DialogResult.OK) return;
+                try
+                {
+                    pictureBox1.Image.Save(d.FileName, d.FilterIndex == 2 ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                catch (Exception ex)
+                {
+                    Log.AddException(ex);
+                    MessageBox.ShowError(ex.Message);
+                }
+            }
+        }
+
         private void downloadFreeQRZData()
         {
             try
