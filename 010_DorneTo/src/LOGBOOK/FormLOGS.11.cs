@@ -33,6 +33,9 @@ namespace LOGBOOK
             pA4L = panelA4.Left; pA4W = panelA4.Width;
             book = new LogBook();
             fil = new filtered();
+            // The template menu of labelTemplate: the log types.
+            foreach (LogBook.logType t in Enum.GetValues(typeof(LogBook.logType)))
+                contextMenuStripProgram.Items.Add(t.ToString(), null, (s, e) => setLogType(t));
             AfterInit(components, true, DarkStyle.defaultStyleNoTextBoxes);
         }
 
@@ -392,6 +395,16 @@ namespace LOGBOOK
             foreach (LogBook.logElement el in book.log)
                 if (!string.IsNullOrEmpty(el.theirCountry)) Countries.addToCountry(el.theirCountry);
             loading = l;
+        }
+
+        private void setLogType(LogBook.logType t)
+        {
+            book.currentLogType = t;
+            book.SAVE();
+            fillLogData();
+            setRequredTexts();
+            initProgramsInfo();
+            if (clusterList.SelectedIndex == 0) fillGrid(false);
         }
 
         /// <summary>

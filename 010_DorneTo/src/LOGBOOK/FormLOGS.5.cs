@@ -684,6 +684,7 @@ namespace LOGBOOK
       // again.
       if (inRes) return;
       inRes = true;
+      if (WindowState != FormWindowState.Minimized) oldState = WindowState;
 
       RESIZE();
       // Minimising or restoring this window also applies to the main rig window when the two are
