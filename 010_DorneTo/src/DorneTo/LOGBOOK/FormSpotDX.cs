@@ -35,9 +35,9 @@ namespace DorneTo.LOGBOOK
         /// </summary>
         private void FormSpotDX_Load(object sender, EventArgs e)
         {
-            FontSizes.setFormFontSize(this);
+            FontSizes.setFormFontSize(this, components);
             PROCKI.loadFormSizeAndLog(this);
-            Lang.setLanguage(this, components, "FormPotaOnMap");
+            LANG.Lang.setLanguage(this, components, "FormPotaOnMap");
             webView21.EnsureCoreWebView2Async(null);
         }
 
