@@ -939,18 +939,6 @@ public partial class Form1 : Form
         }
     }
 
-    private void buttonVFO_B_Click(object sender, EventArgs e)
-    {
-        // When the rig can neither write VFO B nor swap, the click falls back to the VFO A
-        // handler, which asks the user in blind mode and otherwise selects A.
-        if (currentRig.IsParamWriteable(RigParamX.PM_VFOB) || currentRig.IsParamWriteable(RigParamX.PM_VFOSWAP))
-        {
-            VFO_A = false;
-            setVfo();
-            buttonTRX_LOAD_VALUES_Click(null, null);
-        }
-        else buttonVFO_A_Click(null, null);
-    }
 
     #endregion
 }

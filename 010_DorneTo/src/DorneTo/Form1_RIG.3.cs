@@ -369,10 +369,10 @@ namespace DorneTo
 
             if (currentRig == null) return;
             // Hamlib path: sets the main frequency, then lets SetSplitMode place the transmit side
-            // at frequency + diff. Manual split leaves the transmit side alone.
+            // at freq + diff. Manual split leaves the transmit side alone.
             if (rigController.currentRigController == TRX_CONFIG.RIG_CONTROLLER.HAMLIB)
             {
-                currentRig.Freq = (int)freq;
+                currentRig.Freq = freq;
                 if (splitOption != SPLIT_OPTIONS.SPLIT_OFF && splitOption != SPLIT_OPTIONS.SPLIT_UNKNOWN)
                 {
                     long diff = 0;
@@ -404,7 +404,7 @@ namespace DorneTo
                     }
 
                     if (splitOption != SPLIT_OPTIONS.SPLIT_ON_MANUALLY)
-                        currentRig.SetSplitMode((int)frequency, (int)(frequency + diff));
+                        currentRig.SetSplitMode(freq, freq + diff);
                 }
             }
             else
@@ -415,11 +415,11 @@ namespace DorneTo
                 {
                     if (VFO_A)
                     {
-                        if (currentRig.IsParamWriteable(RigParamX.PM_FREQA)) currentRig.FreqA = (int)freq; else currentRig.Freq = (int)freq;
+                        if (currentRig.IsParamWriteable(RigParamX.PM_FREQA)) currentRig.FreqA = freq; else currentRig.Freq = freq;
                     }
                     else
                     {
-                        if (currentRig.IsParamWriteable(RigParamX.PM_FREQB)) currentRig.FreqB = (int)freq; else currentRig.Freq = (int)freq;
+                        if (currentRig.IsParamWriteable(RigParamX.PM_FREQB)) currentRig.FreqB = freq; else currentRig.Freq = freq;
                     }
                 }
                 else
@@ -429,27 +429,27 @@ namespace DorneTo
                     // VFO B at 7069000.
                     if (VFO_A)
                     {
-                        currentRig.FreqA = (int)freq;
+                        currentRig.FreqA = freq;
                         switch (splitOption)
                         {
                             case SPLIT_OPTIONS.SPLIT_PLUS5:
-                                currentRig.FreqB = (int)freq + 5000;
+                                currentRig.FreqB = freq + 5000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_MINUS5:
-                                currentRig.FreqB = (int)freq - 5000;
+                                currentRig.FreqB = freq - 5000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_PLUS10:
-                                currentRig.FreqB = (int)freq + 10000;
+                                currentRig.FreqB = freq + 10000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_MINUS10:
-                                currentRig.FreqB = (int)freq - 10000;
+                                currentRig.FreqB = freq - 10000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_ON_CUSTOM:
-                                currentRig.FreqB = (int)(freq + splitCustomOffset);
+                                currentRig.FreqB = freq + splitCustomOffset;
                                 break;
 
                             default:
@@ -458,27 +458,27 @@ namespace DorneTo
                     }
                     else
                     {
-                        currentRig.FreqB = (int)freq;
+                        currentRig.FreqB = freq;
                         switch (splitOption)
                         {
                             case SPLIT_OPTIONS.SPLIT_PLUS5:
-                                currentRig.FreqA = (int)freq + 5000;
+                                currentRig.FreqA = freq + 5000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_MINUS5:
-                                currentRig.FreqA = (int)freq - 5000;
+                                currentRig.FreqA = freq - 5000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_PLUS10:
-                                currentRig.FreqA = (int)freq + 10000;
+                                currentRig.FreqA = freq + 10000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_MINUS10:
-                                currentRig.FreqA = (int)freq - 10000;
+                                currentRig.FreqA = freq - 10000;
                                 break;
 
                             case SPLIT_OPTIONS.SPLIT_ON_CUSTOM:
-                                currentRig.FreqA = (int)(freq + splitCustomOffset);
+                                currentRig.FreqA = freq + splitCustomOffset;
                                 break;
 
                             default:
@@ -663,7 +663,7 @@ namespace DorneTo
                     if (TRX_OMNIRIG.getSWR)
                         timerSWR.Enabled = true;
                     checkRigError();
-                    currentRig.SendCustomCommand("\n", 0, "");
+                    currentRig.SendCustomCommand("\r\n", 0, "");
 
                     xButtonRig1.ForeColor = Color.FromArgb(255, 224, 192);
                     xButtonRig2.ForeColor = Color.FromArgb(168, 168, 168);

@@ -596,6 +596,8 @@ namespace DorneTo
             }
         }
 
+        private string setTRXMode(RigParamEX mode) => setTRXMode(rigEXToRigX(mode));
+
         private string setTRXMode(RigParamX mode)
         {
             if (!(rigController == null || !rigController.doNothing()) || currentRig == null) return mode.ToString();
@@ -840,6 +842,772 @@ namespace DorneTo
                     break;
             }
             return -99999999;
+        }
+
+        /// <summary>
+        /// Applies a value chosen in a filter dialog. functionID picks the control: 0 to 8 are
+        /// Yaesu CAT commands and 100 and up are Icom. vfo is "0" unless the rig keeps separate
+        /// settings per VFO.
+        /// </summary>
+        internal void updateFromFilter(int functionID, bool isON, int value,int value2=0)
+        {
+            string vfo = "0";
+            if (yaesu.separatedCfgForVFOs)
+                vfo = this.vfo;
+
+            switch (functionID)
+            {
+                case 0:
+                    YaesuNotchValue = value;
+                    if (isON)
+                    {
+                        // Pads to three digits, so value 5 with vfo "0" sends "BP01005;". The
+                        // button shows the value times 10, here "50 Hz".
+                        string x = ((string)(value < 100 ? (value < 10 ? "00" : "0") : "") + (string)value.ToString());
+                        currentRig.SendCustomCommand("BP"+vfo+"1"+x+";",0,"");
+                        onButton(buttonYaesuNotch, (value * 10).ToString() + " Hz", false);
+                    }
+                    else offButton(buttonYaesuNotch, "OFF", true);
+                    break;
+                case 1:
+                    // Stored in Hz while the dialog works in tens of Hz, so the Contour button
+                    // divides by 10 when opening it. For example, 32 is stored as 320 and sent as
+                    // "CO010320;".
+                    YaesuContourValue = value * 10;
+                    if (isON)
+                    {
+                        value *= 10;
+                        string x = value.ToString("0000");
+                        currentRig.SendCustomCommand("CO" + vfo + "1" + x + ";", 0, "");
+                        onButton(buttonYaesuContour, (value).ToString() + " Hz", false);
+                    }
+                    else offButton(buttonYaesuContour, "OFF", true);
+                    break;
+                case 2:
+                    YaesuNBValue = value;
+                    if (isON)
+                    {
+                        // Only the level is sent here. Switching the blanker on or off goes
+                        // through updateFromFilterOnOff.
+                        string x = ((string)((value < 100 ? (value < 10 ? "00" : "0") : "") + (string)value.ToString()));
+                        currentRig.SendCustomCommand("NL" + vfo + x + ";", 0, "");
+                        onButton(buttonYaesuNB, value.ToString(), false);
+                    }
+                    break;
+                case 3:
+                    YaesuShiftValue = value;
+                    // The dialog value counts steps of 20 Hz: -3 becomes -60 and is sent as
+                    // "IS00-0060;". Zero is sent as "+0000" and shown as OFF. YaesuShiftValue
+                    // keeps the step count, not Hz.
+                    value *= 20;
+                    string s = ((string)(Math.Abs(value) < 1000 ? Math.Abs(value) < 100 ? Math.Abs(value) < 10 ? "000" : "00" : "0" : "") + Math.Abs(value).ToString());
+                    if (value < 0) s = "-" + s;
+                    else s = "+" + s;
+                    currentRig.SendCustomCommand("IS" + vfo + "0" + s + ";", 0, "");
+                   
+                    if (value == 0) offButton(buttonYaesuShift, "OFF", true);
+                    else onButton(buttonYaesuShift, value.ToString() + " Hz", false);
+                    break;
+                case 4:
+                    // YaesuWidthValue keeps one less than the code sent; value 7 sends "SH0007;".
+                    YaesuWidthValue = value - 1;
+                    string s2 = ((string)(value < 10 ? "0" : "") + value.ToString());
+                    currentRig.SendCustomCommand("SH" + vfo + "0" + s2 + ";", 0, "");
+               
+                    // The button reads OFF when the chosen width (value2) equals the roofing
+                    // filter's width. Without a roofing filter, or if its label matches none of
+                    // the texts below, 3000 Hz is assumed. The checks run in order, so a later
+                    // match wins.
+                    int actualBandWidth = 3000;
+
+                    if (yaesu.haveRF_Filter)
+                    {
+                        if (buttonYaesuRoofingFilter.TextSmall.IndexOf("3 kHz") > -1)
+                            actualBandWidth = 3000;
+                        if (buttonYaesuRoofingFilter.TextSmall.IndexOf("1_2 kHz") > -1)
+                            actualBandWidth = 1200;
+                        if (buttonYaesuRoofingFilter.TextSmall.IndexOf("600 Hz") > -1 || buttonYaesuRoofingFilter.TextSmall.IndexOf("500 Hz") > -1)
+                            actualBandWidth = 600;
+                        if (buttonYaesuRoofingFilter.TextSmall.IndexOf("300 Hz") > -1)
+                            actualBandWidth = 300;
+                    }
+
+                    if (value2 == actualBandWidth)
+                        offButton(buttonYaesuWidth, "OFF", true);
+                    else onButton(buttonYaesuWidth, value2.ToString() + " Hz", false);
+                    break;
+
+                case 5:
+                    // Sent whatever isON is; isON only decides how the button looks. Value 5 sends
+                    // "RL005;" with vfo "0".
+                    currentRig.SendCustomCommand("RL" + vfo + value.ToString("00") +";",0,"");
+                    YaesuDNRvalue = value;
+                    if (isON)
+                        onButton(buttonYaesuDNR,"ON",false);
+                    else offButton(buttonYaesuDNR, "OFF", true);
+                    break;
+                case 6:
+                    setYaesuPower(value);
+                    break;
+                case 7:
+                    YaesuSQValue = value;
+                    currentRig.SendCustomCommand("SQ" + vfo + value.ToString("000") + ";", 0, "");
+                    break;
+                case 8:
+                    YaesuRFValue = value;
+                    currentRig.SendCustomCommand("RG" + vfo + value.ToString("000") + ";", 0, "");
+                    break;
+                /////////////////////////////ICOM
+                case 100: //NOTCH
+                    icomNotchValue = value;
+                    icom.sendIcomCommand(currentRig, 20, 13, value.ToString("0000"), 0);
+                    break;
+                case 101: //NR
+                    // The stored and sent level is the value times 17: 15 becomes 255, sent as
+                    // "0255".
+                    icomNRValue = value * 17;
+                    icom.sendIcomCommand(currentRig, 20, 6, icomNRValue.ToString("0000"), 0);
+                    break;
+                case 102: //POWER
+                    setIcomPower(value);
+                    break;
+                case 103: //comp level
+                    // The dialog value times 25.5, rounded up and capped at 255: 1 becomes 26 and
+                    // 10 becomes 255.
+                    int compLevel = (int)Math.Ceiling(value * 25.5);
+                    if (compLevel > 255) compLevel = 255;
+                    icom.sendIcomCommand(currentRig, 20, 14, compLevel.ToString("0000"), 0);
+                    break;
+
+                case 104: //AF Gain
+                    // Percent mapped to 0..255, rounded up and capped: 1 becomes 3 and 100 becomes
+                    // 255, sent as "0255". RF and SQL below use the same scaling.
+                    int curAF = (int)Math.Ceiling(value * 2.55);
+                    if (curAF > 255) curAF = 255;
+                    icomAF = curAF;
+                    icom.sendIcomCommand(currentRig, 20, 1, curAF.ToString("0000"), 0);
+                    break;
+
+                case 105: //RF Gain
+                    int curRF = (int)Math.Ceiling(value * 2.55);
+                    if (curRF > 255) curRF = 255;
+                    icomRF = curRF;
+                    icom.sendIcomCommand(currentRig, 20, 2, curRF.ToString("0000"), 0);
+                    break;
+                case 106: //SQL
+                    int curSQL = (int)Math.Ceiling(value * 2.55);
+                    if (curSQL > 255) curSQL = 255;
+                    icomSQL = curSQL;
+                    icom.sendIcomCommand(currentRig, 20, 3, curSQL.ToString("0000"), 0);
+                    break;
+
+            }
+
+
+        }
+
+        public string TRXpower
+        {
+            get
+            {
+                return _trx;
+            }
+            set
+            {
+                // Passes the power text to the log window only if it is open and not disposed.
+                _trx = value;
+                if (formLogs != null && !formLogs.IsDisposed)
+                    formLogs.UpdatePower(_trx);
+        }
+
+        }
+
+        /// <summary>
+        /// Only one brand's read sequence runs at a time. The other brand's timer is stopped, and
+        /// both sets of step and retry state are reset, so each load starts at step 0. If neither
+        /// panel is visible, nothing happens.
+        /// </summary>
+        private void buttonTRX_LOAD_VALUES_Click(object sender, EventArgs e) {
+            if (groupBoxIcom.Visible == true)
+            {
+                timerYaesuReadValues.Stop();
+                timerReadYaesuValuesOldCommandIDX = -1;
+                timerReadYaesuValuesCounter = 0; //reset command timer
+                timerReadYaesuCntr = 0;          //and start reading values from Yaesu
+
+                timerReadIcomValuesOldCommandIDX = -1;
+                timerReadIcomValuesCounter = 0; //reset command timer
+                timerReadIcomCntr = 0;          //and start reading values from icom
+                timerIcomReadValues.Start();
+                // Stays disabled until the read sequence ends or times out. The Yaesu tick
+                // re-enables it in both cases.
+                buttonTRX_LOAD_VALUES.Enabled = false;
+            }
+            else if (groupBoxYaesu.Visible == true)
+            {
+                timerIcomReadValues.Stop();
+                timerReadIcomValuesOldCommandIDX = -1;
+                timerReadIcomValuesCounter = 0; //reset command timer
+                timerReadIcomCntr = 0;          //and start reading values from icom
+
+                timerReadYaesuValuesOldCommandIDX = -1;
+                timerReadYaesuValuesCounter = 0; //reset command timer
+                timerReadYaesuCntr = 0;          //and start reading values from Yaesu
+                timerYaesuReadValues.Start();
+                buttonTRX_LOAD_VALUES.Enabled = false;
+            }
+        }
+
+        private void buttonSplit_Click(object sender, EventArgs e) {
+            // Split is refused only when neither VFO A nor VFO B frequency can be written. If
+            // either one can be written, the dialog is offered.
+            if ((!currentRig.IsParamWriteable(OmniRig.RigParamX.PM_FREQA)) && (!currentRig.IsParamWriteable(OmniRig.RigParamX.PM_FREQB))) {
+                buttonSplit.Led_Checked = false;
+                buttonSplit.TextSmall = LANG.Lang.getText(this, "Unavailable");
+                splitOption = SPLIT_OPTIONS.SPLIT_OFF;
+                currentRig.Split = OmniRig.RigParamX.PM_SPLITOFF;
+                return;
+            }
+            // The seven labels map to selectedButton 0 to 6, and the switch below depends on that
+            // order.
+            FormAsk f = new FormAsk(this, LANG.Lang.getText(this, "SelectSplitOption", "Select Split Option"), 7,
+                                        LANG.Lang.getText(this, "Split OFF", "Split OFF"), LANG.Lang.getText(this, "Split Mannualy", "Split Mannualy"),
+                                        "Split +5kHz progr.", "Split -5kHz progr.", "Split +10kHz prog.",
+                                        "Split -10kHz prog.", "Split - select offset");
+            if (f.ShowDialog() == DialogResult.OK) {
+                // Every choice except OFF first makes VFO A active through its own button handler
+                // and waits. This happens before split is touched, even if the custom offset
+                // dialog is later cancelled.
+                if (f.selectedButton != 0) {
+                    if (VFO_A == false) {
+                        buttonVFO_A_Click(null, null);
+                        wait10();
+                    }
+                }
+                switch (f.selectedButton) {
+                    case 0: //split OFF
+                        currentRig.Split = OmniRig.RigParamX.PM_SPLITOFF;
+                        splitOption = SPLIT_OPTIONS.SPLIT_OFF;
+                        break;
+                    case 1:
+                        currentRig.Split = OmniRig.RigParamX.PM_SPLITON;
+                        splitOption = SPLIT_OPTIONS.SPLIT_ON_MANUALLY;
+                        break;
+                    case 2:
+                        currentRig.Split = OmniRig.RigParamX.PM_SPLITON;
+                        splitOption = SPLIT_OPTIONS.SPLIT_PLUS5;
+                        break;
+                    case 3:
+                        currentRig.Split = OmniRig.RigParamX.PM_SPLITON;
+                        splitOption = SPLIT_OPTIONS.SPLIT_MINUS5;
+                        break;
+                    case 4:
+                        currentRig.Split = OmniRig.RigParamX.PM_SPLITON;
+                        splitOption = SPLIT_OPTIONS.SPLIT_PLUS10;
+                        break;
+                    case 5:
+                        currentRig.Split = OmniRig.RigParamX.PM_SPLITON;
+                        splitOption = SPLIT_OPTIONS.SPLIT_MINUS10;
+                        break;
+                    case 6:
+                        // If this dialog is cancelled, splitOption, splitCustomOffset and the
+                        // rig's split state are all left as they were.
+                        SetFrequency f2 = new SetFrequency(this, splitCustomOffset, true, blindMode, false, 0, 0, true);
+                        if (f2.ShowDialog() == DialogResult.OK) {
+                            splitCustomOffset = f2.frequency;
+                            splitOption = SPLIT_OPTIONS.SPLIT_ON_CUSTOM;
+                            currentRig.Split = OmniRig.RigParamX.PM_SPLITON;
+                        }
+                        break;
+                }
+                // onlyText skips reading currentRig.Split, so the option just chosen is shown as
+                // set here.
+                showSplitValue(true);
+            }
+        }
+
+        /// <summary>
+        /// With onlyText false, splitOption is brought into line with the rig's reported split
+        /// state before the button text is drawn.
+        /// </summary>
+        private void showSplitValue(bool onlyText = false) {
+            if (!onlyText) {
+                // The rig reports only on or off, not which offset was used. So a program-chosen
+                // offset option is kept while split stays on.
+                if (currentRig.Split == OmniRig.RigParamX.PM_SPLITON) {
+                    // Split that was switched on outside this program has no known option, so it
+                    // is shown as manual.
+                    if (splitOption == SPLIT_OPTIONS.SPLIT_UNKNOWN || splitOption == SPLIT_OPTIONS.SPLIT_OFF)
+                        splitOption = SPLIT_OPTIONS.SPLIT_ON_MANUALLY;
+                } else {
+                    splitOption = SPLIT_OPTIONS.SPLIT_OFF;
+                }
+            }
+            switch (splitOption) {
+                case SPLIT_OPTIONS.SPLIT_UNKNOWN:
+                    buttonSplit.Led_Checked = false;
+                    buttonSplit.TextSmall = "?";
+                    break;
+                case SPLIT_OPTIONS.SPLIT_OFF:
+                    buttonSplit.Led_Checked = false;
+                    buttonSplit.TextSmall = "OFF";
+                    break;
+                case SPLIT_OPTIONS.SPLIT_ON_MANUALLY:
+                    buttonSplit.Led_Checked = true;
+                    buttonSplit.TextSmall = LANG.Lang.getText(this, "Manually", "Manually");
+                    break;
+                case SPLIT_OPTIONS.SPLIT_PLUS5:
+                    buttonSplit.Led_Checked = true;
+                    buttonSplit.TextSmall = "+5kHz";
+                    break;
+                case SPLIT_OPTIONS.SPLIT_MINUS5:
+                    buttonSplit.Led_Checked = true;
+                    buttonSplit.TextSmall = "-5kHz";
+                    break;
+                case SPLIT_OPTIONS.SPLIT_PLUS10:
+                    buttonSplit.Led_Checked = true;
+                    buttonSplit.TextSmall = "+10kHz";
+                    break;
+                case SPLIT_OPTIONS.SPLIT_MINUS10:
+                    buttonSplit.Led_Checked = true;
+                    buttonSplit.TextSmall = "-10kHz";
+                    break;
+                case SPLIT_OPTIONS.SPLIT_ON_CUSTOM:
+                    buttonSplit.Led_Checked = true;
+                    // Offsets above 1000 Hz are shown in kHz with one decimal, for example 1500
+                    // gives "1.5 kHz". Exactly 1000, and any negative offset, stay in Hz, for
+                    // example -2000 gives "-2000 Hz".
+                    if (splitCustomOffset > 1000)
+                        buttonSplit.TextSmall = ((double)splitCustomOffset / 1000.0).ToString("0.0") + " kHz";
+                    else
+                        buttonSplit.TextSmall = splitCustomOffset.ToString() + " Hz";
+                    break;
+            }
+            // Runs on every call, including text-only updates from the split dialog.
+            writeFrequency();
+        }
+        private void buttonYaesuAntenaTuner_Click(object sender, EventArgs e) {
+            string antenaString = LANG.Lang.getText(this, "Antenna");
+            string antenaQuestion = LANG.Lang.getText(this, "SelectTunerOption", "Select Tuner Option:");
+            // Each model gets its own option list and command set. Models not listed here get no
+            // dialog at all.
+            switch (TRX_OMNIRIG.currentModel) {
+                case TRXModels.FT_710: {
+                        FormAsk f = new FormAsk(this, antenaQuestion, 5,
+                            "OFF " + antenaString + " Tuner",
+                            "Int/Ext ON " + antenaString + " Tuner", //1
+                            "Int/Ext Start tuning now", //2
+                            "ATAS Tuning Start" //3
+                            );
+                        if (f.ShowDialog() == DialogResult.OK) {
+                            switch (f.selectedButton) {
+                                case 0:
+                                    currentRig.SendCustomCommand("AC000;", 0, "");
+                                    offButton(buttonYaesuAntenaTuner, "OFF", true);
+                                    break;
+                                case 1:
+                                    currentRig.SendCustomCommand("AC001;", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "ON", false);
+                                    break;
+                                case 2:
+                                    // Only the tuning-start commands pass "AC" as the reply
+                                    // terminator. The on/off commands pass an empty string.
+                                    currentRig.SendCustomCommand("AC003;", 0, "AC");
+                                    onButton(buttonYaesuAntenaTuner, "ON", false);
+                                    break;
+                                case 3:
+                                    currentRig.SendCustomCommand("AC023;", 0, "AC");
+                                    onButton(buttonYaesuAntenaTuner, "ON", false);
+                                    break;
+                            }
+                        }
+                        break;
+                    }
+                case TRXModels.FT_891: {
+                        FormAsk f = new FormAsk(this, antenaQuestion, 5,
+                            "OFF " + antenaString + " Tuner",
+                            "External " + antenaString + " Tuner", //1
+                            "ATAS " + antenaString + " Tuner", //2
+                            "Lamp " + antenaString + " Tuner", //3
+                            "Tuning Start");  //4
+                        if (f.ShowDialog() == DialogResult.OK) {
+                            // Values 1 to 3 are appended to this menu prefix to select the tuner
+                            // type. OFF and tuning start use AC commands instead.
+                            string c = "EX1615";
+                            switch (f.selectedButton) {
+                                case 0:
+                                    currentRig.SendCustomCommand("AC000;", 0, "");
+                                    offButton(buttonYaesuAntenaTuner, "OFF", true);
+                                    break;
+                                case 1:
+                                    currentRig.SendCustomCommand(c + "1", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "External", false);
+                                    break;
+                                case 2:
+                                    currentRig.SendCustomCommand(c + "2", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "ATAS", false);
+                                    break;
+                                case 3:
+                                    currentRig.SendCustomCommand(c + "3", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "Lamp", false);
+                                    break;
+                                case 4:
+                                    currentRig.SendCustomCommand("AC002;", 0, "AC");
+                                    onButton(buttonYaesuAntenaTuner, "ON", false);
+                                    break;
+                            }
+                        }
+                        break;
+                    }
+                case TRXModels.FT_991A: {
+                        FormAsk f = new FormAsk(this, antenaQuestion, 6,
+                            "OFF " + antenaString + " Tuner",
+                            "Internal " + antenaString + " Tuner", //1   
+                            "External " + antenaString + " Tuner", //2
+                            "ATAS " + antenaString + " Tuner", //3
+                            "Lamp " + antenaString + " Tuner", //4
+                            "Tuning Start");  //5
+                        if (f.ShowDialog() == DialogResult.OK) {
+                            // Values 1 to 4 are appended to this menu prefix to select the tuner
+                            // type. OFF and tuning start use AC commands instead.
+                            string c = "EX141";
+                            switch (f.selectedButton) {
+                                case 0:
+                                    currentRig.SendCustomCommand("AC000;", 0, "");
+                                    offButton(buttonYaesuAntenaTuner, "OFF", true);
+                                    break;
+                                case 1:
+                                    currentRig.SendCustomCommand(c + "1", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "Internal", false);
+                                    break;
+                                case 2:
+                                    currentRig.SendCustomCommand(c + "2", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "External", false);
+                                    break;
+                                case 3:
+                                    currentRig.SendCustomCommand(c + "3", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "ATAS", false);
+                                    break;
+                                case 4:
+                                    currentRig.SendCustomCommand(c + "4", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "Lamp", false);
+                                    break;
+                                case 5:
+                                    currentRig.SendCustomCommand("AC002;", 0, "AC");
+                                    onButton(buttonYaesuAntenaTuner, "ON", false);
+                                    break;
+                            }
+                        }
+                        break;
+                    }
+                case TRXModels.FTDX10:
+                case TRXModels.FTDX101D:
+                case TRXModels.FTDX101MP: {
+                        FormAsk f = new FormAsk(this, antenaQuestion, 3,
+                            "OFF " + antenaString + " Tuner",
+                            "ON " + antenaString + " Tuner", //1
+                            "Start tuning now" //2                           
+                            );
+                        if (f.ShowDialog() == DialogResult.OK) {
+                            switch (f.selectedButton) {
+                                case 0:
+                                    currentRig.SendCustomCommand("AC000;", 0, "");
+                                    offButton(buttonYaesuAntenaTuner, "OFF", true);
+                                    break;
+                                case 1:
+                                    currentRig.SendCustomCommand("AC001;", 0, "");
+                                    onButton(buttonYaesuAntenaTuner, "ON", false);
+                                    break;
+                                case 2:
+                                    currentRig.SendCustomCommand("AC002;", 0, "AC");
+                                    onButton(buttonYaesuAntenaTuner, "ON", false);
+                                    break;
+                            }
+                        }
+                        break;
+                    }
+            }
+        }
+
+        private void buttonYaesuAntenaNumber_Click(object sender, EventArgs e) {
+            string antenaString = LANG.Lang.getText(this, "Antenna");
+            // The first label is blank, so index 0 does nothing. Only antennas 1 to 3 send a
+            // command.
+            FormAsk f = new FormAsk(this, LANG.Lang.getText(this, "SelectAntenna", "Select Antenna Number") + ":", 4, "",
+                                        antenaString + " 1", antenaString + " 2", antenaString + " 3");
+            if (f.ShowDialog() == DialogResult.OK) {
+                switch (f.selectedButton) {
+                    case 1:
+                        sendCustomCommandVFO("AN", 1, true);
+                        buttonYaesuAntenaNumber.TextSmall = antenaString + " 1";
+                        break;
+                    case 2:
+                        sendCustomCommandVFO("AN", 2, true);
+                        buttonYaesuAntenaNumber.TextSmall = antenaString + " 2";
+                        break;
+                    case 3:
+                        sendCustomCommandVFO("AN", 3, true);
+                        buttonYaesuAntenaNumber.TextSmall = antenaString + " 3";
+                        break;
+                }
+            }
+        }
+        private void buttonYaesuPreAmp_Click(object sender, EventArgs e) {
+            string ampString2 = "AMP 2";
+            int q1LineCount = 3;
+            // Radios with a single preamp get two buttons and a blank third label, so only IPO and
+            // AMP 1 can be chosen.
+            if (yaesu.haveOnePreamps) {
+                ampString2 = "";
+                q1LineCount = 2;
+            }
+            FormAsk f = new FormAsk(this, LANG.Lang.getText(this, "Select") + " Pre Amp:", q1LineCount, "IPO", "AMP 1", ampString2);
+            if (f.ShowDialog() == DialogResult.OK) {
+                switch (f.selectedButton) {
+                    case 0:
+                        // The per-VFO form of the command is chosen by yaesu.separatedCfgForVFOs.
+                        // The same holds for ATT and AGC below.
+                        sendCustomCommandVFO("PA", 0, yaesu.separatedCfgForVFOs);
+                        buttonYaesuPreAmp.TextSmall = "IPO";
+                        buttonYaesuPreAmp.Led_Checked = false;
+                        break;
+                    case 1:
+                        sendCustomCommandVFO("PA", 1, yaesu.separatedCfgForVFOs);
+                        buttonYaesuPreAmp.TextSmall = "AMP1";
+                        buttonYaesuPreAmp.Led_Checked = true;
+                        break;
+                    case 2:
+                        sendCustomCommandVFO("PA", 2, yaesu.separatedCfgForVFOs);
+                        buttonYaesuPreAmp.TextSmall = "AMP2";
+                        buttonYaesuPreAmp.Led_Checked = true;
+                        break;
+                }
+            }
+        }
+        private void buttonYaesuATT_Click(object sender, EventArgs e) {
+            FormAsk f = new FormAsk(this, LANG.Lang.getText(this, "Select") + " ATT (RF Attenuator):", 4, "OFF", "6dB", "12dB", "18dB");
+            if (f.ShowDialog() == DialogResult.OK) {
+                switch (f.selectedButton) {
+                    case 0:
+                        sendCustomCommandVFO("RA", 0, yaesu.separatedCfgForVFOs);
+                        offButton(buttonYaesuATT, "OFF", true);
+                        break;
+                    case 1:
+                        sendCustomCommandVFO("RA", 1, yaesu.separatedCfgForVFOs);
+                        onButton(buttonYaesuATT, "6dB", false);
+                        break;
+                    case 2:
+                        sendCustomCommandVFO("RA", 2, yaesu.separatedCfgForVFOs);
+                        onButton(buttonYaesuATT, "12dB", false);
+                        break;
+                    case 3:
+                        sendCustomCommandVFO("RA", 3, yaesu.separatedCfgForVFOs);
+                        onButton(buttonYaesuATT, "18dB", false);
+                        break;
+                }
+            }
+        }
+        private void buttonYaesuAGC_Click(object sender, EventArgs e) {
+            FormAsk f = new FormAsk(this, LANG.Lang.getText(this, "Select") + " AGC (Automatic Gain Control):", 5, "OFF", "FAST", "MID", "SLOW", "AUTO");
+            if (f.ShowDialog() == DialogResult.OK) {
+                switch (f.selectedButton) {
+                    case 0:
+                        sendCustomCommandVFO("GT", 0, yaesu.separatedCfgForVFOs);
+                        offButton(buttonYaesuAGC, "OFF", true);
+                        break;
+                    case 1:
+                        sendCustomCommandVFO("GT", 1, yaesu.separatedCfgForVFOs);
+                        onButton(buttonYaesuAGC, "FAST", false);
+                        break;
+                    case 2:
+                        sendCustomCommandVFO("GT", 2, yaesu.separatedCfgForVFOs);
+                        onButton(buttonYaesuAGC, "MID", false);
+                        break;
+                    case 3:
+                        sendCustomCommandVFO("GT", 3, yaesu.separatedCfgForVFOs);
+                        onButton(buttonYaesuAGC, "SLOW", false);
+                        break;
+                    case 4:
+                        sendCustomCommandVFO("GT", 4, yaesu.separatedCfgForVFOs);
+                        onButton(buttonYaesuAGC, "AUTO", false);
+                        break;
+                }
+            }
+        }
+        private void buttonYaesuRoofingFilter_Click(object sender, EventArgs e) {
+            FormAsk f;
+            // The first label is blank in both lists, so index 0 sends nothing.
+            if (TRX_OMNIRIG.currentModel == TRXModels.FTDX10)
+                f = new FormAsk(this, LANG.Lang.getText(this, "Select") + " R.Fil. (Roofing Filter):", 6,
+                          "", "12 kHz", "3 kHz", "500 Hz", "300 Hz (optional)");
+            else
+                f = new FormAsk(this, LANG.Lang.getText(this, "Select") + " R.Fil. (Roofing Filter):", 6,
+                         "", "12 kHz", "3 kHz", "1.2 kHz (optional)", "600 Hz", "300 Hz (optional)");
+            if (f.ShowDialog() == DialogResult.OK) {
+                // On FTDX10 the dialog position and the command value differ. Position 3 ("500
+                // Hz") sends 4 and position 4 ("300 Hz") sends 5. On other models the position
+                // equals the value.
+                if (TRX_OMNIRIG.currentModel == TRXModels.FTDX10) {
+                    switch (f.selectedButton) {
+                        case 1:
+                            sendCustomCommandVFO("RF", 1, true);
+                            buttonYaesuRoofingFilter.TextSmall = "12 kHz";
+                            // The 12 kHz filter is the only choice that turns the LED off.
+                            buttonYaesuRoofingFilter.Led_Checked = false;
+                            break;
+                        case 2:
+                            sendCustomCommandVFO("RF", 2, true);
+                            buttonYaesuRoofingFilter.TextSmall = "3 kHz";
+                            buttonYaesuRoofingFilter.Led_Checked = true;
+                            break;
+                        case 3:
+                            sendCustomCommandVFO("RF", 4, true);
+                            buttonYaesuRoofingFilter.TextSmall = "500 Hz";
+                            buttonYaesuRoofingFilter.Led_Checked = true;
+                            break;
+                        case 4:
+                            sendCustomCommandVFO("RF", 5, true);
+                            buttonYaesuRoofingFilter.TextSmall = "300 Hz";
+                            buttonYaesuRoofingFilter.Led_Checked = true;
+                            break;
+
+                    }
+                } else {
+                    switch (f.selectedButton) {
+                        case 1:
+                            sendCustomCommandVFO("RF", 1, true);
+                            buttonYaesuRoofingFilter.TextSmall = "12 kHz";
+                            buttonYaesuRoofingFilter.Led_Checked = false;
+                            break;
+                        case 2:
+                            sendCustomCommandVFO("RF", 2, true);
+                            buttonYaesuRoofingFilter.TextSmall = "3 kHz";
+                            buttonYaesuRoofingFilter.Led_Checked = true;
+                            break;
+                        case 3:
+                            sendCustomCommandVFO("RF", 3, true);
+                            buttonYaesuRoofingFilter.TextSmall = "1.2 kHz";
+                            buttonYaesuRoofingFilter.Led_Checked = true;
+                            break;
+                        case 4:
+                            sendCustomCommandVFO("RF", 4, true);
+                            buttonYaesuRoofingFilter.TextSmall = "600 Hz";
+                            buttonYaesuRoofingFilter.Led_Checked = true;
+                            break;
+                        case 5:
+                            sendCustomCommandVFO("RF", 5, true);
+                            buttonYaesuRoofingFilter.TextSmall = "300 Hz";
+                            buttonYaesuRoofingFilter.Led_Checked = true;
+                            break;
+                    }
+                }
+            }
+        }
+        /// <summary>
+        /// Power goes out as three digits, for example 5 gives "PC005;" and 200 gives "PC200;". The
+        /// value is stored before sending, so YaesuPowerValue always holds the last requested
+        /// setting.
+        /// </summary>
+        private void setYaesuPower(int i) {
+            YaesuPowerValue = i;
+            String ii = i.ToString("000");
+            currentRig.SendCustomCommand("PC" + ii + ";", 0, "");
+            TRXpower = YaesuPowerValue.ToString();
+            buttonYaesuPOWER.TextSmall = TRXpower + " W";
+            // The logbook is updated only while its form exists and has not been disposed.
+            if (formLogs != null && !formLogs.IsDisposed) {
+                formLogs.UpdatePower(TRXpower);
+            }
+        }
+        private void buttonYaesuPOWER_Click(object sender, EventArgs e) {
+            int q = 1;
+            // On FTDX101MP every preset and the custom maximum are doubled. That gives 10, 50,
+            // 100, 150 and 200 W, with a 200 W limit.
+            if (TRX_OMNIRIG.currentModel == TRXModels.FTDX101MP) q = 2;
+            // The first label is blank, so index 0 does nothing.
+            FormAsk f = new FormAsk(this, LANG.Lang.getText(this, "SelectTXPOWER", "Select TX POWER") + ":", 7, "",
+                       (5 * q) + " W", //1
+                       (25 * q) + " W", //2
+                       (50 * q) + " W", (75 * q) + " W", (100 * q) + " W",
+                       LANG.Lang.getText(this, "FIXED"));
+            if (f.ShowDialog() == DialogResult.OK) {
+                switch (f.selectedButton) {
+                    case 1:
+                        setYaesuPower(5 * q);
+                        break;
+                    case 2:
+                        setYaesuPower(25 * q);
+                        break;
+                    case 3:
+                        setYaesuPower(50 * q);
+                        break;
+                    case 4:
+                        setYaesuPower(75 * q);
+                        break;
+                    case 5:
+                        setYaesuPower(100 * q);
+                        break;
+                    // Custom power starts from the current YaesuPowerValue and is limited to 0 to
+                    // 100*q W.
+                    case 6:
+                        (new FormFilter(this, LANG.Lang.getText(this, "Power in  W"), 6, YaesuPowerValue, 0, 100 * q, 1, 1, false, false, 100 * q,false,true, true, true)).ShowDialog();
+                        break;
+                }
+            }
+        }
+        private void buttonYaesuON_OFF_Click(object sender, EventArgs e) {
+            FormAsk f = new FormAsk(this, LANG.Lang.getText(this, "Select") + " ON/OFF option:", 3, "Power OFF TRX", "Power ON TRX", LANG.Lang.getText(this, "showOmnirig", "Show omnirig dialog to restart"));
+            if (f.ShowDialog() == DialogResult.OK) {
+                switch (f.selectedButton) {
+                    case 0:
+                        // Power-off is only sent after a second confirmation, because turning the
+                        // radio back on from here may not work.
+                        if (LANG.Lang.ShowQuestionAttention3(this, "TRXOFF", "Are You sure to switch power OFF TRX\r\nTurning On back may not be possible in the program.\r\nThen You must do it manually on TRX") == FastQuestionResult.btn1) {
+                            currentRig.SendCustomCommand("PS0;", 0, "");
+                            buttonYaesuON_OFF.TextSmall = "TRX OFF";
+                            buttonYaesuON_OFF.Led_Checked = false;
+                            // Every other XButton in the Yaesu panel is disabled and marked "?".
+                            // That leaves the ON/OFF button as the only control that can still be
+                            // used while the radio is off.
+                            foreach (Control c in groupBoxYaesu.Controls) {
+                                if (c is XButton) {
+                                    if (c.Name != "buttonYaesuON_OFF") {
+                                        XButton b = (XButton)c;
+                                        b.TextSmall = "?";
+                                        b.Led_Checked = false;
+                                        b.Enabled = false;
+                                    }
+                                }
+                            }
+                        }
+                        break;
+                    case 1:
+                        if (LANG.Lang.ShowQuestionAttention3(this, "TRXON", "Are You sure to switch power ON TRX\r\nTurning On may not be possible in the program.\r\nThen You must do it manually on TRX\r\nSometimes after TRX on Omnirig need restart in dialog window") == FastQuestionResult.btn1) {
+                            // PS1 is sent twice, with twelve wait() calls between the two sends.
+                            // The second send is a further attempt if the first is not acted on.
+                            // Button states are not restored here.
+                            currentRig.SendCustomCommand("PS1;", 0, "");
+                            for (int q = 0; q < 12; q++)
+                                wait();
+                            currentRig.SendCustomCommand("PS1;", 0, "");
+                        }
+                        break;
+                    case 2:
+                        // Shows the OmniRig dialog so the rig connection can be restarted by hand,
+                        // for example after powering on.
+                        omniRigEngine.DialogVisible = true;
+                        break;
+                }
+            }
+        }
+        /// <summary>
+        /// Moves the read sequence on by one step. It does nothing while the read timer is stopped,
+        /// so a call after the sequence ends does not move the start step of the next load.
+        /// </summary>
+        private void checkYaesuTimer()
+        {
+            if (timerYaesuReadValues.Enabled)
+                timerReadYaesuCntr++;
         }
     }
 }

@@ -1,11 +1,7 @@
-using ADMIN;
-using ADMIN.LANG;
+using LANG;
 using DorneTo.Dialogs;
 using DorneTo.KEYBOARD;
-using DorneTo.RigCat;
-using DorneTo.RigCat.Trx;
-using DorneTo.RigCat.Trx.BandMap;
-using DorneTo.RigCat.Trx.Icom;
+using DorneTo.TRX_CONFIG;
 using System;
 using System.Windows.Forms;
 
@@ -71,13 +67,13 @@ namespace DorneTo {
             string s = "";
             // Only the IC-7300 gets an "OFF" label for choice 0. Other models show an empty first
             // label.
-            if (TRX.currentModel == TRXModels.IC_7300)
+            if (TRX_OMNIRIG.currentModel == TRXModels.IC_7300)
                 s = "OFF";
             FormAsk f = new FormAsk(this, Lang.getText(this, "Select") + " AGC (Automatic Gain Control):", 4, s, "FAST", "MID", "SLOW");
             if (f.ShowDialog() == DialogResult.OK) {
                 switch (f.selectedButton) {
                     case 0:
-                        icom.sendIcomCommand(currentRig, 0x16, 0x12, "01");
+                        icom.sendIcomCommand(currentRig, 0x16, 0x12, "00");
                         offButton(buttonIcomAGC, "OFF", true);
                         break;
                     case 1:
@@ -650,10 +646,16 @@ namespace DorneTo {
         }
 
         internal void TRXConfigPanelToolStripMenuItem_Click(object sender, EventArgs e) {
-            // The panel and the SWR timer are refreshed only after the config is confirmed.
-            if (new FormTRXConfig(this).ShowDialog() == DialogResult.OK) {
+            // The panel and the SWR timer are refreshed only after the config is confirmed; a new
+            // controller starts the rig again.
+            FormTRXConfig config = new FormTRXConfig(this);
+            if (config.ShowDialog() == DialogResult.OK) {
                 showTRXBox(ShowTRXPanelToolStripMenuItem.Checked);
                 runSWRTimer();
+                if (config.controllerChanged) {
+                    rigController = new RIGsController();
+                    initializeRIG(false);
+                }
             }
         }
 
@@ -675,51 +677,36 @@ namespace DorneTo {
             }
         }
 
-        /// <summary>
-        /// onButton and offButton differ only in the LED state. The enabled flag is whatever the
-        /// caller passes.
-        /// </summary>
-        public void onButton(XButton xb, string str, bool enabled) {
-            xb.TextSmall = str;
-            xb.Enabled = enabled;
-            xb.Led_Checked = true;
-        }
-
-        public void offButton(XButton xb, string str, bool enabled) {
-            xb.TextSmall = str;
-            xb.Enabled = enabled;
-            xb.Led_Checked = false;
-        }
 
         private void buttonIcomDataMod_Click(object sender, EventArgs e) {
             FormAsk f;
             // The labels and the meaning of each choice depend on the model. Models not listed in
             // the switch below ignore the choice.
-            if (TRX.currentModel == TRXModels.IC_705)
+            if (TRX_OMNIRIG.currentModel == TRXModels.IC_705)
                 f = new FormAsk(this, Lang.getText(this, "Select") + " Data Mod:", 5, "", "Defaults for USB", "Defaults for WIFI", "Defaults for INTERNAL MIC", "Settings Mannually");
             else
                 f = new FormAsk(this, Lang.getText(this, "Select") + " Data Mod:", 4, "", "Defaults for PC RS/USB", "Defaults for MIC", "Settings Mannually");
             if (f.ShowDialog() == DialogResult.OK) {
-                switch (TRX.currentModel) {
+                switch (TRX_OMNIRIG.currentModel) {
                     case TRXModels.IC_705:
                         switch (f.selectedButton) {
-                            case 1: icom.setDataMod(currentRig, ICOM.DataMods.USB, ICOM.DataMods.USB, 128, 128); break;
-                            case 2: icom.setDataMod(currentRig, ICOM.DataMods.WLAN, ICOM.DataMods.WLAN, 128, 128); break;
-                            case 3: icom.setDataMod(currentRig, ICOM.DataMods.MIC, ICOM.DataMods.MIC, 128, 128); break;
+                            case 1: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.USB, 128, 128); break;
+                            case 2: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.WLAN, ICOM_OMNIRIG.DataMods.WLAN, 128, 128); break;
+                            case 3: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.MIC, ICOM_OMNIRIG.DataMods.MIC, 128, 128); break;
                             case 4: new FormIcomDataMods(this).ShowDialog(); break;
                         }
                         break;
                     case TRXModels.IC_7100:
                         switch (f.selectedButton) {
-                            case 1: icom.setDataMod(currentRig, ICOM.DataMods.USB, ICOM.DataMods.USB, 128, 128); break;
-                            case 2: icom.setDataMod(currentRig, ICOM.DataMods.USB, ICOM.DataMods.MIC, 128, 128); break;
+                            case 1: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.USB, 128, 128); break;
+                            case 2: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.MIC, 128, 128); break;
                             case 3: new FormIcomDataMods(this).ShowDialog(); break;
                         }
                         break;
                     case TRXModels.IC_7300:
                         switch (f.selectedButton) {
-                            case 1: icom.setDataMod(currentRig, ICOM.DataMods.USB, ICOM.DataMods.MIC_USB, 128, 128); break;
-                            case 2: icom.setDataMod(currentRig, ICOM.DataMods.USB, ICOM.DataMods.MIC_USB, 128, 128); break;
+                            case 1: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.MIC_USB, 128, 128); break;
+                            case 2: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.MIC_USB, 128, 128); break;
                             case 3: new FormIcomDataMods(this).ShowDialog(); break;
                         }
                         break;
@@ -806,7 +793,7 @@ namespace DorneTo {
             }
             // FT-891 and FT-991A get only two choices. Other models get "MOD AUTO" as a fifth only
             // when yaesu.haveModAuto is set.
-            if (TRX.currentModel == TRXModels.FT_891 || TRX.currentModel == TRXModels.FT_991A)
+            if (TRX_OMNIRIG.currentModel == TRXModels.FT_891 || TRX_OMNIRIG.currentModel == TRXModels.FT_991A)
                 f = new FormAsk(this, Lang.getText(this, "Select") + " Data Mod:", 3, "", "MOD FOR MIC", "MOD FOR REAR");
             else
                 f = new FormAsk(this, Lang.getText(this, "Select") + " Data Mod:", button, "", "MOD FOR MIC", "MOD FOR DATA/REAR", "MOD FOR USB", obm_button);
@@ -821,7 +808,7 @@ namespace DorneTo {
                 // not rethrown.
                 if (new FormKeyboardConfig(this).ShowDialog() == DialogResult.OK)
                     KeyboardShortCut.LOAD_HOTKEY(this);                
-            } catch (Exception ex) { ADMIN.Log.AddException(ex);}
+            } catch (Exception ex) { Log.AddException(ex);}
         }
 
         private void buttonIcomATT_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
@@ -846,6 +833,122 @@ namespace DorneTo {
                     e.IsInputKey = true;
             }
             if (!e.IsInputKey) base.OnPreviewKeyDown(e);
+        }
+
+        /// <summary>
+        /// Reads Icom settings one query per tick, stepping timerReadIcomCntr from 0 to 27. Past 27
+        /// the sequence ends, re-enables the load button and starts the SWR timer.
+        /// </summary>
+        private void timerIcomReadValues_Tick(object sender, EventArgs e)
+        {
+            if (omniRigEngine == null)
+            {
+                timerIcomReadValues.Stop();
+                return;
+            }
+
+            // The timer is stopped while a query is sent and restarted at the end only if the
+            // sequence goes on, so ticks never overlap. The early return and the 200-tick cap
+            // leave it stopped.
+            timerIcomReadValues.Stop();
+            timerReadIcomValuesCounter++;
+            // Overall cap: after 200 ticks the sequence is abandoned and the load button
+            // re-enabled, whatever query it was on.
+            if (timerReadIcomValuesCounter > 200)
+            {
+                timerReadIcomValuesCounter = 0;
+                timerReadIcomCntr = 0;
+                buttonTRX_LOAD_VALUES.Enabled = true;
+            }
+            else
+            {
+                // If the index has moved since the last tick, the resend count starts again. If it
+                // has not, the same query is sent once more.
+                if(timerReadIcomValuesOldCommandIDX != timerReadIcomCntr)
+                { timerReadIcomValuesOldCommandIDX = timerReadIcomCntr; timerReadIcomValuesCommandCount = 0; }
+                else
+                {
+                    timerReadIcomValuesCommandCount++;
+                    // After the fourth resend with no progress, the matching button shows "?" (the
+                    // tuner shows "N/A") and the sequence skips to the next query. This way one
+                    // unanswered query cannot stall the rest.
+                    if(timerReadIcomValuesCommandCount>3)
+                    {
+                        switch (timerReadIcomCntr)
+                        {
+                            case 0: offButton(buttonIcomP_AMP, "?", false); break;
+                            case 1: offButton(buttonIcomATT, "?", false); break;
+                            case 2: offButton(buttonIcomAGC, "?", false); break;
+                            case 3:
+                            case 4:
+                            case 5:
+                            case 6: offButton(buttonIcomNotch, "?", false); break;
+                            case 7:
+                            case 8:
+                            case 9:
+                            case 10: offButton(buttonIcomNB, "?", false); break;
+                            case 11:
+                            case 12: offButton(buttonIcomNR, "?", false); break;
+                            case 13: offButton(buttonIcomPower, "?",false); break;
+                            case 14: offButton(buttonIcomTBW, "?", false); break;
+                            case 15:
+                            case 16: offButton(buttonIcomComp, "?", false); break;
+                            case 17: offButton(ButtonIcomFilter, "?", false); break;
+                            // PBT1 and PBT2 have no button, so an unanswered read falls back to
+                            // 128.
+                            case 18: icomPBT1Filter = 128; break;
+                            case 19: icomPBT2Filter = 128; break;
+                            case 20:
+                            case 21:
+                            case 22:
+                            case 23: offButton(buttonIcomDataMod, "?", false); break;
+                            case 24: offButton(buttonIcomAF, "?", false); break;
+                            case 25: offButton(buttonIcomRF, "?", false); break;
+                            case 26: offButton(buttonIcomSQL, "?", false); break;
+                            case 27: offButton(buttonIcomTune, "N/A", false); break;
+
+
+                        }
+                        timerReadIcomCntr++;
+                    }
+                }
+                switch (timerReadIcomCntr)
+                {
+                    case 0: icom.sendIcomCommand(currentRig, 22, 02, "", 9); break;                      // PreAmp
+                    case 1: icom.sendIcomCommand(currentRig, "11", "", 13); break;                       // Attenuator
+                    case 2: icom.sendIcomCommand(currentRig, 22, 18, "", 9); break;                      // AGC
+                    case 3: icom.sendIcomCommand(currentRig, 22, 72, "", 9); break;                      // NFilter Auto/Manuael
+                    case 4: icom.sendIcomCommand(currentRig, 22, 87, "", 11); break;                     // Notch Filter Manual Width
+                    case 5: icom.sendIcomCommand(currentRig, 20, 13, "", 11); break;                     // Notchc Filter Value
+                    case 6: icom.sendIcomCommand(currentRig, 22, 65, "", 9); break;                      // NB On/Off
+                    case 7: icom.getNBLevel(currentRig); break;                     // NB Level
+                    case 8: icom.getNBDepth(currentRig); break;                     // NB Depth
+                    case 9: icom.getNBWidth(currentRig); break;                     // NB Width
+                    case 10: icom.sendIcomCommand(currentRig, 22, 34, "", 9); break;
+                    case 11: icom.sendIcomCommand(currentRig, 20, 6, "", 11); break;                     // NR Level
+                    case 12: icom.sendIcomCommand(currentRig, 22, 64, "", 9); break;
+                    case 13: icom.sendIcomCommand(currentRig, 20, 10, "", 11); break;                    // SWR/PWR
+                    case 14: icom.sendIcomCommand(currentRig, 22, 88, "", 9); break;                     // TWBETR
+                    case 15: icom.sendIcomCommand(currentRig, 20, 14, "", 11); break;                    // Comp Level
+                    case 16: icom.sendIcomCommand(currentRig, 22, 68, "", 9); break;                     // Comp On/Off
+                    case 17: icomFilter = -1; icom.sendIcomCommand(currentRig, "04", "", 13); break;     // Data Mode Filter 
+                    case 18: icom.sendIcomCommand(currentRig, 20, 7, "", 11); break;                     // PBT1
+                    case 19: icom.sendIcomCommand(currentRig, 20, 8, "", 11); break;                     // PBT2
+                    case 20: icom.askDataMod(currentRig, 0); break;                // DataMode,
+                    case 21: icom.askDataMod(currentRig, 1); break;                // DataModeInPUT,
+                    case 22: icom.askDataMod(currentRig, 2); break;                // DataOutPut
+                    case 23: icom.askDataMod(currentRig, 3); break; 
+                    case 24: icom.sendIcomCommand(currentRig, 20, 1, "", 11); break;                     // AF
+                    case 25: icom.sendIcomCommand(currentRig, 20, 2, "", 11); break;                     // RF
+                    case 26: icom.sendIcomCommand(currentRig, 20, 3, "", 11); break;                     // SQL
+                    case 27: icom.sendIcomCommand(currentRig, 28, 1, "", 11); break;                     // Tunner
+
+                    // Index past the last query: reset it, stop, re-enable the load button and
+                    // hand over to the SWR timer.
+                    default: timerReadIcomCntr = 0; timerIcomReadValues.Stop(); buttonTRX_LOAD_VALUES.Enabled = true; runSWRTimer(); return;
+                }
+                timerIcomReadValues.Start();
+            }
         }
     }
 }
