@@ -433,40 +433,6 @@ namespace DorneTo
         }
 
         /// <summary>
-        /// Creates the OmniRig engine (here the stand-in of stubs/OmniRig) and hooks its events; a
-        /// custom reply reaches the panel parser through OminRigDel on the UI thread.
-        /// </summary>
-        private void INIT_Omnirig_Engine()
-        {
-            DISPOSE_OMNIRIGENGINE();
-            omniRigEngine = new OmniRigX();
-            OminRigDel = new OmnirigDelegate(OmnirigTRXGetCommand);
-            omniRigEngine.ParamsChange += OmniRigEngine_ParamsChange;
-            omniRigEngine.CustomReply += OmniRigEngine_CustomReply;
-        }
-
-        /// <summary>
-        /// Unhooks the OmniRig engine; a rig of it that is still current is dropped too.
-        /// </summary>
-        private void DISPOSE_OMNIRIGENGINE()
-        {
-            if (omniRigEngine == null) return;
-            omniRigEngine.ParamsChange -= OmniRigEngine_ParamsChange;
-            omniRigEngine.CustomReply -= OmniRigEngine_CustomReply;
-            if (currentRig == omniRigEngine.Rig1 || currentRig == omniRigEngine.Rig2) currentRig = null;
-            omniRigEngine = null;
-        }
-
-        /// <summary>
-        /// The Hamlib connection state as the rig label shows it.
-        /// </summary>
-        private string hamlibStatus()
-        {
-            HamlibConnectionStatus status = ((HamlibRigX)currentRig).Client.ConnectionStatus;
-            return LANG.Lang.getText(this, "hamlib" + status, status.ToString());
-        }
-
-        /// <summary>
         /// Only clears the reference when the current rig is a Hamlib rig, so an OmniRig rig is
         /// left alone.
         /// </summary>
