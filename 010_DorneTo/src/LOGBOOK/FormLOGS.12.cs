@@ -33,6 +33,7 @@ namespace LOGBOOK
         private FormCountryStats fbandStats;
         private FormCountryStats fcountryStats;
         private FormTelnet ftc;
+        private FormSpotDX fwp;
 
         #region QRZ lookup
 
@@ -447,6 +448,34 @@ namespace LOGBOOK
             checkContestValues();
             if (fcountryStats != null && !fcountryStats.IsDisposed) fcountryStats.refreshStats();
             if (fbandStats != null && !fbandStats.IsDisposed) fbandStats.refreshStats();
+        }
+
+        /// <summary>
+        /// The OpenHamClock page (setting URLS/openHamClock) in a web window; with the option set,
+        /// its relay batch file runs in FormStartRelay.
+        /// </summary>
+        private void openHamClockToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (fwp == null || fwp.IsDisposed) fwp = new FormSpotDX("OpenHamClock", Config.ReadValue("URLS", "openHamClock", "https://openhamclock.com/"), "");
+                Program.ShowForm(fwp, (int)Program.showF.center, mapAlwaysOnTop, this);
+                string bat = Config.ReadValue("FormLOGS", "startRelayBat", "");
+                if (Config.ReadBoolValue("FormLOGS", "openHamClockRunRelayBat", false) && File.Exists(bat))
+                    new DorneTo.LOGBOOK.MAP.FormStartRelay(bat).Show(this);
+            }
+            catch (Exception ex)
+            {
+                Log.AddException(ex);
+            }
+        }
+
+        /// <summary>
+        /// PSK Reporter's map of where my call is heard (setting URLS/pskReporter).
+        /// </summary>
+        private void showPSKToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            WineHelper.showInWebBrowser(Config.ReadValue("URLS", "pskReporter", "https://pskreporter.info/pskmap.html?preset&callsign=") + LogBook.cleanCallSign(book.callSign));
         }
 
         #endregion
