@@ -32,7 +32,7 @@ public class MyBox : BaseForm
     private readonly ColorScheme scheme;
     private readonly Label labelText = new Label { AutoSize = true, MaximumSize = new Size(560, 0), Padding = new Padding(8) };
     private readonly PictureBox pictureIcon = new PictureBox { Size = new Size(48, 48), SizeMode = PictureBoxSizeMode.CenterImage };
-    private readonly FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(10) };
+    private readonly FlowLayoutPanel top = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, Padding = new Padding(10) };
     private readonly FlowLayoutPanel panelButtons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, WrapContents = false, AutoSize = true, Padding = new Padding(6) };
 
     public MyBox(ColorScheme colorScheme)

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -147,6 +149,31 @@ public class MessageBoxTests
         var r = MessageBox.Show("Question?", "Title", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         timer.Dispose();
         return (seen, r);
+    }
+
+    [Fact]
+    public void EveryButtonOfACustomBoxIsWholeAndUncovered()
+    {
+        MessageBox.CustomBoxesEnable = true;
+        var seen = new List<(Rectangle button, bool inside, bool covered)>();
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            var f = Application.OpenForms.OfType<MyBox>().LastOrDefault();
+            if (f == null) return;
+            timer.Stop();
+            foreach (var b in f.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<Button>()))
+            {
+                var r = f.RectangleToClient(b.RectangleToScreen(b.ClientRectangle));
+                seen.Add((r, f.ClientRectangle.Contains(r), f.Controls.Cast<Control>().Any(c => !c.Contains(b) && c.Bounds.IntersectsWith(r))));
+            }
+            f.DialogResult = DialogResult.No;
+        };
+        timer.Start();
+        MessageBox.ShowCustomMessage("The hub still forwards the datagrams. What would You like to do?", "Attention", MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, "Close na app", "Minimize to tray", "Cancel");
+        timer.Dispose();
+        Assert.Equal(3, seen.Count);
+        Assert.All(seen, b => Assert.True(b.inside && !b.covered, b.button.ToString()));
     }
 
     [Fact]
