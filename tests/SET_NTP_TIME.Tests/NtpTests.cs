@@ -1,6 +1,10 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using InternetTimeAsyncNet472;
@@ -9,27 +13,38 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Debian's chronyd serving its own clock on 127.0.0.1:123 (-x: it leaves the system clock alone).
+/// A small NTP server on 127.0.0.1:123 whose clock runs Ahead seconds fast: each reply carries
+/// now + Ahead as its transmit time, so that offset can only come from its answer.
 /// </summary>
 public sealed class LocalNtpServer : IDisposable
 {
-    readonly string dir = Path.Combine(Path.GetTempPath(), "ntp_test_" + Guid.NewGuid().ToString("N"));
-    readonly Process chronyd;
+    public const double Ahead = 12.5;
+    readonly UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 123));
 
     public LocalNtpServer()
     {
-        Directory.CreateDirectory(dir);
-        string conf = Path.Combine(dir, "chrony.conf");
-        File.WriteAllText(conf, "allow 127.0.0.1\nbindaddress 127.0.0.1\nlocal stratum 10\ncmdport 0\npidfile " + Path.Combine(dir, "chronyd.pid") + "\n");
-        chronyd = Process.Start(new ProcessStartInfo("chronyd", "-x -d -u root -f " + conf) { UseShellExecute = false });
-        for (int i = 0; i < 50 && NtpTests.Sync().Result.Offset == null; i++) Thread.Sleep(100);
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    IPEndPoint from = null;
+                    udp.Receive(ref from);
+                    var ntp = (ulong)((DateTime.UtcNow.AddSeconds(Ahead) - new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds * 4294967296.0);
+                    byte[] reply = new byte[48];
+                    reply[0] = 0x24; // version 4, mode 4 (server)
+                    for (int i = 0; i < 8; i++) reply[40 + i] = (byte)(ntp >> (56 - 8 * i));
+                    udp.Send(reply, reply.Length, from);
+                }
+            }
+            catch (Exception) { } // the socket was closed
+        }) { IsBackground = true }.Start();
     }
 
     public void Dispose()
     {
-        chronyd.Kill();
-        chronyd.WaitForExit();
-        Directory.Delete(dir, true);
+        udp.Close();
     }
 }
 
@@ -71,6 +86,14 @@ public static class NtpTests
         }
     }
 
+    /// <summary>
+    /// The offset that the program logged, in seconds.
+    /// </summary>
+    public static double LoggedOffset()
+    {
+        return double.Parse(Regex.Match(Log(), @"OFFSET: ([+-]\d+\.\d{3}) s").Groups[1].Value, CultureInfo.InvariantCulture);
+    }
+
     public static string Log()
     {
         return Directory.Exists(LogDir) ? string.Join("", Array.ConvertAll(Directory.GetFiles(LogDir), File.ReadAllText)) : "";
@@ -85,7 +108,8 @@ public class LocalServerTests : IClassFixture<LocalNtpServer>
         NtpTests.Run("/AUTO_SYNC", "PROGRAM END", p =>
         {
             Assert.True(p.WaitForExit(10000));
-            Assert.Matches(@"NTP 127\.0\.0\.1: .* OFFSET: [+-]\d+\.\d{3} s", NtpTests.Log());
+            Assert.Matches(@"NTP 127\.0\.0\.1: .* OFFSET: ", NtpTests.Log());
+            Assert.InRange(NtpTests.LoggedOffset(), LocalNtpServer.Ahead - 0.5, LocalNtpServer.Ahead + 0.05);
         });
     }
 
@@ -94,7 +118,7 @@ public class LocalServerTests : IClassFixture<LocalNtpServer>
     {
         NtpTests.Run("/AUTO_CLICK", "OFFSET:", p =>
         {
-            Assert.Matches(@"OFFSET: [+-]\d+\.\d{3} s", NtpTests.Log());
+            Assert.InRange(NtpTests.LoggedOffset(), LocalNtpServer.Ahead - 0.5, LocalNtpServer.Ahead + 0.05);
             Assert.False(p.HasExited);
         });
     }

@@ -22,7 +22,8 @@ namespace SET_NTP_TIME
 
         public Form1()
         {
-            // Hooked first so that exceptions raised while the window is built reach the handler.
+            // Only exceptions raised in the message loop reach the handler: this constructor runs
+            // before Application.Run, so what it raises while the window is built is not caught there.
             System.Windows.Forms.Application.ThreadException += Program.Application_ThreadException;
             initProgram();
             InitializeComponent();
