@@ -16,6 +16,8 @@ namespace CAT_CAMERA
         [STAThread]
         static void Main(string[] args)
         {
+            Log.logSubFolder = "LOGS\\LOG_CAT_CAMERA";
+
             // Off by default, so only a parsed port turns messaging on.
             UDPClient.UDP_ENABLED = false;
 

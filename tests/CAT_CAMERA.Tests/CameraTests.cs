@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -12,40 +13,44 @@ using Xunit;
 
 public class CameraTests
 {
-    // Presses the window's button as a user would; what it sends goes to a socket on this machine.
-    static UdpClient ClickWithListener(bool enabled, params string[] buttons)
+    // Starts the program as Main does with the switch, presses UP and DOWN as a user would and
+    // closes the window; returns what reached the listener, or null when nothing did.
+    static string StartAndPress(string arg, UdpClient listener)
     {
-        var listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
-        listener.Client.ReceiveTimeout = 1000;
-        UDPClient.UDP_PORT = ((IPEndPoint)listener.Client.LocalEndPoint).Port;
-        UDPClient.UDP_ENABLED = enabled;
-        using (var camera = new Camera())
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
         {
-            camera.Show();
-            foreach (string b in buttons)
+            var camera = Application.OpenForms.OfType<Camera>().FirstOrDefault();
+            if (camera == null) return;
+            timer.Stop();
+            foreach (string b in new[] { "xButtonUp", "xButtonDown" })
                 ((Button)camera.Controls.Find(b, true)[0]).PerformClick();
+            camera.Close();
+        };
+        timer.Start();
+        typeof(Camera).Assembly.EntryPoint.Invoke(null, new object[] { new[] { arg } });
+        timer.Dispose();
+        try
+        {
+            IPEndPoint from = null;
+            string got = Encoding.ASCII.GetString(listener.Receive(ref from));
+            return got + " " + Encoding.ASCII.GetString(listener.Receive(ref from));
         }
-        return listener;
+        catch (SocketException)
+        {
+            return null;
+        }
     }
 
     [Fact]
-    public void UpAndDownReachTheRigPort()
+    public void OnlyAPortNumberInTheSwitchTurnsSendingOn()
     {
-        using (var listener = ClickWithListener(true, "xButtonUp", "xButtonDown"))
+        using (var listener = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
         {
-            IPEndPoint from = null;
-            Assert.Equal("UP", Encoding.ASCII.GetString(listener.Receive(ref from)));
-            Assert.Equal("DOWN", Encoding.ASCII.GetString(listener.Receive(ref from)));
-        }
-    }
-
-    [Fact]
-    public void NothingIsSentWhileUdpIsOff()
-    {
-        using (var listener = ClickWithListener(false, "xButtonUp"))
-        {
-            IPEndPoint from = null;
-            Assert.Throws<SocketException>(() => listener.Receive(ref from));
+            listener.Client.ReceiveTimeout = 1000;
+            Assert.Equal("UP DOWN", StartAndPress("/UDP:" + ((IPEndPoint)listener.Client.LocalEndPoint).Port, listener));
+            // The port of the run before is still set: a program that sent anyway would reach the listener.
+            Assert.Null(StartAndPress("/UDP:abc", listener));
         }
     }
 
