@@ -265,6 +265,13 @@ namespace QuanoTro
                 if (pNow != null)
                     pNow.UpdatePrinting(curr_page, pages);
                 g = e.Graphics;
+                // Mono's printer draws text in points whatever the page unit, lines in 1/100 inch:
+                // in points scaled by 0.72 both are in 1/100 inch, and the text keeps its size.
+                if (Type.GetType("Mono.Runtime") != null && !printDocument1.PrintController.IsPreview)
+                {
+                    g.PageUnit = GraphicsUnit.Point;
+                    g.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+                }
                 rect = e.MarginBounds;
                 // The row height is 1.5 times the font's line height, and text is pushed down by a
                 // quarter of it so it sits centred in the row. For example, l_y 16 gives lineH 24

@@ -328,6 +328,10 @@ public class PrinterTests : IClassFixture<PrintServer>
         Assert.True(Stand.WaitFor(() => File.Exists(pdf) && File.ReadAllText(pdf).Contains("%%EOF"), 30));
         Assert.True(printer.printEndedWithPage >= 2);
         Assert.Equal(printer.printEndedWithPage, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(pdf), @"/Type\s*/Page\b").Count);
+        // Every row's call sign is printed, once, on the paper.
+        var text = Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + pdf) { UseShellExecute = false, RedirectStandardOutput = true });
+        string[] words = text.StandardOutput.ReadToEnd().Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        Assert.Empty(Enumerable.Range(0, 100).Where(i => words.Count(w => w == "SP" + i) != 1));
         form.Close();
     }
 }
