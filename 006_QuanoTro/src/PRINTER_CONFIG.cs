@@ -74,11 +74,13 @@ namespace QuanoTro
         }
 
         /// <summary>
-        /// Lists the paper sizes of the chosen printer and selects pageName when it is among them.
+        /// Lists the paper sizes of the chosen printer and selects pageName when it is among them,
+        /// else the printer's default paper.
         /// </summary>
         private void fillPapers(string pageName)
         {
             comboBoxPaper.Items.Clear();
+            string defaultPaper = "";
             try
             {
                 PrinterSettings ps = new PrinterSettings();
@@ -86,12 +88,14 @@ namespace QuanoTro
                     ps.PrinterName = comboBoxPrinter.SelectedItem.ToString();
                 foreach (PaperSize size in ps.PaperSizes)
                     comboBoxPaper.Items.Add(size.PaperName);
+                defaultPaper = ps.DefaultPageSettings.PaperSize.PaperName;
             }
             catch (Exception ex)
             {
                 Log.AddException(ex);
             }
-            comboBoxPaper.SelectedIndex = comboBoxPaper.Items.IndexOf(pageName);
+            int i = comboBoxPaper.Items.IndexOf(pageName);
+            comboBoxPaper.SelectedIndex = i >= 0 ? i : comboBoxPaper.Items.IndexOf(defaultPaper);
         }
 
         private void checkBoxDefaultPrinter_CheckedChanged(object sender, EventArgs e)

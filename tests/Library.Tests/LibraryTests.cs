@@ -296,6 +296,8 @@ public class PrinterTests : IClassFixture<PrintServer>
         Stand.Get<CheckBox>(f, "checkBoxDefaultPrinter").Checked = false;
         Stand.Get<ComboBox>(f, "comboBoxPrinter").SelectedItem = "PDF";
         var papers = Stand.Get<ComboBox>(f, "comboBoxPaper");
+        // With no paper saved yet, the printer's default paper is chosen.
+        Assert.Equal("A4", papers.Text);
         papers.SelectedIndex = papers.Items.Count - 1;
         string paper = papers.Text;
         Stand.Get<RadioButton>(f, "radioLandscape").Checked = true;
