@@ -61,20 +61,23 @@ public class HamLibServerConfigTests
             "     1  Hamlib                 Dummy                   20221128.0      Stable      RIG_MODEL_DUMMY",
             "     5  TRXManager             TRXManager 5.7.630+     20210613.0      Stable      RIG_MODEL_TRXMANAGER_RIG",
             "  3073  Icom                   IC-7300                 20221108.0      Stable",
+            " 25003  Coding Technologies    Digital World Traveller 20200112.0      Alpha       RIG_MODEL_DWT",
         });
         var cfg = new HamLibServerConfig(data);
         var combo = new ComboBox();
 
         cfg.fillRigModels(combo, "5", "");
-        Assert.Equal(3, combo.Items.Count);
+        Assert.Equal(4, combo.Items.Count);
         var m = (HamLibServerConfig.rigModels)combo.SelectedItem;
         Assert.Equal("5", m.Id);
         Assert.Equal("TRXManager TRXManager 5.7.630+", m.name);
         Assert.Equal("IC-7300", ((HamLibServerConfig.rigModels)combo.Items[2]).name.Split(' ')[1]);
+        // A name that fills its column is kept apart from the version one space after it.
+        Assert.Equal("Coding Technologies Digital World Traveller", ((HamLibServerConfig.rigModels)combo.Items[3]).name);
 
         // A saved model that the list lacks stays selectable.
         cfg.fillRigModels(combo, "9999", "Maker Rig");
-        Assert.Equal(4, combo.Items.Count);
+        Assert.Equal(5, combo.Items.Count);
         Assert.Equal("Maker Rig", ((HamLibServerConfig.rigModels)combo.SelectedItem).name);
     }
 
@@ -116,11 +119,12 @@ public class HamLibServerConfigTests
 
 public class ProgramSwitchTests
 {
-    static int Run(string args)
+    static int Run(string args, string home = null)
     {
         string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "HamLibStarter.exe");
         bool mono = Type.GetType("Mono.Runtime") != null;
         var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args) { UseShellExecute = false };
+        if (home != null) info.EnvironmentVariables["HOME"] = home;
         using (var p = Process.Start(info))
         {
             p.WaitForExit(60000);
@@ -141,6 +145,9 @@ public class ProgramSwitchTests
         Assert.EndsWith("HamLibStarter.exe", (string)RunValue());
         Assert.Equal(0, Run("/clear"));
         Assert.Null(RunValue());
+        // With no Run key at all there is nothing to remove, which is a clear too: Mono keeps the
+        // registry under HOME, so a new HOME has none.
+        Assert.Equal(0, Run("/CLEAR", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "hamlib_home_" + Guid.NewGuid().ToString("N"))).FullName));
         // Any other switch ends at once with -1 (255 as a process's exit code on Linux).
         Assert.Contains(Run("/SHOW"), new[] { -1, 255 });
     }

@@ -169,9 +169,10 @@ namespace HamLibStarter
         {
             try
             {
-                // OpenSubKey returns null when the key is missing. The resulting exception is
-                // logged and reported as -1.
+                // OpenSubKey returns null when the key is missing: nothing to remove is a clear too.
                 RegistryKey key = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                if (key == null)
+                    return 0;
 
 
                 // DeleteValue throws when the value is absent, so clearing an entry that does not

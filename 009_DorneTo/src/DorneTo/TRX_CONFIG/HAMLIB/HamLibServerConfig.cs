@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace DorneTo.TRX_CONFIG.HAMLIB
@@ -199,12 +198,20 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
                 if (File.Exists(file))
                 {
                     // A row: number, maker, model, version, status (and the macro name in newer
-                    // Hamlib), in columns parted by two or more spaces. The header row has no number.
+                    // Hamlib), in the columns of the header row "Rig #  Mfg  Model  Version ...".
+                    // A long name fills its column up to one space before the next.
+                    int mfg = -1, model = -1, version = -1;
                     foreach (string line in File.ReadAllLines(file))
                     {
-                        string[] col = Regex.Split(line.Trim(), @"\s{2,}");
-                        if (col.Length >= 3 && int.TryParse(col[0], out _))
-                            comboBox.Items.Add(new rigModels(col[0], col[1] + " " + col[2]));
+                        if (line.Contains("Rig #"))
+                        {
+                            mfg = line.IndexOf("Mfg");
+                            model = line.IndexOf("Model");
+                            version = line.IndexOf("Version");
+                        }
+                        else if (mfg > 0 && line.Length > version && int.TryParse(line.Substring(0, mfg), out _))
+                            comboBox.Items.Add(new rigModels(line.Substring(0, mfg).Trim(),
+                                line.Substring(mfg, model - mfg).Trim() + " " + line.Substring(model, version - model).Trim()));
                     }
                 }
             }
