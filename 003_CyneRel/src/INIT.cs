@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,6 +22,7 @@ public static class INIT
 
     private static Mutex instanceMutex;
     private static SingleInstancePerFolder instancePerFolder;
+    private static FileStream instanceLock;
 
     [DllImport("user32.dll")]
     private static extern bool SetProcessDPIAware();
@@ -59,6 +61,16 @@ public static class INIT
         {
             instanceMutex = new Mutex(true, "Local\\" + tag + "_SI", out first);
         }
+        // Mono keeps named mutexes per process: a lock on a file beside the config, held until the
+        // end, keeps one instance there too.
+        if (first)
+        {
+            string lockFile = Path.Combine(PROCKI.exePath, "CONFIGS", tag + "_SI.lock");
+            Directory.CreateDirectory(Path.GetDirectoryName(lockFile));
+            instanceLock = new FileStream(lockFile, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try { instanceLock.Lock(0, 1); }
+            catch (IOException) { first = false; }
+        }
         if (!first)
         {
             Log.Add("PROGRAM IS RUNNING ALREADY - EXIT");
@@ -76,6 +88,7 @@ public static class INIT
         Log.Add("PROGRAM END: " + Application.ProductName);
         try { instanceMutex?.Dispose(); } catch { }
         instancePerFolder?.Dispose();
+        instanceLock?.Dispose();
     }
 
     /// <summary>

@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using UDP_hub;
 using Xunit;
@@ -82,6 +86,32 @@ public class HubTests
             // A disabled output's bad port is not checked; with no output enabled, Start is refused.
             foreach (var r in runs) r.Checked = false;
             Assert.Equal("At least one output port must be enabled", Check(outs[0], "x1", "start"));
+        }
+    }
+
+    [Fact]
+    public void ASecondHubEndsWhileOneRuns()
+    {
+        string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BrimeNix.exe");
+        string logs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LOGS", "LOG_UDP_hub");
+        if (Directory.Exists(logs)) Directory.Delete(logs, true);
+        Func<string, bool> logged = text =>
+        {
+            for (int i = 0; i < 300 && !(Directory.Exists(logs) && Directory.GetFiles(logs).Any(f => File.ReadAllText(f).Contains(text))); i++) Thread.Sleep(100);
+            return Directory.GetFiles(logs).Any(f => File.ReadAllText(f).Contains(text));
+        };
+        var hubs = new List<Process> { Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false }) };
+        try
+        {
+            // Written after INIT.INITIALIZE, once the first hub keeps its instance.
+            Assert.True(logged("Prog Version"));
+            hubs.Add(Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false }));
+            Assert.True(logged("PROGRAM IS RUNNING ALREADY"));
+            Assert.False(hubs[0].HasExited);
+        }
+        finally
+        {
+            foreach (var p in hubs) if (!p.HasExited) p.Kill();
         }
     }
 
