@@ -253,6 +253,8 @@ public sealed class UdpHubEngine
             // fails here.
             RunServer();
             RunClient();
+            // The server loop copies both sockets when it begins, so it starts once they exist.
+            _serverTask = Task.Run(() => ServerLoop(_cts.Token));
 
             _running = true;
             return true;
@@ -274,7 +276,6 @@ public sealed class UdpHubEngine
         _serverSocket = new UdpClient(new IPEndPoint(_bindIp, _serverPort));
         _serverSocket.Client.ReceiveBufferSize = 65536;
         DisableUdpConnectionReset(_serverSocket);
-        _serverTask = Task.Run(() => ServerLoop(_cts.Token));
     }
 
     private void RunClient()
