@@ -296,6 +296,8 @@ public class PrinterTests : IClassFixture<PrintServer>
         Stand.Get<CheckBox>(f, "checkBoxDefaultPrinter").Checked = false;
         Stand.Get<ComboBox>(f, "comboBoxPrinter").SelectedItem = "PDF";
         var papers = Stand.Get<ComboBox>(f, "comboBoxPaper");
+        // With no paper saved yet, the printer's default paper is chosen.
+        Assert.Equal("A4", papers.Text);
         papers.SelectedIndex = papers.Items.Count - 1;
         string paper = papers.Text;
         Stand.Get<RadioButton>(f, "radioLandscape").Checked = true;
@@ -328,6 +330,10 @@ public class PrinterTests : IClassFixture<PrintServer>
         Assert.True(Stand.WaitFor(() => File.Exists(pdf) && File.ReadAllText(pdf).Contains("%%EOF"), 30));
         Assert.True(printer.printEndedWithPage >= 2);
         Assert.Equal(printer.printEndedWithPage, System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(pdf), @"/Type\s*/Page\b").Count);
+        // Every row's call sign is printed, once, on the paper.
+        var text = Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + pdf) { UseShellExecute = false, RedirectStandardOutput = true });
+        string[] words = text.StandardOutput.ReadToEnd().Split(new[] { ' ', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
+        Assert.Empty(Enumerable.Range(0, 100).Where(i => words.Count(w => w == "SP" + i) != 1));
         form.Close();
     }
 }
