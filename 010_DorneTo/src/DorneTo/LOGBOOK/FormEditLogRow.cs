@@ -10,6 +10,7 @@ using System.IO;
 using DorneTo.Properties;
 using DorneTo;
 using DorneTo.LOGBOOK;
+using DorneTo.LOGBOOK.MAP;
 
 namespace DorneTo.LOGBOOK
 {

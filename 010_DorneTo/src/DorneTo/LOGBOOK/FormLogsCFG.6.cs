@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SelvaRa;
-using ElfroMessageBoxes;
 
 namespace DorneTo.LOGBOOK
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LOGBOOK;
-using Elfro;
 using System.Runtime.InteropServices;
 using TabPage = System.Windows.Forms.TabPage;
 using Label = System.Windows.Forms.Label;

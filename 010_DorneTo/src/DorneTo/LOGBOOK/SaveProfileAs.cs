@@ -63,7 +63,7 @@ namespace DorneTo.LOGBOOK
                 labelErr.Visible = true;
                 return;
             }
-            string[] dirs = System.IO.Directory.GetDirectories(PROCKI.exePathB + Config.profilesSubFolder);
+            string[] dirs = System.IO.Directory.GetDirectories(FormLogsCFG.profilesFolder);
             bool foundSame = false;
             foreach (string dir in dirs)
             {
