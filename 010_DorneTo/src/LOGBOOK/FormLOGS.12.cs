@@ -13,6 +13,9 @@ using DorneTo.LOGBOOK.IMPORT_EXPORT;
 using DorneTo.LOGBOOK.MAP;
 using DorneTo.LOGBOOK.TELNET;
 
+// The tests (tests/DorneTo.Tests) reach the services' internal members.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("DorneTo.Tests")]
+
 namespace LOGBOOK
 {
     /// <summary>
@@ -22,7 +25,7 @@ namespace LOGBOOK
     /// </summary>
     public partial class FormLOGS : BaseForm
     {
-        internal QRZ qrz = new QRZ();
+        public QRZ qrz = new QRZ();
         internal DorneTo.LOGBOOK.MAP.map mapa;
         private clusters _klastry;
         internal clusters klastry => _klastry ?? (_klastry = new clusters(this));
