@@ -131,7 +131,7 @@ namespace LOGBOOK
         private void configureToolStripMenuItem2_Click(object sender, EventArgs e)
         {
             recorder?.StopRecord();
-            cfg(CFG_TABS.AUDIO);
+            cfg(DorneTo.LOGBOOK.CFG_TABS.AUDIO);
         }
 
         private void offRecordLoopToolStripMenuItem_Click(object sender, EventArgs e)
