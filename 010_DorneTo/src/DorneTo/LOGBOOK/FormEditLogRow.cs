@@ -206,8 +206,7 @@ namespace DorneTo.LOGBOOK
             else if (xRadioButtonSelected.Checked && fLogs.dataGridView1.SelectedRows.Count < 1)
             {
                 string mess = LANG.Lang.getText("FormChangeSended", "emptySelected", "No selected QSOs on list ");
-                // An empty selection is reported on the Visible radio button, not on Selected.
-                errorProvider1.SetError(xRadioButtonVisible, mess);
+                errorProvider1.SetError(xRadioButtonSelected, mess);
                 if (sender != null && sender is Control) errorProvider1.SetError((Control)sender, mess);
             }
             else

@@ -34,13 +34,8 @@ namespace DorneTo.LOGBOOK
             xButtonCancel.Text = LANG.Lang.CANCEL;
             if (comboBoxProgram.Items.Count == 0) comboBoxProgram.Items.AddRange(Enum.GetNames(typeof(LogBook.logType)));
             loadSettings();
-            switch (tab)
-            {
-                case CFG_TABS.QRZ: tabControl1.SelectedTab = tabPageQRZ; break;
-                case CFG_TABS.WSJTX: tabControl1.SelectedTab = tabPageWSJTX; break;
-                case CFG_TABS.MAP: tabControl1.SelectedTab = tabPagePOTAMap; break;
-                default: tabControl1.SelectedTab = tabPageLogBook; break;
-            }
+            // CFG_TABS follows the order of the tabs.
+            tabControl1.SelectedIndex = Math.Min((int)tab, tabControl1.TabCount - 1);
         }
 
         /// <summary>
