@@ -247,7 +247,11 @@ namespace LOGBOOK
                 }
                 else if (p >= 0) progressBarQRZ.Value = Math.Min(p, progressBarQRZ.Maximum);
                 else if (p == -150 || p == -100) sendReport += e.UserState + "\r\n";
-                else if (p == -200) sendReport += externalServices.clubLogErrorText() + "\r\n";
+                else if (p == -200)
+                {
+                    sendReport += externalServices.clubLogErrorText() + "\r\n";
+                    labelBackgroundError.Tag = externalServices.clubLogErrorText();
+                }
                 else if (p == -300) sendReport += LANG.Lang.getText(this, "clubLogMinute", "ClubLog: the next upload is possible after a minute.") + "\r\n";
             }
             catch (Exception ex)
@@ -270,6 +274,15 @@ namespace LOGBOOK
                 if (clusterList.SelectedIndex == 0) fillGrid(false);
             }
             if ((bool)r[1] && !string.IsNullOrWhiteSpace(sendReport)) MessageBox.ShowInfo(sendReport.Trim());
+            // A quiet (scheduled) run shows its error, the ClubLog suspension, as the red label.
+            labelBackgroundError.Visible = !(bool)r[1] && labelBackgroundError.Tag is string t && t.Length > 0;
+        }
+
+        private void labelBackgroundError_Click(object sender, EventArgs e)
+        {
+            labelBackgroundError.Visible = false;
+            if (labelBackgroundError.Tag is string t && t.Length > 0) MessageBox.ShowWarning(t);
+            labelBackgroundError.Tag = "";
         }
 
         private void xButtonStopBackground_Click(object sender, EventArgs e)
