@@ -24,11 +24,12 @@ public class CwAudioTests
     sealed class Pty : IDisposable
     {
         readonly Process socat;
+        readonly string dir;
         public readonly string Lines;
 
         public Pty(string message)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "cwtest" + Guid.NewGuid().ToString("N"));
+            dir = Path.Combine(Path.GetTempPath(), "cwtest" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             string a = Path.Combine(dir, "ttyA");
             socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + a + " pty,raw,echo=0,link=" + Path.Combine(dir, "ttyB")) { UseShellExecute = false });
@@ -69,6 +70,7 @@ public class CwAudioTests
             Environment.SetEnvironmentVariable("PTYSERIAL_LINES", null);
             try { socat.Kill(); } catch { }
             socat.Dispose();
+            Directory.Delete(dir, true);
         }
     }
 
@@ -188,6 +190,7 @@ public class CwAudioTests
             Assert.True(File.Exists(Path.Combine(PROCKI.exePath, "RECORDS", fn + ".mp3")));
             Assert.False(File.Exists(tmp));
             Assert.Equal(RecorderStatus.Buffering, f.recorder.Status);
+            File.Delete(Path.Combine(PROCKI.exePath, "RECORDS", fn + ".mp3"));
         }
     }
 
