@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using SelvaRa;
 using DorneTo;
 using DorneTo.LOGBOOK;
+using DorneTo.LOGBOOK.MAP;
 
 namespace LOGBOOK
 {
@@ -45,6 +46,7 @@ namespace LOGBOOK
             try
             {
                 loadSettings();
+                myFields.LOAD();
                 loadModes();
                 Flags.LOAD();
                 Countries.Load();
@@ -56,6 +58,8 @@ namespace LOGBOOK
                 labelUTC.Visible = book.timeInUTC;
                 updateVisibleAutoFromTRX();
                 clusterList.SelectedIndex = 0;
+                clusterList.Enabled = !Form1_RIG.lockClusters;
+                xButtonUnlockClusters.Visible = Form1_RIG.lockClusters;
                 menusVisibility();
                 startUDP();
                 timerClock.Start();
@@ -82,12 +86,21 @@ namespace LOGBOOK
             loading = false;
             try
             {
+                // The entry and picture panels show once the window is laid out.
+                panelA0.Visible = panelA10.Visible = true;
+                resize();
                 updateValuesFromTRX(true);
                 fillGrid(true);
                 checkContestValues();
                 initProgramsInfo();
                 F2();
-                if (showCFG) cfg(CFG_TABS.LOG_BOOK);
+                if (showCFG)
+                {
+                    panelConfig.Visible = true;
+                    panelConfig.BringToFront();
+                    cfg(CFG_TABS.LOG_BOOK);
+                    panelConfig.Visible = false;
+                }
             }
             catch (Exception ex)
             {
@@ -234,6 +247,7 @@ namespace LOGBOOK
             else if (e.Control && e.KeyCode == Keys.F) searchToolStripMenuItem_Click(null, null);
             else if (e.KeyCode == Keys.F5) buttonRefresh_Click(null, null);
             else if (e.KeyCode == Keys.Escape && panelFind.Visible) xButtonCloseFind_Click(null, null);
+            else if (e.KeyCode == Keys.Delete && dataGridView1.Focused) dataGridView1_KeyDown(dataGridView1, e);
             else return;
             e.Handled = true;
         }
@@ -281,6 +295,8 @@ namespace LOGBOOK
             getExtendedQRZAtPictureClick = Config.ReadIntValue(sect, "getExtendedQRZAtPictureClick", 0);
             updateFreqFromTRX = Config.ReadBoolValue(sect, "updateFreqFromTRX", true);
             updateAlsoModeFromTRX = Config.ReadBoolValue(sect, "updateAlsoModeFromTRX", true);
+            // Without a rig window the frequency and mode are typed.
+            if (f == null || f.logIsMainWindow) updateFreqFromTRX = updateAlsoModeFromTRX = false;
             checkLastQSODateAndTime = Config.ReadBoolValue(sect, "checkLastQSODateAndTime", true);
             advancedWSJTXLogs = Config.ReadBoolValue(sect, "advancedWSJTXLogs", false);
             alwaysFocus = Config.ReadBoolValue(sect, "alwaysFocus", true);
@@ -323,8 +339,11 @@ namespace LOGBOOK
             Config.WriteValue(sect, "showButtonInfo", showButtonInfo);
             Config.WriteValue(sect, "showButtonInfoAuto", showButtonInfoAuto);
             Config.WriteValue(sect, "getExtendedQRZAtPictureClick", getExtendedQRZAtPictureClick);
-            Config.WriteValue(sect, "updateFreqFromTRX", updateFreqFromTRX);
-            Config.WriteValue(sect, "updateAlsoModeFromTRX", updateAlsoModeFromTRX);
+            if (f != null && !f.logIsMainWindow)
+            {
+                Config.WriteValue(sect, "updateFreqFromTRX", updateFreqFromTRX);
+                Config.WriteValue(sect, "updateAlsoModeFromTRX", updateAlsoModeFromTRX);
+            }
             Config.WriteValue(sect, "checkLastQSODateAndTime", checkLastQSODateAndTime);
             Config.WriteValue(sect, "advancedWSJTXLogs", advancedWSJTXLogs);
             Config.WriteValue(sect, "alwaysFocus", alwaysFocus);
@@ -745,7 +764,12 @@ namespace LOGBOOK
 
         private void textBoxFrequency_Leave(object sender, EventArgs e)
         {
-            if (!textBoxFrequency.isTextEmpty) labelF1.Text = textBoxFrequency.Text = frequencyToNiceString(textBoxFrequency.Text);
+            if (double.TryParse(PROCKI.ConvDotToDecimalSep(textBoxFrequency.Text).Replace(" ", ""), out double khz))
+            {
+                if (khz < 1000) khz *= 1000;
+                labelF1.Text = textBoxFrequency.Text = frequencyToNiceString(khz);
+                bandFromFrequency(khz);
+            }
             checkFreqBandMode();
             checkContestValues();
         }
@@ -1135,7 +1159,7 @@ namespace LOGBOOK
             textBoxRstSend.Text = le.rstSend;
             textBoxRstRec.Text = le.rstRec;
             labelF1.Text = textBoxFrequency.Text = le.frequency;
-            bandFromFrequency(updateFrequency(le.frequency) / 1000.0);
+            findBand(le.band);
             findMode(le.mode);
             updateTextBoxDateFromTimer = false;
             textBoxDateTime.Text = le.dateString;
