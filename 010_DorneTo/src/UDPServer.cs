@@ -143,12 +143,13 @@ public sealed class UDPServer : IDisposable
 
         while (!cts.IsCancellationRequested)
         {
-            // A new remote endpoint is made per packet, as ReceiveMessageFromAsync requires.
+            // A new remote endpoint is made per packet. ReceiveFromAsync, because Mono does not
+            // implement the ReceiveMessageFrom calls.
             EndPoint remote = new IPEndPoint(IPAddress.Any, 0);
 
             try
             {
-                var res = await socket.ReceiveMessageFromAsync(segment, SocketFlags.None, remote)
+                var res = await socket.ReceiveFromAsync(segment, SocketFlags.None, remote)
                       .ConfigureAwait(false);
 
                 Interlocked.Increment(ref _receivedPackets);

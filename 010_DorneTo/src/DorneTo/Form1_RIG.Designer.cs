@@ -671,7 +671,7 @@ namespace DorneTo
             this.panelBands.Controls.Add(this.xButtonMem);
             this.panelBands.Location = new System.Drawing.Point(8, 114);
             this.panelBands.Name = "panelBands";
-            this.panelBands.Size = new System.Drawing.Size(556, 44);
+            this.panelBands.Size = new System.Drawing.Size(422, 44);
             this.panelBands.MouseDown += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseDown);
             this.panelBands.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseUp);
             this.panelBands.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove);
@@ -697,7 +697,7 @@ namespace DorneTo
             this.groupBoxYaesu.ForeColor = System.Drawing.Color.Silver;
             this.groupBoxYaesu.Location = new System.Drawing.Point(8, 164);
             this.groupBoxYaesu.Name = "groupBoxYaesu";
-            this.groupBoxYaesu.Size = new System.Drawing.Size(556, 158);
+            this.groupBoxYaesu.Size = new System.Drawing.Size(422, 160);
             this.groupBoxYaesu.Text = "YAESU";
             this.groupBoxYaesu.Visible = false;
             // groupBoxIcom
@@ -721,7 +721,7 @@ namespace DorneTo
             this.groupBoxIcom.ForeColor = System.Drawing.Color.Silver;
             this.groupBoxIcom.Location = new System.Drawing.Point(8, 164);
             this.groupBoxIcom.Name = "groupBoxIcom";
-            this.groupBoxIcom.Size = new System.Drawing.Size(556, 158);
+            this.groupBoxIcom.Size = new System.Drawing.Size(422, 160);
             this.groupBoxIcom.Text = "ICOM";
             this.groupBoxIcom.Visible = false;
             // xButtonRig1
@@ -837,25 +837,25 @@ namespace DorneTo
             this.buttonBand.ForeColor = System.Drawing.Color.White;
             this.buttonBand.Location = new System.Drawing.Point(0, 2);
             this.buttonBand.Name = "buttonBand";
-            this.buttonBand.Size = new System.Drawing.Size(74, 40);
+            this.buttonBand.Size = new System.Drawing.Size(58, 40);
             this.buttonBand.Text = "BAND";
             this.buttonBand.TextLarge = "BAND";
             this.buttonBand.TextSmall = "-";
             this.buttonBand.Click += new System.EventHandler(this.buttonBand_Click);
             // buttonMode
             this.buttonMode.ForeColor = System.Drawing.Color.White;
-            this.buttonMode.Location = new System.Drawing.Point(76, 2);
+            this.buttonMode.Location = new System.Drawing.Point(60, 2);
             this.buttonMode.Name = "buttonMode";
-            this.buttonMode.Size = new System.Drawing.Size(74, 40);
+            this.buttonMode.Size = new System.Drawing.Size(58, 40);
             this.buttonMode.Text = "MODE";
             this.buttonMode.TextLarge = "MODE";
             this.buttonMode.TextSmall = "-";
             this.buttonMode.Click += new System.EventHandler(this.buttonMode_Click);
             // buttonSetFrequency
             this.buttonSetFrequency.ForeColor = System.Drawing.Color.White;
-            this.buttonSetFrequency.Location = new System.Drawing.Point(152, 2);
+            this.buttonSetFrequency.Location = new System.Drawing.Point(120, 2);
             this.buttonSetFrequency.Name = "buttonSetFrequency";
-            this.buttonSetFrequency.Size = new System.Drawing.Size(74, 40);
+            this.buttonSetFrequency.Size = new System.Drawing.Size(58, 40);
             this.buttonSetFrequency.Text = "FREQ";
             this.buttonSetFrequency.TextLarge = "FREQ";
             this.buttonSetFrequency.TextSmall = "SET";
@@ -863,9 +863,9 @@ namespace DorneTo
             // buttonVFO_A
             this.buttonVFO_A.ForeColor = System.Drawing.Color.White;
             this.buttonVFO_A.Led_ShowLed = true;
-            this.buttonVFO_A.Location = new System.Drawing.Point(228, 2);
+            this.buttonVFO_A.Location = new System.Drawing.Point(180, 2);
             this.buttonVFO_A.Name = "buttonVFO_A";
-            this.buttonVFO_A.Size = new System.Drawing.Size(74, 40);
+            this.buttonVFO_A.Size = new System.Drawing.Size(58, 40);
             this.buttonVFO_A.Text = "VFO A";
             this.buttonVFO_A.TextLarge = "VFO A";
             this.buttonVFO_A.TextSmall = "";
@@ -873,9 +873,9 @@ namespace DorneTo
             // buttonVFO_B
             this.buttonVFO_B.ForeColor = System.Drawing.Color.White;
             this.buttonVFO_B.Led_ShowLed = true;
-            this.buttonVFO_B.Location = new System.Drawing.Point(304, 2);
+            this.buttonVFO_B.Location = new System.Drawing.Point(240, 2);
             this.buttonVFO_B.Name = "buttonVFO_B";
-            this.buttonVFO_B.Size = new System.Drawing.Size(74, 40);
+            this.buttonVFO_B.Size = new System.Drawing.Size(58, 40);
             this.buttonVFO_B.Text = "VFO B";
             this.buttonVFO_B.TextLarge = "VFO B";
             this.buttonVFO_B.TextSmall = "";
@@ -883,27 +883,27 @@ namespace DorneTo
             // buttonSplit
             this.buttonSplit.ForeColor = System.Drawing.Color.White;
             this.buttonSplit.Led_ShowLed = true;
-            this.buttonSplit.Location = new System.Drawing.Point(380, 2);
+            this.buttonSplit.Location = new System.Drawing.Point(300, 2);
             this.buttonSplit.Name = "buttonSplit";
-            this.buttonSplit.Size = new System.Drawing.Size(74, 40);
+            this.buttonSplit.Size = new System.Drawing.Size(58, 40);
             this.buttonSplit.Text = "SPLIT";
             this.buttonSplit.TextLarge = "SPLIT";
             this.buttonSplit.TextSmall = "OFF";
             this.buttonSplit.Click += new System.EventHandler(this.buttonSplit_Click);
             // xButtonMem
             this.xButtonMem.ForeColor = System.Drawing.Color.White;
-            this.xButtonMem.Location = new System.Drawing.Point(456, 2);
+            this.xButtonMem.Location = new System.Drawing.Point(360, 2);
             this.xButtonMem.Name = "xButtonMem";
-            this.xButtonMem.Size = new System.Drawing.Size(74, 40);
+            this.xButtonMem.Size = new System.Drawing.Size(58, 40);
             this.xButtonMem.Text = "MEM";
             this.xButtonMem.TextLarge = "MEM";
             this.xButtonMem.TextSmall = "";
             this.xButtonMem.Click += new System.EventHandler(this.xButtonMem_Click);
             // xButtonLog
             this.xButtonLog.ForeColor = System.Drawing.Color.White;
-            this.xButtonLog.Location = new System.Drawing.Point(464, 4);
+            this.xButtonLog.Location = new System.Drawing.Point(368, 4);
             this.xButtonLog.Name = "xButtonLog";
-            this.xButtonLog.Size = new System.Drawing.Size(74, 24);
+            this.xButtonLog.Size = new System.Drawing.Size(58, 24);
             this.xButtonLog.Text = "LOG";
             this.xButtonLog.TextLarge = "LOG";
             this.xButtonLog.TextSmall = "";
@@ -911,9 +911,9 @@ namespace DorneTo
             // buttonYaesuAntenaTuner
             this.buttonYaesuAntenaTuner.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuAntenaTuner.Led_ShowLed = true;
-            this.buttonYaesuAntenaTuner.Location = new System.Drawing.Point(6, 18);
+            this.buttonYaesuAntenaTuner.Location = new System.Drawing.Point(4, 18);
             this.buttonYaesuAntenaTuner.Name = "buttonYaesuAntenaTuner";
-            this.buttonYaesuAntenaTuner.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuAntenaTuner.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuAntenaTuner.Text = "TUNER";
             this.buttonYaesuAntenaTuner.TextLarge = "TUNER";
             this.buttonYaesuAntenaTuner.TextSmall = "?";
@@ -921,9 +921,9 @@ namespace DorneTo
             // buttonYaesuAntenaNumber
             this.buttonYaesuAntenaNumber.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuAntenaNumber.Led_ShowLed = true;
-            this.buttonYaesuAntenaNumber.Location = new System.Drawing.Point(97, 18);
+            this.buttonYaesuAntenaNumber.Location = new System.Drawing.Point(73, 18);
             this.buttonYaesuAntenaNumber.Name = "buttonYaesuAntenaNumber";
-            this.buttonYaesuAntenaNumber.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuAntenaNumber.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuAntenaNumber.Text = "ANT";
             this.buttonYaesuAntenaNumber.TextLarge = "ANT";
             this.buttonYaesuAntenaNumber.TextSmall = "?";
@@ -931,9 +931,9 @@ namespace DorneTo
             // buttonYaesuPreAmp
             this.buttonYaesuPreAmp.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuPreAmp.Led_ShowLed = true;
-            this.buttonYaesuPreAmp.Location = new System.Drawing.Point(188, 18);
+            this.buttonYaesuPreAmp.Location = new System.Drawing.Point(142, 18);
             this.buttonYaesuPreAmp.Name = "buttonYaesuPreAmp";
-            this.buttonYaesuPreAmp.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuPreAmp.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuPreAmp.Text = "P.AMP";
             this.buttonYaesuPreAmp.TextLarge = "P.AMP";
             this.buttonYaesuPreAmp.TextSmall = "?";
@@ -941,9 +941,9 @@ namespace DorneTo
             // buttonYaesuATT
             this.buttonYaesuATT.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuATT.Led_ShowLed = true;
-            this.buttonYaesuATT.Location = new System.Drawing.Point(279, 18);
+            this.buttonYaesuATT.Location = new System.Drawing.Point(211, 18);
             this.buttonYaesuATT.Name = "buttonYaesuATT";
-            this.buttonYaesuATT.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuATT.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuATT.Text = "ATT";
             this.buttonYaesuATT.TextLarge = "ATT";
             this.buttonYaesuATT.TextSmall = "?";
@@ -951,9 +951,9 @@ namespace DorneTo
             // buttonYaesuAGC
             this.buttonYaesuAGC.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuAGC.Led_ShowLed = true;
-            this.buttonYaesuAGC.Location = new System.Drawing.Point(370, 18);
+            this.buttonYaesuAGC.Location = new System.Drawing.Point(280, 18);
             this.buttonYaesuAGC.Name = "buttonYaesuAGC";
-            this.buttonYaesuAGC.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuAGC.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuAGC.Text = "AGC";
             this.buttonYaesuAGC.TextLarge = "AGC";
             this.buttonYaesuAGC.TextSmall = "?";
@@ -961,9 +961,9 @@ namespace DorneTo
             // buttonYaesuRoofingFilter
             this.buttonYaesuRoofingFilter.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuRoofingFilter.Led_ShowLed = true;
-            this.buttonYaesuRoofingFilter.Location = new System.Drawing.Point(461, 18);
+            this.buttonYaesuRoofingFilter.Location = new System.Drawing.Point(349, 18);
             this.buttonYaesuRoofingFilter.Name = "buttonYaesuRoofingFilter";
-            this.buttonYaesuRoofingFilter.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuRoofingFilter.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuRoofingFilter.Text = "ROOFING";
             this.buttonYaesuRoofingFilter.TextLarge = "ROOFING";
             this.buttonYaesuRoofingFilter.TextSmall = "?";
@@ -971,9 +971,9 @@ namespace DorneTo
             // buttonYaesuPOWER
             this.buttonYaesuPOWER.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuPOWER.Led_ShowLed = true;
-            this.buttonYaesuPOWER.Location = new System.Drawing.Point(6, 64);
+            this.buttonYaesuPOWER.Location = new System.Drawing.Point(4, 64);
             this.buttonYaesuPOWER.Name = "buttonYaesuPOWER";
-            this.buttonYaesuPOWER.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuPOWER.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuPOWER.Text = "POWER";
             this.buttonYaesuPOWER.TextLarge = "POWER";
             this.buttonYaesuPOWER.TextSmall = "?";
@@ -981,9 +981,9 @@ namespace DorneTo
             // buttonYaesuON_OFF
             this.buttonYaesuON_OFF.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuON_OFF.Led_ShowLed = true;
-            this.buttonYaesuON_OFF.Location = new System.Drawing.Point(97, 64);
+            this.buttonYaesuON_OFF.Location = new System.Drawing.Point(73, 64);
             this.buttonYaesuON_OFF.Name = "buttonYaesuON_OFF";
-            this.buttonYaesuON_OFF.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuON_OFF.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuON_OFF.Text = "TRX";
             this.buttonYaesuON_OFF.TextLarge = "TRX";
             this.buttonYaesuON_OFF.TextSmall = "?";
@@ -991,9 +991,9 @@ namespace DorneTo
             // buttonYaesuRX
             this.buttonYaesuRX.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuRX.Led_ShowLed = true;
-            this.buttonYaesuRX.Location = new System.Drawing.Point(188, 64);
+            this.buttonYaesuRX.Location = new System.Drawing.Point(142, 64);
             this.buttonYaesuRX.Name = "buttonYaesuRX";
-            this.buttonYaesuRX.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuRX.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuRX.Text = "RX";
             this.buttonYaesuRX.TextLarge = "RX";
             this.buttonYaesuRX.TextSmall = "?";
@@ -1001,9 +1001,9 @@ namespace DorneTo
             // buttonYaesuNotch
             this.buttonYaesuNotch.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuNotch.Led_ShowLed = true;
-            this.buttonYaesuNotch.Location = new System.Drawing.Point(279, 64);
+            this.buttonYaesuNotch.Location = new System.Drawing.Point(211, 64);
             this.buttonYaesuNotch.Name = "buttonYaesuNotch";
-            this.buttonYaesuNotch.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuNotch.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuNotch.Text = "NOTCH";
             this.buttonYaesuNotch.TextLarge = "NOTCH";
             this.buttonYaesuNotch.TextSmall = "?";
@@ -1011,9 +1011,9 @@ namespace DorneTo
             // buttonYaesuContour
             this.buttonYaesuContour.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuContour.Led_ShowLed = true;
-            this.buttonYaesuContour.Location = new System.Drawing.Point(370, 64);
+            this.buttonYaesuContour.Location = new System.Drawing.Point(280, 64);
             this.buttonYaesuContour.Name = "buttonYaesuContour";
-            this.buttonYaesuContour.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuContour.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuContour.Text = "CONTOUR";
             this.buttonYaesuContour.TextLarge = "CONTOUR";
             this.buttonYaesuContour.TextSmall = "?";
@@ -1021,9 +1021,9 @@ namespace DorneTo
             // buttonYaesuNB
             this.buttonYaesuNB.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuNB.Led_ShowLed = true;
-            this.buttonYaesuNB.Location = new System.Drawing.Point(461, 64);
+            this.buttonYaesuNB.Location = new System.Drawing.Point(349, 64);
             this.buttonYaesuNB.Name = "buttonYaesuNB";
-            this.buttonYaesuNB.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuNB.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuNB.Text = "NB";
             this.buttonYaesuNB.TextLarge = "NB";
             this.buttonYaesuNB.TextSmall = "?";
@@ -1031,9 +1031,9 @@ namespace DorneTo
             // buttonYaesuDNR
             this.buttonYaesuDNR.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuDNR.Led_ShowLed = true;
-            this.buttonYaesuDNR.Location = new System.Drawing.Point(6, 110);
+            this.buttonYaesuDNR.Location = new System.Drawing.Point(4, 110);
             this.buttonYaesuDNR.Name = "buttonYaesuDNR";
-            this.buttonYaesuDNR.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuDNR.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuDNR.Text = "DNR";
             this.buttonYaesuDNR.TextLarge = "DNR";
             this.buttonYaesuDNR.TextSmall = "?";
@@ -1041,9 +1041,9 @@ namespace DorneTo
             // buttonYaesuWidth
             this.buttonYaesuWidth.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuWidth.Led_ShowLed = true;
-            this.buttonYaesuWidth.Location = new System.Drawing.Point(97, 110);
+            this.buttonYaesuWidth.Location = new System.Drawing.Point(73, 110);
             this.buttonYaesuWidth.Name = "buttonYaesuWidth";
-            this.buttonYaesuWidth.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuWidth.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuWidth.Text = "WIDTH";
             this.buttonYaesuWidth.TextLarge = "WIDTH";
             this.buttonYaesuWidth.TextSmall = "?";
@@ -1051,9 +1051,9 @@ namespace DorneTo
             // buttonYaesuShift
             this.buttonYaesuShift.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuShift.Led_ShowLed = true;
-            this.buttonYaesuShift.Location = new System.Drawing.Point(188, 110);
+            this.buttonYaesuShift.Location = new System.Drawing.Point(142, 110);
             this.buttonYaesuShift.Name = "buttonYaesuShift";
-            this.buttonYaesuShift.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuShift.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuShift.Text = "SHIFT";
             this.buttonYaesuShift.TextLarge = "SHIFT";
             this.buttonYaesuShift.TextSmall = "?";
@@ -1061,9 +1061,9 @@ namespace DorneTo
             // buttonYaesuRF
             this.buttonYaesuRF.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuRF.Led_ShowLed = true;
-            this.buttonYaesuRF.Location = new System.Drawing.Point(279, 110);
+            this.buttonYaesuRF.Location = new System.Drawing.Point(211, 110);
             this.buttonYaesuRF.Name = "buttonYaesuRF";
-            this.buttonYaesuRF.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuRF.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuRF.Text = "RF";
             this.buttonYaesuRF.TextLarge = "RF";
             this.buttonYaesuRF.TextSmall = "?";
@@ -1071,9 +1071,9 @@ namespace DorneTo
             // buttonYaesuSQL
             this.buttonYaesuSQL.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuSQL.Led_ShowLed = true;
-            this.buttonYaesuSQL.Location = new System.Drawing.Point(370, 110);
+            this.buttonYaesuSQL.Location = new System.Drawing.Point(280, 110);
             this.buttonYaesuSQL.Name = "buttonYaesuSQL";
-            this.buttonYaesuSQL.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuSQL.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuSQL.Text = "SQL";
             this.buttonYaesuSQL.TextLarge = "SQL";
             this.buttonYaesuSQL.TextSmall = "?";
@@ -1081,9 +1081,9 @@ namespace DorneTo
             // buttonYaesuMod
             this.buttonYaesuMod.ForeColor = System.Drawing.Color.White;
             this.buttonYaesuMod.Led_ShowLed = true;
-            this.buttonYaesuMod.Location = new System.Drawing.Point(461, 110);
+            this.buttonYaesuMod.Location = new System.Drawing.Point(349, 110);
             this.buttonYaesuMod.Name = "buttonYaesuMod";
-            this.buttonYaesuMod.Size = new System.Drawing.Size(89, 44);
+            this.buttonYaesuMod.Size = new System.Drawing.Size(67, 44);
             this.buttonYaesuMod.Text = "DATA MOD";
             this.buttonYaesuMod.TextLarge = "DATA MOD";
             this.buttonYaesuMod.TextSmall = "?";
@@ -1091,9 +1091,9 @@ namespace DorneTo
             // buttonIcomP_AMP
             this.buttonIcomP_AMP.ForeColor = System.Drawing.Color.White;
             this.buttonIcomP_AMP.Led_ShowLed = true;
-            this.buttonIcomP_AMP.Location = new System.Drawing.Point(6, 18);
+            this.buttonIcomP_AMP.Location = new System.Drawing.Point(4, 18);
             this.buttonIcomP_AMP.Name = "buttonIcomP_AMP";
-            this.buttonIcomP_AMP.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomP_AMP.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomP_AMP.Text = "P.AMP";
             this.buttonIcomP_AMP.TextLarge = "P.AMP";
             this.buttonIcomP_AMP.TextSmall = "?";
@@ -1101,9 +1101,9 @@ namespace DorneTo
             // buttonIcomATT
             this.buttonIcomATT.ForeColor = System.Drawing.Color.White;
             this.buttonIcomATT.Led_ShowLed = true;
-            this.buttonIcomATT.Location = new System.Drawing.Point(97, 18);
+            this.buttonIcomATT.Location = new System.Drawing.Point(73, 18);
             this.buttonIcomATT.Name = "buttonIcomATT";
-            this.buttonIcomATT.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomATT.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomATT.Text = "ATT";
             this.buttonIcomATT.TextLarge = "ATT";
             this.buttonIcomATT.TextSmall = "?";
@@ -1112,9 +1112,9 @@ namespace DorneTo
             // buttonIcomAGC
             this.buttonIcomAGC.ForeColor = System.Drawing.Color.White;
             this.buttonIcomAGC.Led_ShowLed = true;
-            this.buttonIcomAGC.Location = new System.Drawing.Point(188, 18);
+            this.buttonIcomAGC.Location = new System.Drawing.Point(142, 18);
             this.buttonIcomAGC.Name = "buttonIcomAGC";
-            this.buttonIcomAGC.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomAGC.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomAGC.Text = "AGC";
             this.buttonIcomAGC.TextLarge = "AGC";
             this.buttonIcomAGC.TextSmall = "?";
@@ -1122,9 +1122,9 @@ namespace DorneTo
             // buttonIcomNotch
             this.buttonIcomNotch.ForeColor = System.Drawing.Color.White;
             this.buttonIcomNotch.Led_ShowLed = true;
-            this.buttonIcomNotch.Location = new System.Drawing.Point(279, 18);
+            this.buttonIcomNotch.Location = new System.Drawing.Point(211, 18);
             this.buttonIcomNotch.Name = "buttonIcomNotch";
-            this.buttonIcomNotch.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomNotch.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomNotch.Text = "NOTCH";
             this.buttonIcomNotch.TextLarge = "NOTCH";
             this.buttonIcomNotch.TextSmall = "?";
@@ -1132,9 +1132,9 @@ namespace DorneTo
             // buttonIcomNB
             this.buttonIcomNB.ForeColor = System.Drawing.Color.White;
             this.buttonIcomNB.Led_ShowLed = true;
-            this.buttonIcomNB.Location = new System.Drawing.Point(370, 18);
+            this.buttonIcomNB.Location = new System.Drawing.Point(280, 18);
             this.buttonIcomNB.Name = "buttonIcomNB";
-            this.buttonIcomNB.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomNB.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomNB.Text = "NB";
             this.buttonIcomNB.TextLarge = "NB";
             this.buttonIcomNB.TextSmall = "?";
@@ -1142,9 +1142,9 @@ namespace DorneTo
             // buttonIcomNR
             this.buttonIcomNR.ForeColor = System.Drawing.Color.White;
             this.buttonIcomNR.Led_ShowLed = true;
-            this.buttonIcomNR.Location = new System.Drawing.Point(461, 18);
+            this.buttonIcomNR.Location = new System.Drawing.Point(349, 18);
             this.buttonIcomNR.Name = "buttonIcomNR";
-            this.buttonIcomNR.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomNR.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomNR.Text = "NR";
             this.buttonIcomNR.TextLarge = "NR";
             this.buttonIcomNR.TextSmall = "?";
@@ -1152,9 +1152,9 @@ namespace DorneTo
             // buttonIcomPower
             this.buttonIcomPower.ForeColor = System.Drawing.Color.White;
             this.buttonIcomPower.Led_ShowLed = true;
-            this.buttonIcomPower.Location = new System.Drawing.Point(6, 64);
+            this.buttonIcomPower.Location = new System.Drawing.Point(4, 64);
             this.buttonIcomPower.Name = "buttonIcomPower";
-            this.buttonIcomPower.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomPower.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomPower.Text = "POWER";
             this.buttonIcomPower.TextLarge = "POWER";
             this.buttonIcomPower.TextSmall = "?";
@@ -1162,9 +1162,9 @@ namespace DorneTo
             // buttonIcomTune
             this.buttonIcomTune.ForeColor = System.Drawing.Color.White;
             this.buttonIcomTune.Led_ShowLed = true;
-            this.buttonIcomTune.Location = new System.Drawing.Point(97, 64);
+            this.buttonIcomTune.Location = new System.Drawing.Point(73, 64);
             this.buttonIcomTune.Name = "buttonIcomTune";
-            this.buttonIcomTune.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomTune.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomTune.Text = "TUNER";
             this.buttonIcomTune.TextLarge = "TUNER";
             this.buttonIcomTune.TextSmall = "?";
@@ -1172,9 +1172,9 @@ namespace DorneTo
             // buttonIcomComp
             this.buttonIcomComp.ForeColor = System.Drawing.Color.White;
             this.buttonIcomComp.Led_ShowLed = true;
-            this.buttonIcomComp.Location = new System.Drawing.Point(188, 64);
+            this.buttonIcomComp.Location = new System.Drawing.Point(142, 64);
             this.buttonIcomComp.Name = "buttonIcomComp";
-            this.buttonIcomComp.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomComp.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomComp.Text = "COMP";
             this.buttonIcomComp.TextLarge = "COMP";
             this.buttonIcomComp.TextSmall = "?";
@@ -1182,9 +1182,9 @@ namespace DorneTo
             // buttonIcomTBW
             this.buttonIcomTBW.ForeColor = System.Drawing.Color.White;
             this.buttonIcomTBW.Led_ShowLed = true;
-            this.buttonIcomTBW.Location = new System.Drawing.Point(279, 64);
+            this.buttonIcomTBW.Location = new System.Drawing.Point(211, 64);
             this.buttonIcomTBW.Name = "buttonIcomTBW";
-            this.buttonIcomTBW.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomTBW.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomTBW.Text = "TBW";
             this.buttonIcomTBW.TextLarge = "TBW";
             this.buttonIcomTBW.TextSmall = "?";
@@ -1192,9 +1192,9 @@ namespace DorneTo
             // ButtonIcomFilter
             this.ButtonIcomFilter.ForeColor = System.Drawing.Color.White;
             this.ButtonIcomFilter.Led_ShowLed = true;
-            this.ButtonIcomFilter.Location = new System.Drawing.Point(370, 64);
+            this.ButtonIcomFilter.Location = new System.Drawing.Point(280, 64);
             this.ButtonIcomFilter.Name = "ButtonIcomFilter";
-            this.ButtonIcomFilter.Size = new System.Drawing.Size(89, 44);
+            this.ButtonIcomFilter.Size = new System.Drawing.Size(67, 44);
             this.ButtonIcomFilter.Text = "FILTER";
             this.ButtonIcomFilter.TextLarge = "FILTER";
             this.ButtonIcomFilter.TextSmall = "?";
@@ -1202,9 +1202,9 @@ namespace DorneTo
             // buttonIcomDataMod
             this.buttonIcomDataMod.ForeColor = System.Drawing.Color.White;
             this.buttonIcomDataMod.Led_ShowLed = true;
-            this.buttonIcomDataMod.Location = new System.Drawing.Point(461, 64);
+            this.buttonIcomDataMod.Location = new System.Drawing.Point(349, 64);
             this.buttonIcomDataMod.Name = "buttonIcomDataMod";
-            this.buttonIcomDataMod.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomDataMod.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomDataMod.Text = "DATA MOD";
             this.buttonIcomDataMod.TextLarge = "DATA MOD";
             this.buttonIcomDataMod.TextSmall = "?";
@@ -1212,9 +1212,9 @@ namespace DorneTo
             // buttonIcomAF
             this.buttonIcomAF.ForeColor = System.Drawing.Color.White;
             this.buttonIcomAF.Led_ShowLed = true;
-            this.buttonIcomAF.Location = new System.Drawing.Point(6, 110);
+            this.buttonIcomAF.Location = new System.Drawing.Point(4, 110);
             this.buttonIcomAF.Name = "buttonIcomAF";
-            this.buttonIcomAF.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomAF.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomAF.Text = "AF";
             this.buttonIcomAF.TextLarge = "AF";
             this.buttonIcomAF.TextSmall = "?";
@@ -1222,9 +1222,9 @@ namespace DorneTo
             // buttonIcomRF
             this.buttonIcomRF.ForeColor = System.Drawing.Color.White;
             this.buttonIcomRF.Led_ShowLed = true;
-            this.buttonIcomRF.Location = new System.Drawing.Point(97, 110);
+            this.buttonIcomRF.Location = new System.Drawing.Point(73, 110);
             this.buttonIcomRF.Name = "buttonIcomRF";
-            this.buttonIcomRF.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomRF.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomRF.Text = "RF";
             this.buttonIcomRF.TextLarge = "RF";
             this.buttonIcomRF.TextSmall = "?";
@@ -1232,9 +1232,9 @@ namespace DorneTo
             // buttonIcomSQL
             this.buttonIcomSQL.ForeColor = System.Drawing.Color.White;
             this.buttonIcomSQL.Led_ShowLed = true;
-            this.buttonIcomSQL.Location = new System.Drawing.Point(188, 110);
+            this.buttonIcomSQL.Location = new System.Drawing.Point(142, 110);
             this.buttonIcomSQL.Name = "buttonIcomSQL";
-            this.buttonIcomSQL.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomSQL.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomSQL.Text = "SQL";
             this.buttonIcomSQL.TextLarge = "SQL";
             this.buttonIcomSQL.TextSmall = "?";
@@ -1242,9 +1242,9 @@ namespace DorneTo
             // buttonIcomMemory
             this.buttonIcomMemory.ForeColor = System.Drawing.Color.White;
             this.buttonIcomMemory.Led_ShowLed = true;
-            this.buttonIcomMemory.Location = new System.Drawing.Point(279, 110);
+            this.buttonIcomMemory.Location = new System.Drawing.Point(211, 110);
             this.buttonIcomMemory.Name = "buttonIcomMemory";
-            this.buttonIcomMemory.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomMemory.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomMemory.Text = "MEMORY";
             this.buttonIcomMemory.TextLarge = "MEMORY";
             this.buttonIcomMemory.TextSmall = "?";
@@ -1252,9 +1252,9 @@ namespace DorneTo
             // buttonIcomON_OFF
             this.buttonIcomON_OFF.ForeColor = System.Drawing.Color.White;
             this.buttonIcomON_OFF.Led_ShowLed = true;
-            this.buttonIcomON_OFF.Location = new System.Drawing.Point(370, 110);
+            this.buttonIcomON_OFF.Location = new System.Drawing.Point(280, 110);
             this.buttonIcomON_OFF.Name = "buttonIcomON_OFF";
-            this.buttonIcomON_OFF.Size = new System.Drawing.Size(89, 44);
+            this.buttonIcomON_OFF.Size = new System.Drawing.Size(67, 44);
             this.buttonIcomON_OFF.Text = "TRX";
             this.buttonIcomON_OFF.TextLarge = "TRX";
             this.buttonIcomON_OFF.TextSmall = "?";

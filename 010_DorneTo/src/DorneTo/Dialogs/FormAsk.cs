@@ -57,7 +57,7 @@ namespace DorneTo
             ClientSize = new Size(410, labelTitle.Height + panelButtons.Padding.Vertical + panelButtons.Controls.Count * 40);
             buttonCancel.Text = buttonCancel.TextLarge = LANG.Lang.CANCEL;
             AfterInit(components);
-            if (parent != null) StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
         }
 
         protected override void Dispose(bool disposing)

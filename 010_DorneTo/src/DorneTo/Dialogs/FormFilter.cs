@@ -46,7 +46,7 @@ namespace DorneTo
             checkBoxOn.CheckedChanged += checkBoxOn_CheckedChanged;
             showValue();
             AfterInit(components);
-            if (parent != null) StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
         }
 
         private void showValue()

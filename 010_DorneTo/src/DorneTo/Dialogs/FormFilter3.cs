@@ -56,7 +56,7 @@ namespace DorneTo
             checkBoxOn.Checked = isOn;
             checkBoxOn.CheckedChanged += (s, e) => { if (f != null) f.updateFromFilter3_ON_OFF(functionID, checkBoxOn.Checked); };
             AfterInit(components);
-            if (parent != null) StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

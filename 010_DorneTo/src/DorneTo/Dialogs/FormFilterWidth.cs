@@ -34,7 +34,7 @@ namespace DorneTo
             foreach (int w in widths) listBoxWidth.Items.Add(w.ToString() + " Hz");
             if (value > -1 && value < widths.Length) listBoxWidth.SelectedIndex = value;
             AfterInit(components);
-            if (parent != null) StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

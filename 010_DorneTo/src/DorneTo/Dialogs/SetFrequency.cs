@@ -39,7 +39,7 @@ namespace DorneTo
             this.allowNegative = allowNegative;
             InitializeComponent();
             AfterInit(components);
-            if (parent != null) StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             labelFrequency.Text = inKHz ? LANG.Lang.getText(this, "labelFrequencyKHz", "Frequency [kHz]:") : LANG.Lang.getText(this, "labelFrequencyHz", "Frequency [Hz]:");
             textBoxFrequency.AccessibleName = labelFrequency.Text;
             textBoxFrequency.Text = inKHz ? (frequency / 1000m).ToString("0.000", CultureInfo.InvariantCulture) : frequency.ToString(CultureInfo.InvariantCulture);

@@ -35,7 +35,7 @@ namespace DorneTo.KEYBOARD
             shift = KeyboardShortCut.shift;
             showKey();
             AfterInit(components);
-            if (parent != null) StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
         }
 
         private void showKey()
