@@ -89,6 +89,7 @@ namespace DorneTo
             // A rig set to another Icom model takes that model's CI-V addresses (and the current
             // rig its attenuator step); the current rig goes last.
             ICOM_OMNIRIG icom = f.icom ?? new ICOM_OMNIRIG();
+            if (TRX_OMNIRIG.currentRig == TRXRig.NONE) TRX_OMNIRIG.currentRig = TRXRig.RIG1;
             bool rig2First = TRX_OMNIRIG.currentRig != TRXRig.RIG2;
             for (int i = 0; i < 2; i++)
             {
@@ -158,7 +159,7 @@ namespace DorneTo
             numericMaxSWR = add(new NumericUpDown { DecimalPlaces = 1, Increment = 0.1m, Minimum = 1, Maximum = 10 }, "numericMaxSWR", "", 275, 136, 60);
             add(new Label(), "labelPeriodSWR", "every [s]:", 340, 136, 70);
             numericPeriodSWR = add(new NumericUpDown { Minimum = 1, Maximum = 60 }, "numericPeriodSWR", "", 410, 136, 50);
-            add(new Label(), "labelHamlib", "rigctld address, port:", 12, 172, 130);
+            add(new Label(), "labelHamlib", "rigctld IP, port:", 12, 172, 130);
             textIP = add(new TextBox(), "textIP", "", 150, 172, 160);
             textPort = add(new TextBox(), "textPort", "", 320, 172, 95);
             add(new Label(), "labelAlias", "Name shown:", 12, 202, 130);
