@@ -496,7 +496,7 @@ namespace LOGBOOK
         private int getExtendedQRZAtPictureClick = 0;
         private bool updateFreqFromTRX = true, updateAlsoModeFromTRX = true, checkLastQSODateAndTime = true, advancedWSJTXLogs = false;
         private bool alwaysFocus = true, updateTextBoxDateFromTimer = true;
-        public bool mapEnable = true, mapOnGridClick = true, autoShowMap = false, autoShowMapQSODetail = false;
+        public bool mapEnable = false, mapOnGridClick = true, autoShowMap = false, autoShowMapQSODetail = false;
         private bool mapSync = false, mapAlwaysOnTop = false;
         private int timerAutorefreshValue = 90;
         private bool useSchedule = false;

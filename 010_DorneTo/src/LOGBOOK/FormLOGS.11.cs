@@ -301,7 +301,7 @@ namespace LOGBOOK
             advancedWSJTXLogs = Config.ReadBoolValue(sect, "advancedWSJTXLogs", false);
             alwaysFocus = Config.ReadBoolValue(sect, "alwaysFocus", true);
             updateTextBoxDateFromTimer = Config.ReadBoolValue(sect, "updateTextBoxDateFromTimer", true);
-            mapEnable = Config.ReadBoolValue(sect, "mapEnable", true);
+            mapEnable = Config.ReadBoolValue(sect, "mapEnable", false);
             mapOnGridClick = Config.ReadBoolValue(sect, "mapOnGridClick", true);
             mapSync = Config.ReadBoolValue(sect, "mapSync", false);
             mapAlwaysOnTop = Config.ReadBoolValue(sect, "mapAlwaysOnTop", false);
@@ -408,6 +408,9 @@ namespace LOGBOOK
             textBoxMyRef.Text = Config.ReadValue(LogBook.sect, "myRef", "");
             textBoxMySect.Text = Config.ReadValue(LogBook.sect, "mySection", "");
             labelTemplate.Text = book.isContestMode ? "CONTEST " + book.getContestID() : book.currentLogType.ToString();
+            labelContestDates.Text = "Start:" + book.contest.contestData.dateFrom + "-" + book.contest.contestData.dateTo;
+            numericUpDown1.Visible = book.isContestMode;
+            calculateNumbers();
             Text = "LogBook: " + book.logBookName;
             workingBefore.Clear();
             Countries.countriesInBook.Clear();
@@ -476,12 +479,16 @@ namespace LOGBOOK
         /// </summary>
         private bool isContestDatesOK()
         {
-            if (!book.isContestMode) return true;
-            DateTime now = book.timeInUTC ? DateTime.UtcNow : DateTime.Now, d = now;
-            if (PROCKI.setDateTime(book.contest.contestData.dateFrom, ref d) && now < d) return false;
-            d = now;
-            if (PROCKI.setDateTime(book.contest.contestData.dateTo, ref d) && now > d) return false;
-            return true;
+            bool ok = true;
+            if (book.isContestMode)
+            {
+                DateTime now = book.timeInUTC ? DateTime.UtcNow : DateTime.Now, d = now;
+                if (PROCKI.setDateTime(book.contest.contestData.dateFrom, ref d) && now < d) ok = false;
+                d = now;
+                if (PROCKI.setDateTime(book.contest.contestData.dateTo, ref d) && now > d) ok = false;
+            }
+            labelContestOutOfDate.Visible = !ok;
+            return ok;
         }
 
         /// <summary>
@@ -585,25 +592,25 @@ namespace LOGBOOK
         }
 
         /// <summary>
-        /// Applies the saved column widths and hidden columns of the current list ("index=width;",
-        /// a negative width is a hidden column); without force only when the list type changed.
+        /// Applies the saved hidden columns of the current list ("index=width;", a negative width
+        /// is a hidden column), and its widths when forced or when the list type changed.
         /// </summary>
         private void loadGridWidthsAndVisiblility(bool force)
         {
-            if (!force && layoutLoaded && layoutType == gridType) return;
-            applyWidths(Config.ReadValue(Config.machine("GRIDS"), gridKey(gridType), getDefWidths(gridType)));
+            bool widths = force || !layoutLoaded || layoutType != gridType;
+            applyWidths(Config.ReadValue(Config.machine("GRIDS"), gridKey(gridType), getDefWidths(gridType)), widths);
             layoutType = gridType;
             layoutLoaded = true;
         }
 
-        private void applyWidths(string widths)
+        private void applyWidths(string widths, bool withWidths = true)
         {
             foreach (string item in widths.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] p = item.Split('=');
                 if (p.Length != 2 || !int.TryParse(p[0], out int i) || !int.TryParse(p[1], out int w) || i < 0 || i >= dataGridView1.Columns.Count) continue;
                 if (w < 0) dataGridView1.Columns[i].Visible = false;
-                if (Math.Abs(w) > 5) dataGridView1.Columns[i].Width = Math.Abs(w);
+                if (withWidths && Math.Abs(w) > 5) dataGridView1.Columns[i].Width = Math.Abs(w);
             }
             dataGridView1.Columns[0].Visible = false;
         }

@@ -346,6 +346,7 @@ namespace LOGBOOK
                 if (!string.IsNullOrEmpty(dataGridView1.Columns[i].HeaderText))
                     dataGridView1.Columns[i].Visible = true;
             }
+            saveGridWidthsAndVisiblility(true);
         }
 
         private void orderColumnsByDefaultToolStripMenuItem_Click(object sender, EventArgs e)

@@ -158,7 +158,7 @@ namespace DorneTo.LOGBOOK
             {
                 el.ID = nextID();
                 Directory.CreateDirectory(Path.GetDirectoryName(fileName));
-                File.AppendAllText(fileName, el.ToCSV() + "\r\n", Encoding.UTF8);
+                File.AppendAllText(fileName, el.ToCSV() + "\r\n", new UTF8Encoding(false));
                 log.Insert(0, el);
                 return true;
             }
@@ -181,7 +181,7 @@ namespace DorneTo.LOGBOOK
                 StringBuilder sb = new StringBuilder();
                 for (int i = log.Count - 1; i >= 0; i--) sb.Append(log[i].ToCSV()).Append("\r\n");
                 string tmp = fileName + ".tmp";
-                File.WriteAllText(tmp, sb.ToString(), Encoding.UTF8);
+                File.WriteAllText(tmp, sb.ToString(), new UTF8Encoding(false));
                 if (File.Exists(fileName))
                 {
                     if (backup) File.Copy(fileName, Path.ChangeExtension(fileName, ".bak"), true);
