@@ -989,12 +989,14 @@ this.statisticsToolStripMenuItem.Text = "Statistics";
 this.showCountriesStatisticsToolStripMenuItem.Name = "showCountriesStatisticsToolStripMenuItem";
 this.showCountriesStatisticsToolStripMenuItem.Size = new System.Drawing.Size(368, 28);
 this.showCountriesStatisticsToolStripMenuItem.Text = "Show Countries statistics";
+this.showCountriesStatisticsToolStripMenuItem.Click += new System.EventHandler(this.showCountriesStatisticsToolStripMenuItem_Click);
 // 
 // showStatisticsToolStripMenuItem
 // 
 this.showStatisticsToolStripMenuItem.Name = "showStatisticsToolStripMenuItem";
 this.showStatisticsToolStripMenuItem.Size = new System.Drawing.Size(368, 28);
 this.showStatisticsToolStripMenuItem.Text = "Show Bands statistics";
+this.showStatisticsToolStripMenuItem.Click += new System.EventHandler(this.showStatisticsToolStripMenuItem_Click);
 // 
 // toolStripMenuItem24
 // 
