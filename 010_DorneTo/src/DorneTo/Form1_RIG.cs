@@ -840,6 +840,9 @@ namespace DorneTo
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again whenever it re-creates the window (ShowInTaskbar,
+            // FormBorderStyle); the set-up below runs once, while loading is still set.
+            if (!loading) return;
 
             // xButtonLog sits in the form while xButtonMem sits in panelBands, so the panel offset
             // is added to line them up.
