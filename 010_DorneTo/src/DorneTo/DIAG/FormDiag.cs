@@ -16,7 +16,7 @@ namespace DorneTo.DIAG
         public FormDiag()
         {
             InitializeComponent();
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
         }
 
         protected override void Dispose(bool disposing)
@@ -30,6 +30,8 @@ namespace DorneTo.DIAG
             components = new Container();
             textBoxDiag = new TextBox();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             textBoxDiag.Dock = DockStyle.Fill;
             textBoxDiag.Multiline = true;
             textBoxDiag.ReadOnly = true;

@@ -56,7 +56,7 @@ namespace DorneTo
             // One row of 34 px plus the 6 px margins per button, under the title.
             ClientSize = new Size(410, labelTitle.Height + panelButtons.Padding.Vertical + panelButtons.Controls.Count * 40);
             buttonCancel.Text = buttonCancel.TextLarge = LANG.Lang.CANCEL;
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
         }
 
@@ -73,6 +73,8 @@ namespace DorneTo
             panelButtons = new FlowLayoutPanel();
             buttonCancel = new XButton();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             labelTitle.Dock = DockStyle.Top;
             labelTitle.Height = 32;
             labelTitle.Name = "labelTitle";

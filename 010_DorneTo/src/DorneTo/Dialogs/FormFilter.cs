@@ -45,7 +45,7 @@ namespace DorneTo
             checkBoxOn.Checked = isOn;
             checkBoxOn.CheckedChanged += checkBoxOn_CheckedChanged;
             showValue();
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
         }
 
@@ -84,6 +84,8 @@ namespace DorneTo
             buttonOK = new XButton();
             buttonCancel = new XButton();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             trackBarValue.Location = new Point(12, 12);
             trackBarValue.Name = "trackBarValue";
             trackBarValue.Size = new Size(360, 45);

@@ -55,7 +55,7 @@ namespace DorneTo
             checkBoxOn.Visible = showOnOff;
             checkBoxOn.Checked = isOn;
             checkBoxOn.CheckedChanged += (s, e) => { if (f != null) f.updateFromFilter3_ON_OFF(functionID, checkBoxOn.Checked); };
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
         }
 
@@ -78,6 +78,8 @@ namespace DorneTo
             buttonOK = new XButton();
             buttonCancel = new XButton();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             for (int i = 0; i < count; i++)
             {
                 int n = i;

@@ -33,7 +33,7 @@ namespace DorneTo
                 widths = f.yaesu.getWidthTable(mode.ToUpper().IndexOf("SSB") > -1);
             foreach (int w in widths) listBoxWidth.Items.Add(w.ToString() + " Hz");
             if (value > -1 && value < widths.Length) listBoxWidth.SelectedIndex = value;
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
         }
 
@@ -59,6 +59,8 @@ namespace DorneTo
             buttonOK = new XButton();
             buttonCancel = new XButton();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             labelRoofing.Location = new Point(12, 8);
             labelRoofing.Name = "labelRoofing";
             labelRoofing.Size = new Size(300, 24);

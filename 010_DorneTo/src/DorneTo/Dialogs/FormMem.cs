@@ -49,7 +49,7 @@ namespace DorneTo.Dialogs
             f = parent as Form1_RIG;
             InitializeComponent();
             fill();
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
         }
 
         private void fill()
@@ -106,6 +106,8 @@ namespace DorneTo.Dialogs
             components = new Container();
             listBoxMem = new ListBox();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             listBoxMem.Location = new Point(12, 12);
             listBoxMem.Name = "listBoxMem";
             listBoxMem.Size = new Size(268, 230);

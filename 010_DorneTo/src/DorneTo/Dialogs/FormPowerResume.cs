@@ -22,7 +22,7 @@ namespace DorneTo
         {
             this.f = f;
             InitializeComponent();
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             buttonClose.Text = buttonClose.TextLarge = LANG.Lang.CLOSE;
         }
 
@@ -45,6 +45,8 @@ namespace DorneTo
             buttonRestart = new XButton();
             buttonClose = new XButton();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             labelInfo.Location = new Point(12, 12);
             labelInfo.Name = "labelInfo";
             labelInfo.Size = new Size(360, 60);

@@ -20,7 +20,7 @@ namespace DorneTo
         public FormSWR()
         {
             InitializeComponent();
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
         }
 
         public void updateSWR(double swr)
@@ -49,6 +49,8 @@ namespace DorneTo
             labelSWR = new Label();
             progressBarSWR = new ProgressBar();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             labelSWR.Font = new Font("Microsoft Sans Serif", 18f, FontStyle.Bold);
             labelSWR.Location = new Point(12, 8);
             labelSWR.Name = "labelSWR";

@@ -38,7 +38,7 @@ namespace DorneTo
             this.max = max;
             this.allowNegative = allowNegative;
             InitializeComponent();
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
             labelFrequency.Text = inKHz ? LANG.Lang.getText(this, "labelFrequencyKHz", "Frequency [kHz]:") : LANG.Lang.getText(this, "labelFrequencyHz", "Frequency [Hz]:");
             textBoxFrequency.AccessibleName = labelFrequency.Text;
@@ -98,6 +98,8 @@ namespace DorneTo
             buttonOK = new XButton();
             buttonCancel = new XButton();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             labelFrequency.Location = new Point(12, 14);
             labelFrequency.Name = "labelFrequency";
             labelFrequency.Size = new Size(150, 24);

@@ -34,7 +34,7 @@ namespace DorneTo.KEYBOARD
             ctrl = KeyboardShortCut.ctrl;
             shift = KeyboardShortCut.shift;
             showKey();
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
         }
 
@@ -86,6 +86,8 @@ namespace DorneTo.KEYBOARD
             buttonOK = new XButton();
             buttonCancel = new XButton();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             checkBoxEnabled.Location = new Point(12, 12);
             checkBoxEnabled.Name = "checkBoxEnabled";
             checkBoxEnabled.Size = new Size(360, 24);

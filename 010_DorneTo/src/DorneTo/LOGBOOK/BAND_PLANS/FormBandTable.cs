@@ -35,7 +35,7 @@ namespace DorneTo.LOGBOOK.BAND_PLANS
                     it.BackColor = Color.DarkGreen;
                 }
             }
-            AfterInit(components);
+            AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
         }
 
@@ -50,6 +50,8 @@ namespace DorneTo.LOGBOOK.BAND_PLANS
             components = new Container();
             listViewBands = new ListView();
             SuspendLayout();
+            BackColor = Color.FromArgb(32, 32, 32);
+            ForeColor = Color.Silver;
             listViewBands.Dock = DockStyle.Fill;
             listViewBands.FullRowSelect = true;
             listViewBands.View = View.Details;
