@@ -1,0 +1,170 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DorneTo;
+using DorneTo.TRX_CONFIG;
+using Xunit;
+
+/// <summary>
+/// The main window Form1_RIG: the SetFrequency dialog, its settings across a restart, and the
+/// camera's UP/DOWN through UDPServer with the rig on Hamlib's dummy rig (Debian's rigctld,
+/// started here on a free port).
+/// </summary>
+public class MainWindowTests
+{
+    static bool WaitFor(Func<bool> done, int ms = 10000)
+    {
+        var sw = Stopwatch.StartNew();
+        while (!done())
+        {
+            if (sw.ElapsedMilliseconds > ms) return false;
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+        return true;
+    }
+
+    static object Call(object o, string method)
+    {
+        return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
+    }
+
+    static T Field<T>(object o, string name)
+    {
+        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+    }
+
+    /// <summary>
+    /// A fresh config with the first-run dialogs and the logbook window left out.
+    /// </summary>
+    static void Settings()
+    {
+        DorneToStart.FreshConfig();
+        Config.WriteValue(Form1_RIG.sect, "aboutMain2", false);
+        Config.WriteValue(Form1_RIG.sect, "disableSplashScreen", true);
+        Config.WriteValue(Form1_RIG.sect, "logWithMyWindow", false);
+    }
+
+    static string Rigctld(int port, string command)
+    {
+        using (var c = new TcpClient("127.0.0.1", port))
+        {
+            var s = c.GetStream();
+            byte[] b = Encoding.ASCII.GetBytes(command + "\n");
+            s.Write(b, 0, b.Length);
+            return new StreamReader(s).ReadLine();
+        }
+    }
+
+    [Fact]
+    public void SetFrequencyTakesKilohertzAndGivesHertz()
+    {
+        DorneToStart.Once();
+        using (var d = new SetFrequency(null, 14074000, true, false))
+        {
+            d.Show();
+            Application.DoEvents();
+            TextBox box = DorneToStart.Find<TextBox>(d, "textBoxFrequency");
+            Assert.Equal("14074.000", box.Text);
+            box.Text = "7 074,5";
+            DorneToStart.Find<XButton>(d, "buttonOK").PerformClick();
+            Assert.Equal(DialogResult.OK, d.DialogResult);
+            Assert.Equal(7074500, d.frequency);
+        }
+    }
+
+    [Fact]
+    public void SetFrequencyRefusesWhatIsNoFrequency()
+    {
+        long v;
+        Assert.False(SetFrequency.tryParse("14o74", true, false, false, 0, 0, out v));
+        Assert.False(SetFrequency.tryParse("", true, false, false, 0, 0, out v));
+        Assert.False(SetFrequency.tryParse("14074.0005", true, false, false, 0, 0, out v));
+        Assert.False(SetFrequency.tryParse("1000000000", true, false, false, 0, 0, out v));
+        Assert.False(SetFrequency.tryParse("-5", true, false, false, 0, 0, out v));
+        // A split offset may be negative.
+        Assert.True(SetFrequency.tryParse("-5", true, true, false, 0, 0, out v));
+        Assert.Equal(-5000, v);
+    }
+
+    [Fact]
+    public void WindowSettingsAreKeptAcrossARestart()
+    {
+        Settings();
+        var f = new Form1_RIG();
+        f.Show();
+        Assert.True(WaitFor(() => Field<System.Windows.Forms.Timer>(f, "timerStartAndNTP").Enabled));
+        Call(f, "scale75ToolStripMenuItem_Click");
+        Field<ToolStripMenuItem>(f, "alwaysOnTopToolStripMenuItem").Checked = true;
+        Field<ToolStripMenuItem>(f, "runNTPTimeSyncOnStartToolStripMenuItem").Checked = true;
+        Call(f, "runInBackgroundSyncEvereyHourToolStripMenuItem_Click");
+        f.Close();
+        f.Dispose();
+
+        Config.Open();
+        var g = new Form1_RIG();
+        g.Show();
+        try
+        {
+            Assert.True(WaitFor(() => Field<System.Windows.Forms.Timer>(g, "timerStartAndNTP").Enabled));
+            Assert.True(Field<ToolStripMenuItem>(g, "scale70ToolStripMenuItem").Checked);
+            Assert.True(Field<ToolStripMenuItem>(g, "alwaysOnTopToolStripMenuItem").Checked);
+            Assert.True(Field<ToolStripMenuItem>(g, "runInBackgroundSyncEvereyHourToolStripMenuItem").Checked);
+            Assert.Equal(2, g.NTPOption);
+        }
+        finally
+        {
+            g.Close();
+            g.Dispose();
+        }
+    }
+
+    [Fact]
+    public void CameraUpAndDownMoveTheRigByOneKilohertz()
+    {
+        int rigPort, udpPort;
+        var l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        rigPort = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+        using (var u = new UdpClient(0)) udpPort = ((IPEndPoint)u.Client.LocalEndPoint).Port;
+
+        using (var rigctld = Process.Start(new ProcessStartInfo("rigctld", "-m 1 -T 127.0.0.1 -t " + rigPort) { UseShellExecute = false }))
+        {
+            Form1_RIG f = null;
+            try
+            {
+                Settings();
+                Config.WriteValue("HAMLIB_CLIENT", "clientPort", rigPort.ToString());
+                new RIGsController { currentRigController = RIG_CONTROLLER.HAMLIB }.SAVE();
+                // The camera module starts with the window: its UDP server listens on this port.
+                Config.WriteValue(Form1_RIG.sect, "runCameraModule", true);
+                Config.WriteValue(Form1_RIG.sect, "UDP_PORT", udpPort);
+                f = new Form1_RIG();
+                f.Show();
+                // The dummy rig starts on 145 MHz.
+                Assert.True(WaitFor(() => f.frequency == 145000000), f.frequency.ToString());
+
+                using (var camera = new UdpClient())
+                {
+                    camera.Send(Encoding.ASCII.GetBytes("UP"), 2, "127.0.0.1", udpPort);
+                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000"));
+                    camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
+                    camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
+                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "144999000"));
+                }
+            }
+            finally
+            {
+                if (f != null) { f.Close(); f.Dispose(); }
+                rigctld.Kill();
+            }
+        }
+    }
+}
