@@ -68,7 +68,8 @@ namespace OmniRig
             ini.TryGetValue("RIG2.RIGTYPE", out string type2);
             Rig1 = new Rig(this, 1, type1);
             Rig2 = new Rig(this, 2, type2);
-            replyTimer = new Timer(_ => { ((Rig)Rig1).RaiseReplies(); ((Rig)Rig2).RaiseReplies(); }, null, 200, 200);
+            // A reply waits in its file until an engine with a CustomReply handler takes it.
+            replyTimer = new Timer(_ => { if (CustomReply != null) { ((Rig)Rig1).RaiseReplies(); ((Rig)Rig2).RaiseReplies(); } }, null, 200, 200);
         }
 
         internal void OnParamsChange(int rig, RigParamX param) =>

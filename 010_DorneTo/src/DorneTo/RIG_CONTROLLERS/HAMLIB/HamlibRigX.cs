@@ -61,10 +61,11 @@ namespace DorneTo.RIG_CONTROLLERS.HAMLIB
 
         public void SetSplitMode(long RxFreq, long TxFreq)
         {
+            // Split first, so that the TX frequency goes to the split VFO.
             split = RigParamX.PM_SPLITON;
+            Write(() => Client.SetSplit(true));
             Write(() => Client.SetFrequency(Client.ActiveVfo, RxFreq));
             Write(() => Client.SetSplitTxFrequency(TxFreq));
-            Write(() => Client.SetSplit(true));
         }
     }
 
