@@ -216,6 +216,12 @@ namespace DorneTo.LOGBOOK
             if (b is CheckBox c) c.Checked = v; else ((RadioButton)b).Checked = v;
         }
 
+        // The rates are listed as "22 050 Hz".
+        private void setSampleRate(int rate)
+        {
+            comboBoxAudioSampleRate.SelectedIndex = comboBoxAudioSampleRate.Items.Cast<object>().ToList().FindIndex(x => x.ToString().Replace(" ", "").Replace("Hz", "") == rate.ToString());
+        }
+
         private static void setNumber(NumericUpDown n, decimal v)
         {
             n.Value = Math.Max(n.Minimum, Math.Min(n.Maximum, v));
@@ -385,7 +391,7 @@ namespace DorneTo.LOGBOOK
             xCheckBoxAudioPTT.Checked = Config.ReadBoolValue(rs, "onPTT", false);
             xCheckBoxRecordLoop.Checked = Config.ReadBoolValue(rs, "loop", false);
             comboBoxAudioDev.Text = Config.ReadValue(rs, "device", "");
-            comboBoxAudioSampleRate.SelectedIndex = comboBoxAudioSampleRate.FindString(Config.ReadIntValue(rs, "sampleRate", 22050).ToString());
+            setSampleRate(Config.ReadIntValue(rs, "sampleRate", 22050));
             comboBoxBitRate.SelectedIndex = Math.Max(0, comboBoxBitRate.FindStringExact(Config.ReadValue(rs, "bitrate", "96")));
             setNumber(numericUpDownAudioBuffer, Config.ReadIntValue(rs, "bufferSeconds", 4));
             setNumber(numericUpDownAudioLimit, Config.ReadIntValue(rs, "sizeLimitGB", 2));
@@ -596,7 +602,7 @@ namespace DorneTo.LOGBOOK
             Config.WriteValue(rs, "onPTT", xCheckBoxAudioPTT.Checked);
             Config.WriteValue(rs, "loop", xCheckBoxRecordLoop.Checked);
             Config.WriteValue(rs, "device", comboBoxAudioDev.Text);
-            if (comboBoxAudioSampleRate.SelectedIndex > -1) Config.WriteValue(rs, "sampleRate", comboBoxAudioSampleRate.Text.Replace("Hz", "").Trim());
+            if (comboBoxAudioSampleRate.SelectedIndex > -1) Config.WriteValue(rs, "sampleRate", comboBoxAudioSampleRate.Text.Replace("Hz", "").Replace(" ", ""));
             if (comboBoxBitRate.SelectedIndex > -1) Config.WriteValue(rs, "bitrate", comboBoxBitRate.Text);
             Config.WriteValue(rs, "bufferSeconds", (int)numericUpDownAudioBuffer.Value);
             Config.WriteValue(rs, "sizeLimitGB", (int)numericUpDownAudioLimit.Value);

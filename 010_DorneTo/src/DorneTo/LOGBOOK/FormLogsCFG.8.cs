@@ -902,7 +902,7 @@ namespace DorneTo.LOGBOOK
 
         private void xButtonDefaults_Click(object sender, EventArgs e)
         {
-            comboBoxAudioSampleRate.SelectedIndex = comboBoxAudioSampleRate.FindString("22050");
+            setSampleRate(22050);
             comboBoxBitRate.SelectedIndex = comboBoxBitRate.FindStringExact("96");
             setNumber(numericUpDownAudioBuffer, 4);
             setNumber(numericUpDownAudioLimit, 2);

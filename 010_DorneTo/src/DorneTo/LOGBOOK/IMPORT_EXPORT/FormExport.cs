@@ -22,8 +22,7 @@ namespace DorneTo.LOGBOOK.IMPORT_EXPORT
             AfterInit(components);
             xButtonClose.Text = LANG.Lang.CLOSE;
             xRadioButtonSelected.Enabled = !all;
-            xRadioButtonSelected.Checked = !all && fLogs.dataGridView1.SelectedRows.Count > 0;
-            xRadioButtonAll.Checked = !xRadioButtonSelected.Checked;
+            xRadioButtonAll.Checked = true;
             xTextFile.Text = Path.Combine(PROCKI.exePath, "logBook_" + DateTime.Now.ToString("yyyyMMdd_HHmm") + ".adi");
         }
 
