@@ -101,6 +101,8 @@ namespace LOGBOOK
                     cfg(CFG_TABS.LOG_BOOK);
                     panelConfig.Visible = false;
                 }
+                // An ADIF file given on the command line opens the import.
+                if (Program.haveAdif) xButtonImport_Click(null, null);
             }
             catch (Exception ex)
             {
