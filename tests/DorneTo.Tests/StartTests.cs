@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -91,5 +92,55 @@ public class StartTests
         }
         Config.Open();
         Assert.Equal("", new LogBook().callSign);
+    }
+
+    /// <summary>
+    /// An exception thrown in a window's handler reaches the crash dialog through
+    /// Program.Application_ThreadException, hooked as Form1_RIG hooks it; Ignore goes on.
+    /// </summary>
+    [Fact]
+    public void AnExceptionInAHandlerReachesTheCrashDialog()
+    {
+        DorneToStart.Once();
+        string shown = null;
+        var hook = new System.Threading.ThreadExceptionEventHandler(Program.Application_ThreadException);
+        Application.ThreadException += hook;
+        try
+        {
+            using (var form = new Form())
+            using (var watch = new Timer { Interval = 100 })
+            {
+                // The window's first paint fails; its message goes through the message loop as
+                // a click's does.
+                bool thrown = false;
+                form.Paint += (s, e) =>
+                {
+                    if (thrown) return;
+                    thrown = true;
+                    throw new InvalidOperationException("fault in a handler");
+                };
+                int ticks = 0;
+                watch.Tick += (s, e) =>
+                {
+                    var crash = Application.OpenForms.OfType<CriticalException>().FirstOrDefault(f => f.Visible);
+                    if (crash != null)
+                    {
+                        shown = DorneToStart.Find<TextBox>(crash, "textBoxErr").Text;
+                        DorneToStart.Find<XButton>(crash, "xButtonIgnore").PerformClick();
+                        return;
+                    }
+                    // Closed from the window's own loop, once the dialog's loop has ended.
+                    if (shown != null || ++ticks > 100) { watch.Stop(); form.Close(); }
+                };
+                watch.Start();
+                Application.Run(form);
+            }
+        }
+        finally
+        {
+            Application.ThreadException -= hook;
+        }
+        Assert.Contains("fault in a handler", shown);
+        Assert.Contains("IGNORED BY USER", File.ReadAllText(Log.getLogFileName()));
     }
 }
