@@ -54,9 +54,16 @@ public class ServicesTests
         return new LogBook.logElement(v);
     }
 
+    /// <summary>
+    /// Waits up to 5 s, pumping the window messages that the clients' awaits continue on.
+    /// </summary>
     private static void waitFor(Func<bool> done)
     {
-        for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(50);
+        for (int i = 0; i < 100 && !done(); i++)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            Thread.Sleep(50);
+        }
     }
 
     [Fact]
@@ -244,13 +251,13 @@ public class ServicesTests
         DorneToStart.Once();
         var k = new clusters(null) { joinMethod = joinType.ignoreAndNoJoin };
         k.ClearBuffer();
-        k.addToDXList("DL1XX", "14025.0", "K1ABC", "cq", "2024-05-01 12:00", false);
-        k.addToDXList("OK1AB", "14026.0", "K1ABC", "599", "2024-05-01 12:01", false);
+        k.addToDXList("DL1XX", "14025.0", "K1ABC", "cq", "2024-05-01 12:00");
+        k.addToDXList("OK1AB", "14026.0", "K1ABC", "599", "2024-05-01 12:01");
         Assert.Equal(2, k.dx.Count);
         k.ClearBuffer();
         k.joinMethod = joinType.callSign;
-        k.addToDXList("DL1XX", "14025.0", "K1ABC", "cq", "2024-05-01 12:00", false);
-        k.addToDXList("OK1AB", "14026.0", "K1ABC", "599", "2024-05-01 12:01", false);
+        k.addToDXList("DL1XX", "14025.0", "K1ABC", "cq", "2024-05-01 12:00");
+        k.addToDXList("OK1AB", "14026.0", "K1ABC", "599", "2024-05-01 12:01");
         Assert.Equal("OK1AB", k.dx.Single().spotter);
     }
 
