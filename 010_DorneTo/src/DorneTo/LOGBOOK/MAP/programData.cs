@@ -68,8 +68,9 @@ namespace DorneTo.LOGBOOK.MAP
     }
 
     /// <summary>
-    /// The POTA parks, from DATA\pota.csv: a header line, then reference, name, locationDesc,
-    /// latitude, longitude, grid, attempts, activations, qsos (the columns of POTA's park list).
+    /// The POTA parks, from DATA\pota.csv (POTA's park list); its header line names the columns:
+    /// reference, name, locationDesc, latitude, longitude, grid and, when given, attempts,
+    /// activations, qsos.
     /// </summary>
     public class potaParks
     {
@@ -93,17 +94,18 @@ namespace DorneTo.LOGBOOK.MAP
             try
             {
                 if (!File.Exists(fileName)) return;
-                bool header = true;
+                List<string> head = null;
                 foreach (string line in File.ReadLines(fileName))
                 {
-                    if (header) { header = false; continue; }
                     if (string.IsNullOrWhiteSpace(line)) continue;
                     List<string> c = programCsv.split(line);
-                    while (c.Count < 9) c.Add("");
-                    int.TryParse(c[6], out int att);
-                    int.TryParse(c[7], out int act);
-                    int.TryParse(c[8], out int q);
-                    var p = new potaPark(c[0], c[1], c[2], programCsv.dbl(c[3]), programCsv.dbl(c[4]), c[5], att, act, q);
+                    if (head == null) { head = c; continue; }
+                    Func<string, string> col = n => { int i = head.FindIndex(h => h.Equals(n, StringComparison.OrdinalIgnoreCase)); return i >= 0 && i < c.Count ? c[i] : ""; };
+                    int.TryParse(col("attempts"), out int att);
+                    int.TryParse(col("activations"), out int act);
+                    int.TryParse(col("qsos"), out int q);
+                    var p = new potaPark(col("reference"), col("name"), col("locationDesc"), programCsv.dbl(col("latitude")), programCsv.dbl(col("longitude")), col("grid"), att, act, q);
+                    if (string.IsNullOrEmpty(p.parkCode)) continue;
                     if (!index.ContainsKey(p.parkCode)) index.Add(p.parkCode, Parks.Count);
                     Parks.Add(p);
                 }
