@@ -706,7 +706,7 @@ namespace DorneTo {
                     case TRXModels.IC_7300:
                         switch (f.selectedButton) {
                             case 1: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.MIC_USB, 128, 128); break;
-                            case 2: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.MIC_USB, 128, 128); break;
+                            case 2: icom.setDataMod(currentRig, ICOM_OMNIRIG.DataMods.USB, ICOM_OMNIRIG.DataMods.MIC, 128, 128); break;
                             case 3: new FormIcomDataMods(this).ShowDialog(); break;
                         }
                         break;
