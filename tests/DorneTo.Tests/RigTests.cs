@@ -116,8 +116,19 @@ public class RigTests
         TRX_OMNIRIG.currentRig = TRXRig.RIG1;
         var f = new Form1_RIG();
         f.Show();
+        // xunit runs the tests on changing threads, and Mono's WinForms context posts to the
+        // thread that used it first: the window's awaits come back through the window instead.
+        SynchronizationContext.SetSynchronizationContext(new WindowContext(f));
         Assert.True(WaitFor(() => f.currentRig != null && f.currentRig.Status == RigStatusX.ST_ONLINE && f.yaesu != null));
         return f;
+    }
+
+    sealed class WindowContext : SynchronizationContext
+    {
+        readonly Control window;
+        public WindowContext(Control window) { this.window = window; }
+        public override void Post(SendOrPostCallback d, object state) { window.BeginInvoke(d, state); }
+        public override void Send(SendOrPostCallback d, object state) { window.Invoke(d, state); }
     }
 
     static void Close(Form1_RIG f)

@@ -101,6 +101,13 @@ namespace DorneTo.LOGBOOK
                 e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 e.Graphics.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
+                // Mono's printer draws text in points whatever the page unit, boxes in 1/100 inch
+                // (as in QuanoTro's grid printing): in points scaled by 0.72 both meet.
+                if (Type.GetType("Mono.Runtime") != null && !printDocument1.PrintController.IsPreview)
+                {
+                    e.Graphics.PageUnit = GraphicsUnit.Point;
+                    e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
+                }
 
                 using (Font titleFont = new Font(Font.FontFamily, Font.Size + 4, FontStyle.Bold))
                 {
