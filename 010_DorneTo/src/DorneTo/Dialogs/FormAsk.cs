@@ -53,8 +53,10 @@ namespace DorneTo
                 panelButtons.Controls.Add(b);
             }
             panelButtons.Controls.Add(buttonCancel);
-            // One row of 34 px plus the 6 px margins per button, under the title.
-            ClientSize = new Size(410, labelTitle.Height + panelButtons.Padding.Vertical + panelButtons.Controls.Count * 40);
+            // One row of 34 px plus the 6 px margins per button, under the title; on a screen too
+            // low for all of them the buttons scroll.
+            ClientSize = new Size(410, Math.Min(labelTitle.Height + panelButtons.Padding.Vertical + panelButtons.Controls.Count * 40,
+                Screen.PrimaryScreen.WorkingArea.Height - (Height - ClientSize.Height)));
             buttonCancel.Text = buttonCancel.TextLarge = LANG.Lang.CANCEL;
             AfterInit(components, true, DarkStyle.defaultStyle);
             StartPosition = FormStartPosition.CenterScreen;
