@@ -647,7 +647,7 @@ namespace DorneTo {
 
         internal void TRXConfigPanelToolStripMenuItem_Click(object sender, EventArgs e) {
             // The panel and the SWR timer are refreshed only after the config is confirmed; a new
-            // controller starts the rig again.
+            // controller or rigctld address starts the rig again.
             FormTRXConfig config = new FormTRXConfig(this);
             if (config.ShowDialog() == DialogResult.OK) {
                 showTRXBox(ShowTRXPanelToolStripMenuItem.Checked);

@@ -194,7 +194,7 @@ namespace DorneTo.LOGBOOK
 
         private void xButtonTRXConfig_Click(object sender, EventArgs e)
         {
-            if (fLogs.f != null) new FormTRXConfig(fLogs.f).ShowDialog(this);
+            fLogs.f?.TRXConfigPanelToolStripMenuItem_Click(sender, e);
         }
 
         private void xCheckBoxHideProgram_CheckedChanged(object sender, EventArgs e)

@@ -106,7 +106,8 @@ namespace DorneTo
             TRX_OMNIRIG.SAVE();
 
             RIG_CONTROLLER controller = radioHamlib.Checked ? RIG_CONTROLLER.HAMLIB : radioOmnirig.Checked ? RIG_CONTROLLER.OMNIRIG : RIG_CONTROLLER.NONE;
-            controllerChanged = controller != rigs.currentRigController;
+            controllerChanged = controller != rigs.currentRigController ||
+                (controller == RIG_CONTROLLER.HAMLIB && (hamlib.clientIP != textIP.Text.Trim() || hamlib.clientPort != textPort.Text.Trim()));
             rigs.currentRigController = controller;
             rigs.SAVE();
 
@@ -147,11 +148,11 @@ namespace DorneTo
             add(new Label(), "labelModel", "Model", 150, 44, 160);
             add(new Label(), "labelCIV", "Icom CI-V TRX / PC", 320, 44, 160);
             add(new Label(), "labelRig1", "Rig 1:", 12, 70, 130);
-            comboModel1 = add(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "comboModel1", "", 150, 70, 160);
+            comboModel1 = add(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Tag = "Ignore" }, "comboModel1", "", 150, 70, 160);
             textTRX1 = add(new TextBox(), "textTRX1", "", 320, 70, 45);
             textPC1 = add(new TextBox(), "textPC1", "", 370, 70, 45);
             add(new Label(), "labelRig2", "Rig 2:", 12, 100, 130);
-            comboModel2 = add(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, "comboModel2", "", 150, 100, 160);
+            comboModel2 = add(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Tag = "Ignore" }, "comboModel2", "", 150, 100, 160);
             textTRX2 = add(new TextBox(), "textTRX2", "", 320, 100, 45);
             textPC2 = add(new TextBox(), "textPC2", "", 370, 100, 45);
             checkSWR = add(new CheckBox(), "checkSWR", "Read SWR", 12, 136, 130);
