@@ -52,6 +52,7 @@ namespace DorneTo
                     // already running, so a second daemon is not launched against the same port.
                     if (!sprawdzProces("rigctld")) HamlibStarterWndProcs.SendStringCommand("FAST_INIT", true);
                 }
+                DISPOSE_HAMLIBENGINE();
                 currentRig = new HamlibRigX(cfg);
                 labelRig.Text = LANG.Lang.formatText(this, "labelRigConnecting", "Connectting to {0}", String.IsNullOrEmpty(cfg.Alias) ? cfg.clientIP : cfg.Alias);
                 // skipTimer is set to 2 so the frequency timer skips its next ticks while the new
@@ -433,8 +434,8 @@ namespace DorneTo
         }
 
         /// <summary>
-        /// Only clears the reference when the current rig is a Hamlib rig, so an OmniRig rig is
-        /// left alone.
+        /// Stops the rigctld client and clears the reference only when the current rig is a Hamlib
+        /// rig, so an OmniRig rig is left alone.
         /// </summary>
         private void DISPOSE_HAMLIBENGINE()
         {
@@ -442,6 +443,7 @@ namespace DorneTo
             {
                 if (currentRig != null && currentRig is HamlibRigX)
                 {
+                    _ = ((HamlibRigX)currentRig).Client.StopAsync();
                     currentRig = null;
 
                 }
