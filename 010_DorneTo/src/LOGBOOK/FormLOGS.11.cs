@@ -94,6 +94,8 @@ namespace LOGBOOK
                 checkContestValues();
                 initProgramsInfo();
                 F2();
+                // The settings' "Check for updates" (FormLOGS/checkUpdates) runs the check once.
+                if (Config.ReadBoolValue(sect, "checkUpdates", true)) timerUpdates.Start();
                 if (showCFG)
                 {
                     panelConfig.Visible = true;
