@@ -45,6 +45,8 @@ namespace LOGBOOK
         {
             try
             {
+                // The grid takes the scheme's colours, which its duplicate marking pairs with.
+                VisualStyles.SetDarkDataGridMode(dataGridView1);
                 loadSettings();
                 myFields.LOAD();
                 loadModes();
