@@ -122,6 +122,7 @@ namespace LOGBOOK
                 xButtonSaveDefs_Click(null, null);
                 saveSettings();
                 closeTasks(true);
+                recorder?.Dispose();
                 addsClose();
             }
             catch (Exception ex)
