@@ -255,8 +255,19 @@ namespace LOGBOOK
             else if (e.KeyCode == Keys.F5) buttonRefresh_Click(null, null);
             else if (e.KeyCode == Keys.Escape && panelFind.Visible) xButtonCloseFind_Click(null, null);
             else if (e.KeyCode == Keys.Delete && dataGridView1.Focused) dataGridView1_KeyDown(dataGridView1, e);
-            else return;
+            else if (!menuShortcut(contextMenuStripMenu, e.KeyData)) return;
             e.Handled = true;
+        }
+
+        /// <summary>
+        /// The Menu's shortcuts (Ctrl+M, Ctrl+E, F11...): the menu belongs to no control, so
+        /// WinForms hands them no key; the shown, enabled item with the key is clicked.
+        /// </summary>
+        private bool menuShortcut(ContextMenuStrip menu, Keys keys)
+        {
+            foreach (ToolStripItem i in menu.Items)
+                if (i is ToolStripMenuItem m && m.ShortcutKeys == keys && m.Available && m.Enabled) { m.PerformClick(); return true; }
+            return false;
         }
 
         private void FormPOTA_KeyUp(object sender, KeyEventArgs e)
