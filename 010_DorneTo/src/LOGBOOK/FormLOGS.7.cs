@@ -723,7 +723,9 @@ namespace LOGBOOK
             }
             catch (Exception e)
             {
-                Log.AddException(e);
+                // Logged once, like the warning: where user32 is absent it fails on every tick.
+                if (!gdiWarnLogged) Log.AddException(e);
+                gdiWarnLogged = true;
             }
 
         }
