@@ -257,11 +257,13 @@ namespace LOGBOOK
         private void dataGridView1_MouseUp(object sender, MouseEventArgs e)
         {
             // inCell is set only by the cell handler. A mouse up that reaches this handler without
-            // it clears the remembered cell, so menu actions then do nothing.
+            // it clears the remembered cell, so menu actions then do nothing. A right click below
+            // the rows (an empty logbook has none) opens the menu too, for Paste.
             if (!inCell)
             {
                 rowIndex = -1;
                 colIndex = -1;
+                if (e.Button == MouseButtons.Right) DorneTo.Program.ShowContextSafe(contextMenuStrip1);
             }
             inCell = false;
         }
