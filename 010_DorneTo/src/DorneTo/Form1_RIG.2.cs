@@ -508,6 +508,7 @@ namespace DorneTo
             cameraModuleToolStripMenuItem.Enabled=status;
             buttonVFO_A.Led_Checked = status;
             panelBands.Enabled = status;
+            panelFrequency.Enabled = status;
             if(status)
             {
                 buttonTRX_LOAD_VALUES.Width = buttonMenu.Right - button500.Left;
