@@ -244,7 +244,7 @@ namespace DorneTo.LOGBOOK.CLASSES
 
                         adif = ta.fillItem(tpl, actualQso, true, fLogs.book.timeInUTC, adiff.FrequencyType.MHz, contest).Replace("\r", "").Replace("\n", " ").Trim();
 
-                        string post = "KEY=" + apiKey + "&ACTION=INSERT&ADIF=" + adif.Trim();
+                        string post = "KEY=" + apiKey + "&ACTION=INSERT&ADIF=" + Uri.EscapeDataString(adif.Trim());
 
                         // wait for a while...
                         System.Threading.Thread.Sleep(25);
