@@ -831,7 +831,7 @@ namespace DorneTo
             // the rig is left untouched and the cleaned mode text is returned.
             mode = mode.ToUpper().Trim();
 
-            freq = PROCKI.ConvDotToDecimalSep(freq).ToUpper().Trim();
+            freq = PROCKI.ConvDotToDecimalSep(freq).Replace(" ", "").ToUpper().Trim();
             string tx = freq.Replace("MHZ", "").Replace("KHZ", "").Replace(")", "").Replace("(", "").Trim();
             if (!string.IsNullOrEmpty(tx))
             {

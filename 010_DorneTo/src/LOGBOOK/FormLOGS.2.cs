@@ -385,8 +385,8 @@ namespace LOGBOOK
         internal long updateFrequency(string freq)
         {
             // The decimal separator is converted before parsing so that TryParse reads "14.074"
-            // the same way under every culture.
-            freq = PROCKI.ConvDotToDecimalSep(freq).ToUpper().Trim();
+            // the same way under every culture; the lists' digit-group spaces ("14 025") are dropped.
+            freq = PROCKI.ConvDotToDecimalSep(freq).Replace(" ", "").ToUpper().Trim();
             
             string c0 = freq.Replace("MHZ", "").Replace("KHZ", "").Replace(")", "").Replace("(", "").Trim();
 
