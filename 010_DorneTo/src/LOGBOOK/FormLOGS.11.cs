@@ -96,6 +96,8 @@ namespace LOGBOOK
                 checkContestValues();
                 initProgramsInfo();
                 F2();
+                // "Use Telnet clusters" connects the clusters in use (not in no-internet mode).
+                if (klastry.useTelnetClusters && !Form1_RIG.lockClusters) klastry.RUN_ALL(book.callSign);
                 // The settings' "Check for updates" (FormLOGS/checkUpdates) runs the check once.
                 if (Config.ReadBoolValue(sect, "checkUpdates", true)) timerUpdates.Start();
                 if (showCFG)
@@ -152,6 +154,7 @@ namespace LOGBOOK
                 timerClock.Stop();
                 timerQRZLOTW.Stop();
                 stopUDP();
+                klastry.STOP_ALL();
             }
             else startTimerAutoRefresh();
         }
