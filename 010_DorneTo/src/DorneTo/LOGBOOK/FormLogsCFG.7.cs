@@ -177,7 +177,7 @@ namespace DorneTo.LOGBOOK
         {
             (checkBoxColorize, "colorizeDuplicates", true), (checkBoxFlags, "useFlags", true), (xCheckBoxHideProgram, "hidePrograms", false),
             (xCheckBoxSpeeling, "helpSpelling", false), (xCheckBoxSolarActivity, "pictureBoxInfoVisible", true), (checkBoxCheckDateTime, "checkLastQSODateAndTime", true),
-            (checkBoxMapOnTop, "mapAlwaysOnTop", false), (radioButtonField, "fieldMode", false), (checkBoxMapEnable, "mapEnable", true),
+            (checkBoxMapOnTop, "mapAlwaysOnTop", false), (radioButtonField, "fieldMode", false), (checkBoxMapEnable, "mapEnable", false),
             (checkBoxMapGrid, "mapOnGridClick", true), (checkBoxMapSync, "mapSync", false), (checkBoxAutoShowMap, "autoShowMap", false),
             (checkBoxMapAutoDetails, "autoShowMapQSODetail", false), (checkBoxUseEmail, "useEmails", true), (xCheckBoxWSJTXadvancedLogs, "advancedWSJTXLogs", false),
             (xCheckBoxWSJTXLessWindowsFocus, "lessWindowsFocus", false), (checkBoxLogBookSelect, "logBookSelect", false), (checkBoxRunFirstOnDay, "runFirstOnDay", false),

@@ -52,7 +52,8 @@ namespace DorneTo.LOGBOOK.MAP
         /// <summary>
         /// Puts the distance in km on button (its Tag gets the bearings, " / " separated) when both
         /// locators are valid, and shows both points on the map when the map is enabled and the
-        /// user clicked or showMap is set. False without two valid locators.
+        /// user clicked, or showMap is set and the settings show the map automatically
+        /// (autoShowMap). False without two valid locators.
         /// </summary>
         public bool distanceClick(Form owner, XText myGrid, XText theirGrid, Control button, bool clicked, bool distanceOnly, bool mapEnable, bool showMap)
         {
@@ -71,7 +72,7 @@ namespace DorneTo.LOGBOOK.MAP
             button.Tag = " / " + LANG.Lang.getText("FormLOGS", "Azimuth", "Azimuth") + ": " + az.ToString("0") + "°" +
                          " / " + LANG.Lang.getText("FormLOGS", "BackAzimuth", "Back azimuth") + ": " + back.ToString("0") + "°" +
                          " / " + (km * 0.621371).ToString("0", CultureInfo.InvariantCulture) + " mi";
-            if (!distanceOnly && mapEnable && (clicked || showMap))
+            if (!distanceOnly && mapEnable && (clicked || (showMap && fLogs.autoShowMap)))
             {
                 FormQSOMap m = getMap();
                 m.setPoint("2", lat1, lon1, myGrid.Text.Trim().ToUpper());
