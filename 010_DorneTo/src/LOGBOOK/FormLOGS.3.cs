@@ -263,7 +263,7 @@ namespace LOGBOOK
             {
                 rowIndex = -1;
                 colIndex = -1;
-                if (e.Button == MouseButtons.Right) DorneTo.Program.ShowContextSafe(contextMenuStrip1);
+                if (e.Button == MouseButtons.Right && dataGridView1.HitTest(e.X, e.Y).Type == DataGridViewHitTestType.None) DorneTo.Program.ShowContextSafe(contextMenuStrip1);
             }
             inCell = false;
         }
