@@ -539,8 +539,8 @@ namespace DorneTo
             var path = PROCKI.exePathB + "BrimeNix.exe";
             string lang = LANG.Lang.currentLanguage;
             // The hub gets "buildIn" instead of a language name when the built-in language is
-            // active.
-            if (LANG.Lang.isBuildInLanguage) lang = "buildIn";
+            // active, also when no language is set (Mono's invariant culture has no name).
+            if (LANG.Lang.isBuildInLanguage || string.IsNullOrEmpty(lang)) lang = "buildIn";
 
             if (notRunning(path))
                 SafeProcessStart.StartProcess(path, lang);
