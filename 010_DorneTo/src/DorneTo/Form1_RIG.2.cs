@@ -175,6 +175,8 @@ namespace DorneTo
             timerHamlibStatus.Stop();
 
             lastRigErrorStatus = "";
+            // A new attempt (e.g. Retry after a failed OmniRig start) starts without the old error.
+            rigController.initializeError = false;
             if (!first) showHideOptions(true);
             
             labelRig.Left = panelFrequency.Left;
