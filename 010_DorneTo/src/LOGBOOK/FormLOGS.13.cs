@@ -29,7 +29,7 @@ namespace LOGBOOK
             // The ABR presets are numbered by their bit rate in kbit/s.
             recordBitrate = int.TryParse(Config.ReadValue(recSect, "bitrate", "96"), out int kbps) ? (LAMEPreset)kbps : LAMEPreset.ABR_96;
             // The tab's limit (at least 2, as the recorder's) is the recorder's time limit in minutes.
-            recordTimeLimit = Config.ReadIntValue(recSect, "sizeLimitGB", 2);
+            recordTimeLimit = Config.ReadIntValue(recSect, "timeLimit", 2);
             recordByButton = Config.ReadBoolValue(recSect, "onButton", true);
             recordByEnterKey = Config.ReadBoolValue(recSect, "onEnter", false);
             recordLoop = Config.ReadBoolValue(recSect, "loop", false);

@@ -656,7 +656,7 @@ namespace DorneTo.LOGBOOK
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(34, 20);
             this.label8.TabIndex = 144;
-            this.label8.Text = "GB";
+            this.label8.Text = "min";
             this.numericUpDownAudioLimit.Location = new System.Drawing.Point(387, 306);
             this.numericUpDownAudioLimit.Minimum = new decimal(new int[] {
             2,

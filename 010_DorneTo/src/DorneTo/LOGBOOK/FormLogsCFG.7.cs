@@ -394,7 +394,7 @@ namespace DorneTo.LOGBOOK
             setSampleRate(Config.ReadIntValue(rs, "sampleRate", 22050));
             comboBoxBitRate.SelectedIndex = Math.Max(0, comboBoxBitRate.FindStringExact(Config.ReadValue(rs, "bitrate", "96")));
             setNumber(numericUpDownAudioBuffer, Config.ReadIntValue(rs, "bufferSeconds", 4));
-            setNumber(numericUpDownAudioLimit, Config.ReadIntValue(rs, "sizeLimitGB", 2));
+            setNumber(numericUpDownAudioLimit, Config.ReadIntValue(rs, "timeLimit", 2));
             xTextAudioFileName.Text = Config.ReadValue(rs, "fileName", "#DATETIME#_#THEIR_CALLSIGN#_#FREQKHZ#kHz");
 
             // Wine
@@ -605,7 +605,7 @@ namespace DorneTo.LOGBOOK
             if (comboBoxAudioSampleRate.SelectedIndex > -1) Config.WriteValue(rs, "sampleRate", comboBoxAudioSampleRate.Text.Replace("Hz", "").Replace(" ", ""));
             if (comboBoxBitRate.SelectedIndex > -1) Config.WriteValue(rs, "bitrate", comboBoxBitRate.Text);
             Config.WriteValue(rs, "bufferSeconds", (int)numericUpDownAudioBuffer.Value);
-            Config.WriteValue(rs, "sizeLimitGB", (int)numericUpDownAudioLimit.Value);
+            Config.WriteValue(rs, "timeLimit", (int)numericUpDownAudioLimit.Value);
             Config.WriteValue(rs, "fileName", xTextAudioFileName.Text.Trim());
 
             // Wine
