@@ -106,6 +106,7 @@ public class ServicesTests
             logs.book.log.Clear();
             logs.qrz = new QRZ { apiKey = "KEY1" };
             logs.book.log.Add(qso("DL1XX", "20m", "SSB"));
+            logs.book.log[0].theirComments = "59+20 & QSB";
 
             Func<bool> send = () =>
             {
@@ -125,6 +126,7 @@ public class ServicesTests
             Assert.True(logs.book.log[0].sendedToQRZ);
             string fetched = FenviMex.HTTP.POST(s.Url("/qrzapi"), "KEY=KEY1&ACTION=FETCH", "test");
             Assert.StartsWith("RESULT=OK&COUNT=1&", fetched);
+            Assert.Contains("59+20 &amp; QSB", fetched); // the form body is URL-encoded
 
             logs.qrz.apiKey = "WRONG";
             logs.book.log[0].sendedToQRZ = false;
