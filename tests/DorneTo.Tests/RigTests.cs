@@ -196,6 +196,30 @@ public class RigTests
     }
 
     [Fact]
+    public void RetryAfterAFailedOmniRigStartTunesAgain()
+    {
+        Form1_RIG f = MainWindow(TRXModels.FT_991A);
+        string folder = standIn, file = standIn + ".file";
+        try
+        {
+            // The stand-in can't make its folder where a file stands, so this start fails.
+            Config.WriteValue(Form1_RIG.sect, "ignoreBigError", true);
+            File.WriteAllText(file, "");
+            Environment.SetEnvironmentVariable("OMNIRIG_DIR", file);
+            Call(f, "initializeRIG", false);
+            Assert.True(WaitFor(() => f.rigController.initializeError && f.currentRig == null));
+
+            Environment.SetEnvironmentVariable("OMNIRIG_DIR", folder);
+            Call(f, "timerRetry_Tick", null, EventArgs.Empty);
+            Assert.True(WaitFor(() => f.currentRig != null && f.frequency == 14200000));
+            Call(f, "button500_Click", null, EventArgs.Empty);
+            Assert.Equal(14200500, f.currentRig.FreqA);
+            Assert.True(Field<Panel>(f, "panelFrequency").Enabled);
+        }
+        finally { File.Delete(file); Close(f); }
+    }
+
+    [Fact]
     public void TransponderOffsetAndDopplerStepReachTheRig()
     {
         Form1_RIG f = MainWindow(TRXModels.FT_991A);
