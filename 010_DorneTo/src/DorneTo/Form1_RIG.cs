@@ -683,28 +683,9 @@ namespace DorneTo
             return acces;
         }
 
-        private bool isBetterThanWindows7()
-        {
-            try
-            {
-                string winVersion = win_version.WinVersion.windowsName();
-                Log.Add("Win Version: " + winVersion);
-
-                // Spaces are removed and the text uppercased, so "Windows 7 Professional" matches. An
-                // empty or unreadable name counts as newer than Windows 7.
-                if (!string.IsNullOrEmpty(winVersion))
-                    return (winVersion.Replace(" ", "").ToUpper().IndexOf("WINDOWS7") < 0);
-            }
-            catch
-            {
-            }
-
-            return (true);
-        }
-
         /// <summary>
-        /// Called when the logbook, as the main window, closes: counts the starts and, at most once
-        /// in 30 days and 10 starts, asks for support.
+        /// Called when the logbook, as the main window, closes: counts those closes and, at most once
+        /// in 30 days and 10 closes, asks for support.
         /// </summary>
         public void ShowCoffeeInfo()
         {

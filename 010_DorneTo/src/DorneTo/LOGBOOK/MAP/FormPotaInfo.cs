@@ -137,31 +137,16 @@ namespace DorneTo.LOGBOOK.MAP
     }
 
     /// <summary>
-    /// One park's info text; its name is also the language section of the park texts.
+    /// Its name is the language section of the park texts.
     /// </summary>
     public class FormPotaInfo : BaseForm
     {
-        public FormPotaInfo(string text)
-        {
-            Name = "FormPotaInfo";
-            ClientSize = new Size(460, 360);
-            Controls.Add(FormShortPotaInfo.textBox(text));
-            LANG.Lang.setLanguage(this, null);
-        }
     }
 
     /// <summary>
-    /// One summit's (or WWFF or custom reference's) info text; its name is also the language
-    /// section of those texts.
+    /// Its name is the language section of the summit, WWFF and custom reference texts.
     /// </summary>
     public class FormSotaInfo : BaseForm
     {
-        public FormSotaInfo(string text)
-        {
-            Name = "FormSotaInfo";
-            ClientSize = new Size(460, 400);
-            Controls.Add(FormShortPotaInfo.textBox(text));
-            LANG.Lang.setLanguage(this, null);
-        }
     }
 }
