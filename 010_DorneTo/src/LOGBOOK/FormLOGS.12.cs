@@ -410,15 +410,20 @@ namespace LOGBOOK
             {
                 int id = c.ID;
                 var item = new ToolStripMenuItem(c.ToString() + " [" + klastry.isConnected(id).ToString() + "]") { Enabled = c.useThisTelnetCluster };
-                item.Click += (s, a) =>
-                {
-                    if (ftc != null && !ftc.IsDisposed) ftc.Close();
-                    ftc = new FormTelnet(klastry, id);
-                    Program.ShowForm(ftc, (int)Program.showF.center, false, this);
-                };
+                item.Click += (s, a) => showTelnet(id, this);
                 clustersListToolStripMenuItem.DropDownItems.Add(item);
             }
             clustersListToolStripMenuItem.Enabled = klastry.listaKlastrow.Count > 0;
+        }
+
+        /// <summary>
+        /// Opens the console of one cluster; it is the one that updateTelnetString writes to.
+        /// </summary>
+        internal void showTelnet(int id, Form owner)
+        {
+            if (ftc != null && !ftc.IsDisposed) ftc.Close();
+            ftc = new FormTelnet(klastry, id);
+            Program.ShowForm(ftc, (int)Program.showF.center, false, owner);
         }
 
         #endregion

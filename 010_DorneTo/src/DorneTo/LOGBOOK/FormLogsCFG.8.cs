@@ -577,8 +577,7 @@ namespace DorneTo.LOGBOOK
         {
             int i = checkedListBoxClusters.SelectedIndex;
             if (i < 0 || i >= fLogs.klastry.listaKlastrow.Count) return;
-            fLogs.klastry.updateToMainForm = true;
-            Program.ShowForm(new FormTelnet(fLogs.klastry, i), (int)Program.showF.center, false, this);
+            fLogs.showTelnet(i, this);
         }
 
         /// <summary>
