@@ -308,7 +308,7 @@ def main():
     p.add_argument("--port", type=int, default=8089)
     p.add_argument("--user", default="")
     p.add_argument("--password", default="")
-    p.add_argument("--subscription", default="2030-12-31 23:59:59")
+    p.add_argument("--subscription", default="non-subscriber")
     p.add_argument("--calls", default="")
     p.add_argument("--qrz-key", default="")
     p.add_argument("--hrd-user", default="")

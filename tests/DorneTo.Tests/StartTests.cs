@@ -95,50 +95,44 @@ public class StartTests
     }
 
     /// <summary>
-    /// An exception thrown in a window's handler reaches the crash dialog through
-    /// Program.Application_ThreadException, hooked as Form1_RIG hooks it; Ignore goes on.
+    /// An exception thrown in a handler of the main window reaches the crash dialog through
+    /// Program.Application_ThreadException, which Form1_RIG hooks; Ignore goes on.
     /// </summary>
     [Fact]
     public void AnExceptionInAHandlerReachesTheCrashDialog()
     {
-        DorneToStart.Once();
+        DorneToStart.FreshConfig();
+        Config.WriteValue(Form1_RIG.sect, "aboutMain2", false);
+        Config.WriteValue(Form1_RIG.sect, "disableSplashScreen", true);
+        Config.WriteValue(Form1_RIG.sect, "logWithMyWindow", false);
         string shown = null;
-        var hook = new System.Threading.ThreadExceptionEventHandler(Program.Application_ThreadException);
-        Application.ThreadException += hook;
-        try
+        using (var form = new Form1_RIG())
+        using (var watch = new Timer { Interval = 100 })
         {
-            using (var form = new Form())
-            using (var watch = new Timer { Interval = 100 })
+            // The window's first paint fails; its message goes through the message loop as a
+            // click's does.
+            bool thrown = false;
+            form.Paint += (s, e) =>
             {
-                // The window's first paint fails; its message goes through the message loop as
-                // a click's does.
-                bool thrown = false;
-                form.Paint += (s, e) =>
+                if (thrown) return;
+                thrown = true;
+                throw new InvalidOperationException("fault in a handler");
+            };
+            int ticks = 0;
+            watch.Tick += (s, e) =>
+            {
+                var crash = Application.OpenForms.OfType<CriticalException>().FirstOrDefault(f => f.Visible);
+                if (crash != null)
                 {
-                    if (thrown) return;
-                    thrown = true;
-                    throw new InvalidOperationException("fault in a handler");
-                };
-                int ticks = 0;
-                watch.Tick += (s, e) =>
-                {
-                    var crash = Application.OpenForms.OfType<CriticalException>().FirstOrDefault(f => f.Visible);
-                    if (crash != null)
-                    {
-                        shown = DorneToStart.Find<TextBox>(crash, "textBoxErr").Text;
-                        DorneToStart.Find<XButton>(crash, "xButtonIgnore").PerformClick();
-                        return;
-                    }
-                    // Closed from the window's own loop, once the dialog's loop has ended.
-                    if (shown != null || ++ticks > 100) { watch.Stop(); form.Close(); }
-                };
-                watch.Start();
-                Application.Run(form);
-            }
-        }
-        finally
-        {
-            Application.ThreadException -= hook;
+                    shown = DorneToStart.Find<TextBox>(crash, "textBoxErr").Text;
+                    DorneToStart.Find<XButton>(crash, "xButtonIgnore").PerformClick();
+                    return;
+                }
+                // Closed from the window's own loop, once the dialog's loop has ended.
+                if (shown != null || ++ticks > 100) { watch.Stop(); form.Close(); }
+            };
+            watch.Start();
+            Application.Run(form);
         }
         Assert.Contains("fault in a handler", shown);
         Assert.Contains("IGNORED BY USER", File.ReadAllText(Log.getLogFileName()));
