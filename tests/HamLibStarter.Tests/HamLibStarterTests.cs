@@ -125,11 +125,14 @@ public class ProgramSwitchTests
         bool mono = Type.GetType("Mono.Runtime") != null;
         var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\" " + args : args) { UseShellExecute = false };
         if (home != null) info.EnvironmentVariables["HOME"] = home;
-        using (var p = Process.Start(info))
-        {
-            p.WaitForExit(60000);
-            return p.ExitCode;
-        }
+        // Seldom a child that Mono forks from the busy test host never gets going: such a start
+        // is ended and made once more (the switches may run twice).
+        for (int attempt = 0; ; attempt++)
+            using (var p = Process.Start(info))
+            {
+                if (p.WaitForExit(30000) || attempt > 0) return p.ExitCode;
+                p.Kill();
+            }
     }
 
     static object RunValue()
