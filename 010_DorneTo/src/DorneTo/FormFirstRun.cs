@@ -164,7 +164,9 @@ namespace DorneTo {
                 // English instead of keeping the old language.
                 if (form.setLangDialogBox(this) == LangChangeResult.changed) {
                     if (LANG.Lang.isBuildInLanguage) {
+                        string call = xTextBoxCallSign.Text, grid = xTextGrid.Text;   // typed values aren't designer texts
                         langHelper.RestoreDefaultLangValues(this);
+                        xTextBoxCallSign.Text = call; xTextGrid.Text = grid;
                     }
                     LANG.Lang.setLanguage(this, this.components);
                     // Called again after setLanguage on the form because it sets OK/Cancel and the
