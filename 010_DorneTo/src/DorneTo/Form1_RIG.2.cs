@@ -533,6 +533,7 @@ namespace DorneTo
 
         public void setNTPOpitons()
         {
+            openWindowToolStripMenuItem.Checked = openWindowsyncAndCloseToolStripMenuItem.Checked = runInBackgroundSyncEvereyHourToolStripMenuItem.Checked = false;
             switch (NTPOption)
             {
                 case 1:

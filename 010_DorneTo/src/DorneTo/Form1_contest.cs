@@ -253,16 +253,19 @@ namespace DorneTo
             {
                 // The three NTP menu items set option 0, 1 and 2 respectively.
                 NTPOption = 0;
+                setNTPOpitons();
             }
 
             private void openWindowsyncAndCloseToolStripMenuItem_Click(object sender, EventArgs e)
             {
                 NTPOption = 1;
+                setNTPOpitons();
             }
 
             private void runInBackgroundSyncEvereyHourToolStripMenuItem_Click(object sender, EventArgs e)
             {
                 NTPOption = 2;
+                setNTPOpitons();
             }
 
             private void timerRestart_Tick(object sender, EventArgs e)
