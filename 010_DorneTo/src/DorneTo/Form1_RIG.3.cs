@@ -579,6 +579,7 @@ namespace DorneTo
         {
             inClicked = true;
             SelvaRa.SevenSegment seg = (SelvaRa.SevenSegment)sender;
+            seg.Focus();   // Mono gives the wheel to the focused control, so the wheel then tunes this digit
             // Each digit's Tag holds its step in hertz. With the left-button option on, the upper
             // half of the digit tunes up and the lower half down; the right button always tunes
             // down.
