@@ -151,7 +151,7 @@ public class LogBookTests
                 return Answering(DialogResult.No, () => f.saveToLogBook(4, false));
             };
             Assert.Equal("", save("2024-05-01 12:00:00"));
-            Assert.NotEqual("", save("2024-05-01 12:10:00"));
+            Assert.Contains("DL1AB appears to be duplicated", save("2024-05-01 12:10:00"));
             Assert.Single(f.book.log);
             Assert.Equal("", save("2024-05-01 12:30:00"));
             Assert.Equal(2, f.book.log.Count);
@@ -160,7 +160,8 @@ public class LogBookTests
     }
 
     /// <summary>
-    /// Runs action while a timer gives answer to any modal box it opens; returns the boxes' types.
+    /// Runs action while a timer gives answer to any modal box it opens; returns the boxes' types
+    /// and texts.
     /// </summary>
     static string Answering(DialogResult answer, Action action)
     {
@@ -170,7 +171,9 @@ public class LogBookTests
         {
             var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
             if (box == null) return;
-            seen += box.GetType().Name + " ";
+            Func<Control, string> texts = null;
+            texts = c => c.Text + " " + string.Concat(c.Controls.Cast<Control>().Select(texts));
+            seen += box.GetType().Name + " " + texts(box);
             box.DialogResult = answer;
         };
         timer.Start();

@@ -43,7 +43,7 @@ namespace DorneTo
         /// </summary>
         public static void ERR()
         {
-            MessageBox.ShowError(LANG.Lang.globalText("UpdateError", "Błąd aktualizacji.\nPobierz najnowszą wersję ze strony programu."));
+            MessageBox.ShowError(LANG.Lang.getText("GLOBAL", "UpdateError", "Update failed.\nDownload the newest version from the program's page."));
         }
 
         protected override void OnLoad(EventArgs e)

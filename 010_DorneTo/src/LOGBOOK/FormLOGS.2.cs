@@ -343,7 +343,7 @@ namespace LOGBOOK
 
 
                             textBoxQRZCountry.Text = Countries.getCountryNameByCallSign(c1);
-                            textBoxTComments.Text = LANG.Lang.globalText("Now_is", "Now is: ")  + Countries.getCountryNameByCallSign(otherRegion);
+                            textBoxTComments.Text = LANG.Lang.getText("GLOBAL", "Now_is", "Now is: ")  + Countries.getCountryNameByCallSign(otherRegion);
 
                             string s = Countries.getFastCountryFlagByCallSign(c1);
                             getFlag(s, panelQRZflag);
@@ -358,7 +358,7 @@ namespace LOGBOOK
                             
                                 // An old "Now is" note from an earlier portable call is removed,
                                 // but other comment text is kept.
-                                if (textBoxTComments.Text.StartsWith(LANG.Lang.globalText("Now_is", "Now is: "))) textBoxTComments.Text = "";
+                                if (textBoxTComments.Text.StartsWith(LANG.Lang.getText("GLOBAL", "Now_is", "Now is: "))) textBoxTComments.Text = "";
 
                                 string s = Countries.getFastCountryFlagByCallSign(c1);
                                 getFlag(s, panelQRZflag);

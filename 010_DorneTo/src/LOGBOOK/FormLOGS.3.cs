@@ -432,7 +432,7 @@ namespace LOGBOOK
                         if (!string.IsNullOrEmpty(newZgloszenie))
                         {
                             textBoxQRZCountry.Text = Countries.getCountryNameByCallSign(newZgloszenie);
-                            textBoxTComments.Text = LANG.Lang.globalText("Now_is", "Now is: ") + Countries.getCountryNameByCallSign(newZgloszenie);
+                            textBoxTComments.Text = LANG.Lang.getText("GLOBAL", "Now_is", "Now is: ") + Countries.getCountryNameByCallSign(newZgloszenie);
                             f = Countries.getFastCountryFlagByCallSign(newZgloszenie);
                             getFlag(f, panelQRZflag);
                             f = Countries.getFastCountryFlagByCallSign(cs);
@@ -443,7 +443,7 @@ namespace LOGBOOK
                             textBoxQRZCountry.Text = Countries.getCountryNameByCallSign(cs);
                             // Clears only a comment that this method wrote earlier ("Now is:
                             // ..."). Other comments the user typed are left alone.
-                            if (textBoxTComments.Text.StartsWith(LANG.Lang.globalText("Now_is", "Now is: "))) textBoxTComments.Text = "";
+                            if (textBoxTComments.Text.StartsWith(LANG.Lang.getText("GLOBAL", "Now_is", "Now is: "))) textBoxTComments.Text = "";
                             f = Countries.getFastCountryFlagByCallSign(cs);
                             getFlag(f, panelQRZflag);
                             panelQRZNowFlag.BackgroundImage = null;
@@ -986,7 +986,7 @@ namespace LOGBOOK
                                     if (!string.IsNullOrEmpty(newZgloszenie))
                                     {
                                         t = qrz.queryCountry;
-                                        t1 = LANG.Lang.globalText("Now_is", "Now is: ") + Countries.getCountryNameByCallSign(newZgloszenie);
+                                        t1 = LANG.Lang.getText("GLOBAL", "Now_is", "Now is: ") + Countries.getCountryNameByCallSign(newZgloszenie);
                                     }
                                     else
                                     {

@@ -331,9 +331,9 @@ namespace LOGBOOK
             // frequency.
             if (textBoxFrequency.isTextEmpty && (comboBoxBand.SelectedIndex < 0 || string.IsNullOrEmpty(comboBoxBand.Text)))
             {
-                SetError(textBoxFrequency, LANG.Lang.globalText("FrequencyOrBand", "Frequency or band must be set"), ErrorIconAlignment.MiddleLeft);
+                SetError(textBoxFrequency, LANG.Lang.getText("GLOBAL", "FrequencyOrBand", "Frequency or band must be set"), ErrorIconAlignment.MiddleLeft);
                 textBoxFrequency.forceError = true;
-                SetError(comboBoxBand, LANG.Lang.globalText("FrequencyOrBand", "Frequency or band must be set"), ErrorIconAlignment.MiddleLeft);
+                SetError(comboBoxBand, LANG.Lang.getText("GLOBAL", "FrequencyOrBand", "Frequency or band must be set"), ErrorIconAlignment.MiddleLeft);
                 textBoxFrequency.isError = true;
                 ok = false;
             }
@@ -349,14 +349,14 @@ namespace LOGBOOK
                         // here, while 14074 passes.
                         if (freqA < 100)
                         {
-                            textBoxFrequency.setError(errorProvider1, LANG.Lang.globalText("FrequencyIsntValid", "Frequency must be valid"));
+                            textBoxFrequency.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "FrequencyIsntValid", "Frequency must be valid"));
                             textBoxFrequency.forceError = true;
                             ok = false;
                         }
                     }
                     else
                     {
-                        textBoxFrequency.setError(errorProvider1, LANG.Lang.globalText("FrequencyNaN", "Frequency is not a number"));
+                        textBoxFrequency.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "FrequencyNaN", "Frequency is not a number"));
                         textBoxFrequency.forceError = true;
                         ok = false;
                     }
@@ -373,32 +373,32 @@ namespace LOGBOOK
             switch (book.currentLogType)
             {
                 case LogBook.logType.FIELD_DAY:
-                    ok &= !textBoxMyRef.checkTextIsEmpty(errorProvider1, LANG.Lang.globalText("ClassNotDefined", "My Class must be defined"));
-                    ok &= !textBoxMySect.checkTextIsEmpty(errorProvider1, LANG.Lang.globalText("SectNotDefined", "My Section must be defined"));
+                    ok &= !textBoxMyRef.checkTextIsEmpty(errorProvider1, LANG.Lang.getText("GLOBAL", "ClassNotDefined", "My Class must be defined"));
+                    ok &= !textBoxMySect.checkTextIsEmpty(errorProvider1, LANG.Lang.getText("GLOBAL", "SectNotDefined", "My Section must be defined"));
                     break;
                 case LogBook.logType.WWFF:
-                    ok &= !textBoxMyRef.checkTextIsEmpty(errorProvider1, LANG.Lang.globalText("RefNotDefined", "My Refference must be defined"));
+                    ok &= !textBoxMyRef.checkTextIsEmpty(errorProvider1, LANG.Lang.getText("GLOBAL", "RefNotDefined", "My Refference must be defined"));
                     if (!book.checkWWFFIdentifier(textBoxMyRef.Text))
                     {
-                        textBoxMyRef.setError(errorProvider1, LANG.Lang.globalText("ReffIsntValid", "My Refference number is not valid"));
+                        textBoxMyRef.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "ReffIsntValid", "My Refference number is not valid"));
                         ok = false;
                     }
                     else textBoxMyRef.clearError();
                     break;
                 case LogBook.logType.POTA:
-                    ok &= !textBoxMyPark.checkTextIsEmpty(errorProvider1, LANG.Lang.globalText("ParkNotDefined", "My Park must be defined"));
+                    ok &= !textBoxMyPark.checkTextIsEmpty(errorProvider1, LANG.Lang.getText("GLOBAL", "ParkNotDefined", "My Park must be defined"));
                     if (!book.checkPotaIdentifiers(textBoxMyPark.Text))
                     {
-                        textBoxMyPark.setError(errorProvider1, LANG.Lang.globalText("ParkIsntValid", "My Park number is not valid"));
+                        textBoxMyPark.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "ParkIsntValid", "My Park number is not valid"));
                         ok = false;
                     }
                     else textBoxMyPark.clearError();
                     break;
                 case LogBook.logType.SOTA:
-                    ok &= !textBoxMySummit.checkTextIsEmpty(errorProvider1, LANG.Lang.globalText("SummitNotDefined", "My Summit must be defined"));
+                    ok &= !textBoxMySummit.checkTextIsEmpty(errorProvider1, LANG.Lang.getText("GLOBAL", "SummitNotDefined", "My Summit must be defined"));
                     if (!book.checkSotaIdentifier(textBoxMySummit.Text))
                     {
-                        textBoxMySummit.setError(errorProvider1, LANG.Lang.globalText("SummitIsntValid", "My Summit number is not valid"));
+                        textBoxMySummit.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "SummitIsntValid", "My Summit number is not valid"));
                         ok = false;
                     }
                     else textBoxMySummit.clearError();
@@ -407,8 +407,8 @@ namespace LOGBOOK
 
             if (string.IsNullOrEmpty(labelM1.Text))
             {
-                if(comboBoxMode.Visible) SetError(comboBoxMode, LANG.Lang.globalText("ModeMustBeSet", "Mode must be set"), ErrorIconAlignment.MiddleLeft);
-                else SetError(comboBoxMode, LANG.Lang.globalText("ModeMustBeSet", "Mode must be set"), ErrorIconAlignment.MiddleLeft);
+                if(comboBoxMode.Visible) SetError(comboBoxMode, LANG.Lang.getText("GLOBAL", "ModeMustBeSet", "Mode must be set"), ErrorIconAlignment.MiddleLeft);
+                else SetError(comboBoxMode, LANG.Lang.getText("GLOBAL", "ModeMustBeSet", "Mode must be set"), ErrorIconAlignment.MiddleLeft);
                 labelM1.BackColor = comboBoxMode.BackColor = textBoxPower.BackColorError;
                 ok = false;
             }
@@ -427,14 +427,14 @@ namespace LOGBOOK
                 if (!PROCKI.setDateTime(textBoxDateTime.Text, ref dti) || dti.Year < 1900)
                 {
                     ok = false;
-                    textBoxDateTime.setError(errorProvider1, LANG.Lang.globalText("DateIsntValid", "Date is not valid"));
+                    textBoxDateTime.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "DateIsntValid", "Date is not valid"));
                     errorProvider1.SetIconAlignment(textBoxDateTime, ErrorIconAlignment.MiddleRight);
                 }
                 else textBoxDateTime.clearError();
             }
             else
             {
-                textBoxDateTime.setError(errorProvider1, LANG.Lang.globalText("DateTimeIsntValid", "Date time must be valid"));
+                textBoxDateTime.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "DateTimeIsntValid", "Date time must be valid"));
                 errorProvider1.SetIconAlignment(textBoxDateTime, ErrorIconAlignment.MiddleRight);
                 ok = false;
             }
@@ -449,7 +449,7 @@ namespace LOGBOOK
             {
                 if ((dti - book.log[0].date).TotalMinutes < 20)
                 {
-                    if (!(MessageBox.ShowQuestion(LANG.Lang.globalTextFormated("CallSignDuplicated", "The record with CallSign {0} appears to be duplicated.\nDo you want to add it anyway?", textBoxCallSign.Text, "")) == DialogResult.Yes))
+                    if (!(MessageBox.ShowQuestion(LANG.Lang.formatText("GLOBAL", "CallSignDuplicated", "The record with CallSign {0} appears to be duplicated.\nDo you want to add it anyway?", textBoxCallSign.Text, "")) == DialogResult.Yes))
                         ok = false;
                 }
             }

@@ -307,13 +307,13 @@ namespace LOGBOOK
             {
                 if (!LogBook.testCallSign(errorProvider1, textBoxCallSign))
                 {
-                    SetError(xButtonWorkedBefore, Lang.globalText("callSignIncorect", "CallSign is incorrect"), ErrorIconAlignment.MiddleLeft);
+                    SetError(xButtonWorkedBefore, Lang.getText("GLOBAL", "callSignIncorect", "CallSign is incorrect"), ErrorIconAlignment.MiddleLeft);
                     return;
                 }
             }
             else
             {
-                SetError(xButtonWorkedBefore, Lang.globalText("callSignEmpty", "CallSign can't be empty"), ErrorIconAlignment.MiddleLeft);
+                SetError(xButtonWorkedBefore, Lang.getText("GLOBAL", "callSignEmpty", "CallSign can't be empty"), ErrorIconAlignment.MiddleLeft);
                 return;
             }
             if (string.IsNullOrEmpty(callSign) && dataGridView1.SelectedRows.Count == 1)

@@ -326,7 +326,7 @@ namespace LOGBOOK
                 panelQRZNowFlag.BackgroundImage = null;
                 // Only a comment that starts with the automatic "Now is" text is cleared, so text
                 // the user typed stays.
-                if (textBoxTComments.Text.StartsWith(LANG.Lang.globalText("Now_is", "Now is: "))) textBoxTComments.Text = "";
+                if (textBoxTComments.Text.StartsWith(LANG.Lang.getText("GLOBAL", "Now_is", "Now is: "))) textBoxTComments.Text = "";
             }
        }
 

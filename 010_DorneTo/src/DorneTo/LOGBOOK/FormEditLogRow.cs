@@ -425,7 +425,7 @@ namespace DorneTo.LOGBOOK
                 }
                 else
                 {
-                    textBoxCallSign.setError(errorProvider1, LANG.Lang.globalText("callSignEmpty", "CallSign can't be empty"));
+                    textBoxCallSign.setError(errorProvider1, LANG.Lang.getText("GLOBAL", "callSignEmpty", "CallSign can't be empty"));
                 }
             }
             catch (Exception ex)

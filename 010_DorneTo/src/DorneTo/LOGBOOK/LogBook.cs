@@ -332,12 +332,12 @@ namespace DorneTo.LOGBOOK
         {
             if (text.isTextEmpty)
             {
-                text.setError(errorProvider, LANG.Lang.globalText("CallSignEmpty", "CallSign cannot be empty"));
+                text.setError(errorProvider, LANG.Lang.getText("GLOBAL", "CallSignEmpty", "CallSign cannot be empty"));
                 return false;
             }
             if (!checkCallSign(text.Text))
             {
-                text.setError(errorProvider, LANG.Lang.globalText("CallSignIsntValid", "CallSign is not valid"));
+                text.setError(errorProvider, LANG.Lang.getText("GLOBAL", "CallSignIsntValid", "CallSign is not valid"));
                 return false;
             }
             text.clearError();
