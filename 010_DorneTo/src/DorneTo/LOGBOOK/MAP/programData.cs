@@ -25,6 +25,22 @@ namespace DorneTo.LOGBOOK.MAP
             return l;
         }
 
+        /// <summary>
+        /// Each data line of a CSV file whose first line names the columns, as a lookup of a value
+        /// by column name ("" where the line lacks it).
+        /// </summary>
+        public static IEnumerable<Func<string, string>> rows(string fileName)
+        {
+            List<string> head = null;
+            foreach (string line in File.ReadLines(fileName))
+            {
+                if (string.IsNullOrWhiteSpace(line)) continue;
+                List<string> c = split(line);
+                if (head == null) { head = c; continue; }
+                yield return n => { int i = head.FindIndex(h => h.Equals(n, StringComparison.OrdinalIgnoreCase)); return i >= 0 && i < c.Count ? c[i] : ""; };
+            }
+        }
+
         public static double dbl(string s)
         {
             double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out double d);
@@ -94,13 +110,8 @@ namespace DorneTo.LOGBOOK.MAP
             try
             {
                 if (!File.Exists(fileName)) return;
-                List<string> head = null;
-                foreach (string line in File.ReadLines(fileName))
+                foreach (Func<string, string> col in programCsv.rows(fileName))
                 {
-                    if (string.IsNullOrWhiteSpace(line)) continue;
-                    List<string> c = programCsv.split(line);
-                    if (head == null) { head = c; continue; }
-                    Func<string, string> col = n => { int i = head.FindIndex(h => h.Equals(n, StringComparison.OrdinalIgnoreCase)); return i >= 0 && i < c.Count ? c[i] : ""; };
                     int.TryParse(col("attempts"), out int att);
                     int.TryParse(col("activations"), out int act);
                     int.TryParse(col("qsos"), out int q);
@@ -166,13 +177,8 @@ namespace DorneTo.LOGBOOK.MAP
             try
             {
                 if (!File.Exists(fileName)) return;
-                List<string> head = null;
-                foreach (string line in File.ReadLines(fileName))
+                foreach (Func<string, string> col in programCsv.rows(fileName))
                 {
-                    if (string.IsNullOrWhiteSpace(line)) continue;
-                    List<string> c = programCsv.split(line);
-                    if (head == null) { head = c; continue; }
-                    Func<string, string> col = n => { int i = head.FindIndex(h => h.Equals(n, StringComparison.OrdinalIgnoreCase)); return i >= 0 && i < c.Count ? c[i] : ""; };
                     int.TryParse(col("qsoCount"), out int qso);
                     DateTime.TryParse(col("lastAct"), CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime last);
                     var f = new wwFloraFaunaField(StringCachePoolWWFF.Get(col("reference")), col("name"), programCsv.dbl(col("latitude")), programCsv.dbl(col("longitude")),
