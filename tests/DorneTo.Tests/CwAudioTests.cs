@@ -13,6 +13,7 @@ using LOGBOOK;
 using NAudio.Lame;
 using NAudio.Wave;
 using Xunit;
+using static DorneToStart;
 
 /// <summary>
 /// The CW keyer on a socat pty pair (the test host runs with the stubs/ptyserial.c preload, which
@@ -138,11 +139,6 @@ public class CwAudioTests
         throw new MissingMemberException(name);
     }
 
-    static XText Text(FormLOGS f, string name)
-    {
-        return (XText)typeof(FormLOGS).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-    }
-
     static void LogBookWithRecorder(string name)
     {
         DorneToStart.FreshConfig();
@@ -156,11 +152,11 @@ public class CwAudioTests
 
     static void FillQso(FormLOGS f, string call)
     {
-        Text(f, "textBoxMyCallSign").Text = "SP9ABC";
-        Text(f, "textBoxCallSign").Text = call;
-        Text(f, "textBoxFrequency").Text = "14 025";
-        ((Label)typeof(FormLOGS).GetField("labelM1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Text = "CW";
-        Text(f, "textBoxDateTime").Text = "2024-05-01 12:00:00";
+        Get<XText>(f, "textBoxMyCallSign").Text = "SP9ABC";
+        Get<XText>(f, "textBoxCallSign").Text = call;
+        Get<XText>(f, "textBoxFrequency").Text = "14 025";
+        Get<Label>(f, "labelM1").Text = "CW";
+        Get<XText>(f, "textBoxDateTime").Text = "2024-05-01 12:00:00";
     }
 
     /// <summary>
@@ -206,12 +202,11 @@ public class CwAudioTests
         {
             f.initRecorder();
             FillQso(f, "DL1AB");
-            typeof(FormLOGS).GetMethod("goToNextTabControlOnEnter", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(f, new object[] { Text(f, "textBoxCallSign"), new KeyEventArgs(Keys.Enter) });
+            Call(f, "goToNextTabControlOnEnter", Get<XText>(f, "textBoxCallSign"), new KeyEventArgs(Keys.Enter));
             Application.DoEvents();
             Assert.Equal(RecorderStatus.Error, f.recorder.Status);
-            var tip = (ToolTip)typeof(FormLOGS).GetField("toolTipSmall", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-            var button = (Button)typeof(FormLOGS).GetField("buttonRec", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            var tip = Get<ToolTip>(f, "toolTipSmall");
+            var button = Get<Button>(f, "buttonRec");
             Assert.StartsWith("Status: Error", tip.GetToolTip(button));
             Assert.Equal("", f.book.log.Single().recordedAudioFile);
         }

@@ -2,12 +2,12 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using DorneTo.LOGBOOK;
 using LOGBOOK;
 using Xunit;
+using static DorneToStart;
 
 /// <summary>
 /// The logbook: its CSV store, the save rules of the logbook window, the grid filter and the
@@ -15,16 +15,6 @@ using Xunit;
 /// </summary>
 public class LogBookTests
 {
-    static T Get<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-    }
-
-    static void Call(object o, string method, params object[] args)
-    {
-        o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
-    }
-
     /// <summary>
     /// A fresh config with an empty logbook of this name.
     /// </summary>

@@ -4,12 +4,12 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using DorneTo.LOGBOOK;
 using DorneTo.LOGBOOK.IMPORT_EXPORT;
 using LOGBOOK;
 using Xunit;
+using static DorneToStart;
 
 /// <summary>
 /// The logbook's dialogs: ADIF export and import, the QSO editor's copying, the settings dialog,
@@ -17,16 +17,6 @@ using Xunit;
 /// </summary>
 public class LogDialogsTests
 {
-    static T Get<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-    }
-
-    static object Call(object o, string method, params object[] args)
-    {
-        return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
-    }
-
     static LogBook.logElement Qso(string date, string call, string freq, string band, string mode)
     {
         return new LogBook.logElement(new[] { date, call, "59", "57", "US-0001", "", "", "", "Jan", "Germany", "tnx", "SP9ABC", freq, band, mode, "100",

@@ -3,13 +3,12 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using DorneTo;
 using DorneTo.TRX_CONFIG;
 using Xunit;
+using static DorneToStart;
 
 /// <summary>
 /// The main window Form1_RIG: the SetFrequency dialog, its settings across a restart, and the
@@ -18,28 +17,6 @@ using Xunit;
 /// </summary>
 public class MainWindowTests
 {
-    static bool WaitFor(Func<bool> done, int ms = 10000)
-    {
-        var sw = Stopwatch.StartNew();
-        while (!done())
-        {
-            if (sw.ElapsedMilliseconds > ms) return false;
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        return true;
-    }
-
-    static object Call(object o, string method)
-    {
-        return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-    }
-
-    static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-    }
-
     /// <summary>
     /// A fresh config with the first-run dialogs and the logbook window left out.
     /// </summary>
@@ -99,11 +76,11 @@ public class MainWindowTests
         Settings();
         var f = new Form1_RIG();
         f.Show();
-        Assert.True(WaitFor(() => Field<System.Windows.Forms.Timer>(f, "timerStartAndNTP").Enabled));
-        Call(f, "scale75ToolStripMenuItem_Click");
-        Field<ToolStripMenuItem>(f, "alwaysOnTopToolStripMenuItem").Checked = true;
-        Field<ToolStripMenuItem>(f, "runNTPTimeSyncOnStartToolStripMenuItem").Checked = true;
-        Call(f, "runInBackgroundSyncEvereyHourToolStripMenuItem_Click");
+        Assert.True(WaitFor(() => Get<System.Windows.Forms.Timer>(f, "timerStartAndNTP").Enabled, 10000));
+        Call(f, "scale75ToolStripMenuItem_Click", null, EventArgs.Empty);
+        Get<ToolStripMenuItem>(f, "alwaysOnTopToolStripMenuItem").Checked = true;
+        Get<ToolStripMenuItem>(f, "runNTPTimeSyncOnStartToolStripMenuItem").Checked = true;
+        Call(f, "runInBackgroundSyncEvereyHourToolStripMenuItem_Click", null, EventArgs.Empty);
         f.Close();
         f.Dispose();
 
@@ -112,10 +89,10 @@ public class MainWindowTests
         g.Show();
         try
         {
-            Assert.True(WaitFor(() => Field<System.Windows.Forms.Timer>(g, "timerStartAndNTP").Enabled));
-            Assert.True(Field<ToolStripMenuItem>(g, "scale70ToolStripMenuItem").Checked);
-            Assert.True(Field<ToolStripMenuItem>(g, "alwaysOnTopToolStripMenuItem").Checked);
-            Assert.True(Field<ToolStripMenuItem>(g, "runInBackgroundSyncEvereyHourToolStripMenuItem").Checked);
+            Assert.True(WaitFor(() => Get<System.Windows.Forms.Timer>(g, "timerStartAndNTP").Enabled, 10000));
+            Assert.True(Get<ToolStripMenuItem>(g, "scale70ToolStripMenuItem").Checked);
+            Assert.True(Get<ToolStripMenuItem>(g, "alwaysOnTopToolStripMenuItem").Checked);
+            Assert.True(Get<ToolStripMenuItem>(g, "runInBackgroundSyncEvereyHourToolStripMenuItem").Checked);
             Assert.Equal(2, g.NTPOption);
         }
         finally
@@ -128,11 +105,7 @@ public class MainWindowTests
     [Fact]
     public void CameraUpAndDownMoveTheRigByOneKilohertz()
     {
-        int rigPort, udpPort;
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        rigPort = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
+        int rigPort = FreePort(), udpPort;
         using (var u = new UdpClient(0)) udpPort = ((IPEndPoint)u.Client.LocalEndPoint).Port;
 
         using (var rigctld = Process.Start(new ProcessStartInfo("rigctld", "-m 1 -T 127.0.0.1 -t " + rigPort) { UseShellExecute = false }))
@@ -149,15 +122,15 @@ public class MainWindowTests
                 f = new Form1_RIG();
                 f.Show();
                 // The dummy rig starts on 145 MHz.
-                Assert.True(WaitFor(() => f.frequency == 145000000), f.frequency.ToString());
+                Assert.True(WaitFor(() => f.frequency == 145000000, 10000), f.frequency.ToString());
 
                 using (var camera = new UdpClient())
                 {
                     camera.Send(Encoding.ASCII.GetBytes("UP"), 2, "127.0.0.1", udpPort);
-                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000"));
+                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000", 10000));
                     camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
                     camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
-                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "144999000"));
+                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "144999000", 10000));
                 }
             }
             finally

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -13,6 +12,7 @@ using DorneTo.TRX_CONFIG;
 using DorneTo.TRX_CONFIG.HAMLIB;
 using OmniRig;
 using Xunit;
+using static DorneToStart;
 
 /// <summary>
 /// Rig control: the rigctld client against Hamlib's dummy rig (Debian's rigctld, started here on
@@ -20,37 +20,6 @@ using Xunit;
 /// </summary>
 public class RigTests
 {
-    static int FreePort()
-    {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
-    }
-
-    static bool WaitFor(Func<bool> done, int ms = 8000)
-    {
-        var sw = Stopwatch.StartNew();
-        while (!done())
-        {
-            if (sw.ElapsedMilliseconds > ms) return false;
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        return true;
-    }
-
-    static object Call(object o, string method, params object[] args)
-    {
-        return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
-    }
-
-    static T Field<T>(object o, string name)
-    {
-        return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-    }
-
     static HamlibRigX Hamlib(int port)
     {
         DorneToStart.FreshConfig();
@@ -214,7 +183,7 @@ public class RigTests
             Assert.True(WaitFor(() => f.currentRig != null && f.frequency == 14200000));
             Call(f, "button500_Click", null, EventArgs.Empty);
             Assert.Equal(14200500, f.currentRig.FreqA);
-            Assert.True(Field<Panel>(f, "panelFrequency").Enabled);
+            Assert.True(Get<Panel>(f, "panelFrequency").Enabled);
         }
         finally { File.Delete(file); Close(f); }
     }
@@ -225,7 +194,7 @@ public class RigTests
         Form1_RIG f = MainWindow(TRXModels.FT_991A);
         try
         {
-            Field<ToolStripMenuItem>(f, "workWithTransponderToolStripMenuItem").Checked = true;
+            Get<ToolStripMenuItem>(f, "workWithTransponderToolStripMenuItem").Checked = true;
             f.GetType().GetField("transponderOffset", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 1000000L);
             f.frequency = 145000000;
             Call(f, "writeFrequency");
@@ -247,7 +216,7 @@ public class RigTests
         {
             // Yaesu text CAT and an Icom CI-V frame (preamp 1), as the rig would answer.
             File.WriteAllText(Path.Combine(standIn, "Rig1_reply.txt"), "PC050;\nFEFEE094160201FD\n");
-            XButton power = Field<XButton>(f, "buttonYaesuPOWER"), preamp = Field<XButton>(f, "buttonIcomP_AMP");
+            XButton power = Get<XButton>(f, "buttonYaesuPOWER"), preamp = Get<XButton>(f, "buttonIcomP_AMP");
             Assert.True(WaitFor(() => power.TextSmall == "50 W" && preamp.TextSmall == "P.AMP 1"), power.TextSmall + " " + preamp.TextSmall);
             Assert.Equal("50", f.TRXpower);
         }
@@ -262,7 +231,7 @@ public class RigTests
         {
             Choose(f, "buttonYaesuATT_Click", 2);
             Assert.Equal("RA02;", Sent(1).Last());
-            Assert.Equal("12dB", Field<XButton>(f, "buttonYaesuATT").TextSmall);
+            Assert.Equal("12dB", Get<XButton>(f, "buttonYaesuATT").TextSmall);
         }
         finally { Close(f); }
     }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization;
 using System.Threading;
@@ -27,10 +26,7 @@ public class ServicesTests
 
         public StandIn(string script, string args)
         {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            Port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
+            Port = DorneToStart.FreePort();
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs", script))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
             p = Process.Start(new ProcessStartInfo("/usr/bin/python3", Path.Combine(dir, "stubs", script) + " --port " + Port + " " + args) { UseShellExecute = false, RedirectStandardOutput = true });
