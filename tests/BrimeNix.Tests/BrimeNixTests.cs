@@ -41,7 +41,8 @@ public class HubTests
             Assert.Equal(new byte[] { 9 }, sender.Receive(ref any));
             Assert.Equal(listen, any.Port);
             Assert.Equal(1, hub.ReceivedPackets);
-            Assert.Equal(1, hub.ReplyPackets);
+            // The engine counts a reply after its send returns, which may be after the sender has it.
+            Assert.True(SpinWait.SpinUntil(() => hub.ReplyPackets == 1, 2000), "replies: " + hub.ReplyPackets);
             Assert.Equal(0, hub.PortStats[PortOf(off)].Sent);
 
             Assert.Equal(stopValues.stopped, hub.Stop());

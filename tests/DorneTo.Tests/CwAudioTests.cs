@@ -211,4 +211,27 @@ public class CwAudioTests
             Assert.Equal("", f.book.log.Single().recordedAudioFile);
         }
     }
+
+    /// <summary>
+    /// With "PTT key pressed" chosen, the rig going to TX (StartTX) starts the QSO's recording
+    /// for the call in the form; without it, TX records nothing.
+    /// </summary>
+    [Fact]
+    public void TxStartsTheRecordingOnlyWhenSetToRecordOnPtt()
+    {
+        LogBookWithRecorder("test_record_ptt");
+        Config.WriteValue(FormLOGS.recSect, "onEnter", false);
+        using (var f = new FormLOGS(null))
+        {
+            f.initRecorder();
+            FillQso(f, "DL1AB");
+            f.StartTX();
+            Assert.Equal("", Get<string>(f, "recordCallSign"));
+
+            Config.WriteValue(FormLOGS.recSect, "onPTT", true);
+            f.initRecorder();
+            f.StartTX();
+            Assert.Equal("DL1AB", Get<string>(f, "recordCallSign"));
+        }
+    }
 }

@@ -15,17 +15,6 @@ using static DorneToStart;
 /// </summary>
 public class LogBookTests
 {
-    /// <summary>
-    /// A fresh config with an empty logbook of this name.
-    /// </summary>
-    static void EmptyLogBook(string name)
-    {
-        DorneToStart.FreshConfig();
-        Config.WriteValue(LogBook.sect, "logBookName", name);
-        string dir = Path.Combine(PROCKI.exePath, "LOGBOOKS", name);
-        if (Directory.Exists(dir)) Directory.Delete(dir, true);
-    }
-
     static string[] Qso(string date, string call)
     {
         return new[] { date, call, "59", "57", "", "", "", "", "Jan", "Germany", "hi; there", "SP9ABC", "14 074", "20m", "FT8", "100",
@@ -149,29 +138,6 @@ public class LogBookTests
         }
     }
 
-    /// <summary>
-    /// Runs action while a timer gives answer to any modal box it opens; returns the boxes' types
-    /// and texts.
-    /// </summary>
-    static string Answering(DialogResult answer, Action action)
-    {
-        string seen = "";
-        var timer = new Timer { Interval = 200 };
-        timer.Tick += (s, e) =>
-        {
-            var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-            if (box == null) return;
-            Func<Control, string> texts = null;
-            texts = c => c.Text + " " + string.Concat(c.Controls.Cast<Control>().Select(texts));
-            seen += box.GetType().Name + " " + texts(box);
-            box.DialogResult = answer;
-        };
-        timer.Start();
-        action();
-        timer.Dispose();
-        return seen;
-    }
-
     [Fact]
     public void FilterRules()
     {
@@ -202,7 +168,8 @@ public class LogBookTests
     }
 
     /// <summary>
-    /// A WSJT-X "QSO logged" datagram sent to the set port is saved in the logbook.
+    /// A WSJT-X "QSO logged" datagram sent to the set port is saved in the logbook, as a new QSO:
+    /// a name that the form still held from another call is not saved with it.
     /// </summary>
     [Fact]
     public void WsjtxLoggedQSOIsSaved()
@@ -216,6 +183,7 @@ public class LogBookTests
             Call(f, "loadModes");
             Call(f, "startUDP");
             Get<XText>(f, "textBoxMyCallSign").Text = "SP9ABC";
+            Get<XText>(f, "textBoxQRZName").Text = "Jan";
             using (var u = new UdpClient())
             {
                 byte[] d = QsoLogged("DL1AB", "JO62", 14074000 + 1500, "FT8", "-10", "-12", new DateTime(2024, 5, 1, 12, 0, 0, DateTimeKind.Utc), "SP9ABC", "KO02");
@@ -233,6 +201,7 @@ public class LogBookTests
             Assert.Equal("-12", qso.rstRec);
             Assert.Equal("JO62", qso.theirGrid);
             Assert.Equal("2024-05-01 12:00:00", qso.dateString);
+            Assert.Equal("", qso.theirName);
         }
     }
 

@@ -140,4 +140,42 @@ public class MainWindowTests
             }
         }
     }
+
+    /// <summary>
+    /// With the Hamlib controller the TX key of MENU > Keyboard keys rigctld's PTT while it is
+    /// held, and Ctrl+Up tunes 1 kHz up.
+    /// </summary>
+    [Fact]
+    public void KeyboardShortcutsReachRigctld()
+    {
+        int rigPort = FreePort();
+        using (var rigctld = Process.Start(new ProcessStartInfo("rigctld", "-m 1 -P RIG -T 127.0.0.1 -t " + rigPort) { UseShellExecute = false }))
+        {
+            Form1_RIG f = null;
+            try
+            {
+                Settings();
+                Config.WriteValue("HAMLIB_CLIENT", "clientPort", rigPort.ToString());
+                new RIGsController { currentRigController = RIG_CONTROLLER.HAMLIB }.SAVE();
+                Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "enabled", true);
+                Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "key", (int)Keys.F9);
+                Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "ctrl", true);
+                f = new Form1_RIG();
+                f.Show();
+                Assert.True(WaitFor(() => f.frequency == 145000000, 10000), f.frequency.ToString());
+
+                Call(f, "Form1_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.F9));
+                Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "1", 10000));
+                Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.Control | Keys.F9));
+                Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "0", 10000));
+                Call(f, "Form1_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Up));
+                Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000", 10000));
+            }
+            finally
+            {
+                if (f != null) { f.Close(); f.Dispose(); }
+                rigctld.Kill();
+            }
+        }
+    }
 }

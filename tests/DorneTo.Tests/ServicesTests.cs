@@ -132,6 +132,33 @@ public class ServicesTests
     }
 
     /// <summary>
+    /// Download from QRZ adds the QSOs that the logbook lacks and flags those as sent; the
+    /// logbook's newer QSOs, one of them never uploaded, keep their flags.
+    /// </summary>
+    [Fact]
+    public void QrzDownloadFlagsTheDownloadedQSOsAsSent()
+    {
+        DorneToStart.EmptyLogBook("test_qrz_download");
+        using (var s = new StandIn("services_server.py", "--qrz-key KEY1"))
+        using (var f = new global::LOGBOOK.FormLOGS(null))
+        {
+            Config.WriteValue("URLS", "qrzLogbook", s.Url("/qrzapi"));
+            string adif = "<CALL:5>G4ABC<QSO_DATE:8>20240401<TIME_ON:6>120000<BAND:3>20m<MODE:3>SSB<FREQ:6>14.200<EOR>";
+            Assert.StartsWith("RESULT=OK", FenviMex.HTTP.POST(s.Url("/qrzapi"), "KEY=KEY1&ACTION=INSERT&ADIF=" + Uri.EscapeDataString(adif), "test"));
+            f.book.saveToFile(qso("DL1XX", "20m", "SSB", "2024-05-01 12:00"));
+            f.book.saveToFile(qso("OK1AB", "40m", "SSB", "2024-05-02 12:00"));
+            f.qrz.apiKey = "KEY1";
+
+            string shown = DorneToStart.Answering(System.Windows.Forms.DialogResult.OK,
+                () => DorneToStart.Call(f, "downloadQSOFromQRZToolStripMenuItem_Click", null, EventArgs.Empty));
+            Assert.Contains("1 QSO downloaded from QRZ", shown);
+            Assert.Equal(new[] { "OK1AB", "DL1XX", "G4ABC" }, f.book.log.Select(l => l.theirCallSign));
+            Assert.Equal(new[] { false, false, true }, f.book.log.Select(l => l.sendedToQRZ));
+            Assert.True(new LogBook().log.Single(l => l.theirCallSign == "G4ABC").sendedToQRZ);
+        }
+    }
+
+    /// <summary>
     /// The list window breaks a feed into lines before its deserializer reads it
     /// (FormLOGS.fillGrid); SOTA gets one more break.
     /// </summary>
@@ -239,6 +266,42 @@ public class ServicesTests
                 do line = r.ReadLine(); while (line != null && line.IndexOf("JA1ABC") < 0);
                 Assert.StartsWith("DX de SP9ABC:", line);
             }
+            k.STOP_ALL();
+        }
+    }
+
+    /// <summary>
+    /// The logbook's settings dialog edits a copy of the clusters: on OK a cluster still in use
+    /// keeps its running client (now at its new place), and a removed one is stopped.
+    /// </summary>
+    [Fact]
+    public void TheSettingsDialogKeepsTheRunningClustersAndStopsARemovedOne()
+    {
+        DorneToStart.EmptyLogBook("test_clusters_cfg");
+        using (var s = new StandIn("dxcluster_server.py", ""))
+        using (var f = new global::LOGBOOK.FormLOGS(null))
+        {
+            clusters k = f.klastry;
+            k.limitDate = false;
+            k.listaKlastrow = new List<cluster> { new cluster { ID = 0, ClusterHost = "127.0.0.1:" + s.Port }, new cluster { ID = 1, ClusterHost = "127.0.0.1:" + s.Port } };
+            k.SAVE();
+            k.RUN_ALL("SP9ABC");
+            waitFor(() => k.allConnectionStatus() == AllClustersConnections.AllConnected);
+            TelnetClient removed = k.listaKlastrow[0].telnet, kept = k.listaKlastrow[1].telnet;
+            Assert.Equal(ClusterConnections.Connected, kept.isConnected);
+
+            using (var cfg = new FormLogsCFG(f, CFG_TABS.TELNET))
+            {
+                cfg.Show();
+                DorneToStart.Get<System.Windows.Forms.CheckedListBox>(cfg, "checkedListBoxClusters").SelectedIndex = 0;
+                DorneToStart.Call(cfg, "xButtonDeleteCluster_Click", null, EventArgs.Empty);
+                DorneToStart.Get<XButton>(cfg, "xButtonOK").PerformClick();
+            }
+            waitFor(() => removed.isConnected != ClusterConnections.Connected);
+            Assert.NotEqual(ClusterConnections.Connected, removed.isConnected);
+            Assert.Same(kept, k.listaKlastrow.Single().telnet);
+            Assert.Equal(ClusterConnections.Connected, k.isConnected(0));
+            Assert.Equal(0, kept.ID);
             k.STOP_ALL();
         }
     }

@@ -39,6 +39,17 @@ public static class DorneToStart
         Config.Open();
     }
 
+    /// <summary>
+    /// A fresh config with an empty logbook of this name.
+    /// </summary>
+    public static void EmptyLogBook(string name)
+    {
+        FreshConfig();
+        Config.WriteValue(LogBook.sect, "logBookName", name);
+        string dir = Path.Combine(PROCKI.exePath, "LOGBOOKS", name);
+        if (Directory.Exists(dir)) Directory.Delete(dir, true);
+    }
+
     public static T Find<T>(Control form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true).Single();
@@ -67,6 +78,29 @@ public static class DorneToStart
             System.Threading.Thread.Sleep(20);
         }
         return true;
+    }
+
+    /// <summary>
+    /// Runs action while a timer gives answer to any modal box it opens; returns the boxes' types
+    /// and texts.
+    /// </summary>
+    public static string Answering(DialogResult answer, Action action)
+    {
+        string seen = "";
+        var timer = new Timer { Interval = 200 };
+        timer.Tick += (s, e) =>
+        {
+            var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+            if (box == null) return;
+            Func<Control, string> texts = null;
+            texts = c => c.Text + " " + string.Concat(c.Controls.Cast<Control>().Select(texts));
+            seen += box.GetType().Name + " " + texts(box);
+            box.DialogResult = answer;
+        };
+        timer.Start();
+        action();
+        timer.Dispose();
+        return seen;
     }
 
     public static int FreePort()

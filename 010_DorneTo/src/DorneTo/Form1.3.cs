@@ -12,9 +12,9 @@ namespace DorneTo
     {
         private void Form1_KeyDown(object sender, KeyEventArgs e)
         {
-            // Until the OmniRig engine exists, every shortcut is ignored, including help and menu
-            // keys.
-            if (omniRigEngine == null) return;
+            // Without a rig (of either controller), every shortcut is ignored, including help and
+            // menu keys.
+            if (currentRig == null) return;
 
             // TX keying sees every key first, before any shortcut below can return early.
             localKeyboardTXKeyDown(e);
@@ -434,7 +434,7 @@ namespace DorneTo
 
         private void Form1_KeyUp(object sender, KeyEventArgs e)
         {
-            if (omniRigEngine == null) return;
+            if (currentRig == null) return;
 
             localKeyboardTXKeyUp(e);
 

@@ -984,20 +984,23 @@ namespace DorneTo
                     // 255, sent as "0255". RF and SQL below use the same scaling.
                     int curAF = (int)Math.Ceiling(value * 2.55);
                     if (curAF > 255) curAF = 255;
-                    icomAF = curAF;
+                    icomAF = value;
+                    onButton(buttonIcomAF, icomAF.ToString() + " %", true);
                     icom.sendIcomCommand(currentRig, 20, 1, curAF.ToString("0000"), 0);
                     break;
 
                 case 105: //RF Gain
                     int curRF = (int)Math.Ceiling(value * 2.55);
                     if (curRF > 255) curRF = 255;
-                    icomRF = curRF;
+                    icomRF = value;
+                    onButton(buttonIcomRF, icomRF.ToString() + " %", true);
                     icom.sendIcomCommand(currentRig, 20, 2, curRF.ToString("0000"), 0);
                     break;
                 case 106: //SQL
                     int curSQL = (int)Math.Ceiling(value * 2.55);
                     if (curSQL > 255) curSQL = 255;
-                    icomSQL = curSQL;
+                    icomSQL = value;
+                    onButton(buttonIcomSQL, icomSQL.ToString() + " %", true);
                     icom.sendIcomCommand(currentRig, 20, 3, curSQL.ToString("0000"), 0);
                     break;
 

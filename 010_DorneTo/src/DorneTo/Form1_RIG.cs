@@ -28,7 +28,8 @@ namespace DorneTo
         public OmnirigDelegate OminRigDel;
         public delegate void OmnirigDelegate(int RigNumber, object Command, object Reply);
         public delegate void keyDelegate(bool TX);
-        private int txDelta = 0;
+        // The .000/.500 column and the margin of Load's rule, so the 12 digit toggle sizes as Load does.
+        private int txDelta => button000.Width + 18;
         private Doppler dp;
         private FormWindowState oldWinState = FormWindowState.Normal;
         public bool alwaysOnLogBook = false;

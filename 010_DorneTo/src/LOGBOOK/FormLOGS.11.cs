@@ -11,6 +11,7 @@ using SelvaRa;
 using DorneTo;
 using DorneTo.LOGBOOK;
 using DorneTo.LOGBOOK.MAP;
+using DorneTo.LOGBOOK.MAP.CLASSES;
 
 namespace LOGBOOK
 {
@@ -178,12 +179,15 @@ namespace LOGBOOK
 
         /// <summary>
         /// The rig went to transmit: an empty QSO time is taken now, when the clock does not fill
-        /// it.
+        /// it, and the recording starts when it is set to start on PTT.
         /// </summary>
         public void StartTX()
         {
             if (!updateTextBoxDateFromTimer && !textBoxCallSign.isTextEmpty && textBoxDateTime.isTextEmpty)
                 xButtonDateNow_Click(null, null);
+            // With "PTT key pressed" chosen, TX starts the QSO's recording as Enter does.
+            if (recordByPTT && checkQSORecorder() && recorder.Status != RecorderStatus.Recording && recorder.Status != RecorderStatus.RecordTimeout)
+                startRecording(textBoxCallSign.Text);
         }
 
         public void cfg(CFG_TABS tab)
@@ -844,9 +848,35 @@ namespace LOGBOOK
             textBoxSummits_MouseDown(sender, e);
         }
 
+        /// <summary>
+        /// A right click on a summit box shows the SOTA info, as textBoxParks_MouseDown does for
+        /// the parks: both summits together when both are found, else the clicked one.
+        /// </summary>
         private void textBoxSummits_MouseDown(object sender, MouseEventArgs e)
         {
             if (helpSpelling) speelingFields(sender);
+            if (loadingProgramsData_isInit || book.isContestMode || hidePrograms || e.Button != MouseButtons.Right
+                || (sender != textBoxMySummit && sender != textBoxTSummit) || !myFields.fields[(int)ProgramFieldName.SOTA].useDefOrCustom) return;
+            try
+            {
+                programField fld = myFields.fields[(int)ProgramFieldName.SOTA];
+                if (fld.fieldType == ProgramFieldType.DEFAULT && fld.useDefaultForMap && myFields.sSummits != null)
+                {
+                    sotaSummit s1 = new sotaSummit(), s2 = new sotaSummit();
+                    bool my = book.checkSotaIdentifier(textBoxMySummit.Text) && myFields.sSummits.TryFindSummit(textBoxMySummit.Text.Trim().ToUpper(), out s1);
+                    bool th = book.checkSotaIdentifier(textBoxTSummit.Text) && myFields.sSummits.TryFindSummit(textBoxTSummit.Text.Trim().ToUpper(), out s2);
+                    if (my && th) showShortSotaInfo(showPotaSotaInfo.showShortSotaString(s1, true), showPotaSotaInfo.showShortSotaString(s2, false), s1, s2);
+                    else if (my && sender == textBoxMySummit) showShortSotaInfo(s1, true);
+                    else if (th && sender == textBoxTSummit) showShortSotaInfo(s2, false);
+                }
+                else if (fld.fieldType == ProgramFieldType.CUSTOM && fld.useCustomForMap && myFields.sCustomLoaded())
+                    customFieldsInfo(sender, ProgramFieldName.SOTA, myFields.customSota, textBoxMySummit, textBoxTSummit);
+            }
+            catch (Exception ex)
+            {
+                Log.AddException(ex);
+            }
+            haveChildern = false;
         }
 
         private void linkLabelUpdateFromTRX_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1179,10 +1209,11 @@ namespace LOGBOOK
         }
 
         /// <summary>
-        /// Puts a QSO from WSJT-X in the form and, with auto-save, saves it.
+        /// Puts a QSO from WSJT-X in the form, cleared as for a new QSO, and, with auto-save, saves it.
         /// </summary>
         private void saveUDP(LogBook.logElement le)
         {
+            clearRecord(true);
             textBoxCallSign.Text = le.theirCallSign;
             textBoxRstSend.Text = le.rstSend;
             textBoxRstRec.Text = le.rstRec;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -314,9 +315,11 @@ namespace LOGBOOK
                 }
                 string file = LogBook.dataFolderB + "QRZ.adi";
                 File.WriteAllText(file, WebUtility.HtmlDecode(ret.Substring(a + 5)));
+                var before = new HashSet<LogBook.logElement>(book.log);
                 int n = FormImport.import(book, file, true, out int skipped, out string error);
                 if (n < 0) { MessageBox.ShowError(error); return; }
-                for (int i = 0; i < n; i++) book.log[i].sendedToQRZ = true;
+                // The import puts each QSO at its place by date, so the added ones are those not there before.
+                foreach (LogBook.logElement l in book.log) if (!before.Contains(l)) l.sendedToQRZ = true;
                 if (n > 0) book.saveBook(false);
                 fillGrid(false);
                 MessageBox.ShowInfo(LANG.Lang.formatText(this, "qrzDownloaded", "{0} QSO downloaded from QRZ, {1} already in the logbook.", n.ToString(), skipped.ToString()));

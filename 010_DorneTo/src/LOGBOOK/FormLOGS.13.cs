@@ -12,7 +12,7 @@ namespace LOGBOOK
     {
         public static string recSect = nameof(AudioRecorder);
         public AudioRecorder recorder;
-        public bool recordEnabled, recordByButton, recordByEnterKey, recordLoop;
+        public bool recordEnabled, recordByButton, recordByEnterKey, recordByPTT, recordLoop;
         private string recordDevice = "", recordFileName = "", recordCallSign = "";
         private int recordSampleRate = 22050, recordTimeLimit = 2;
         private LAMEPreset recordBitrate = LAMEPreset.ABR_96;
@@ -32,6 +32,7 @@ namespace LOGBOOK
             recordTimeLimit = Config.ReadIntValue(recSect, "timeLimit", 2);
             recordByButton = Config.ReadBoolValue(recSect, "onButton", true);
             recordByEnterKey = Config.ReadBoolValue(recSect, "onEnter", false);
+            recordByPTT = Config.ReadBoolValue(recSect, "onPTT", false);
             recordLoop = Config.ReadBoolValue(recSect, "loop", false);
             recordFileName = Config.ReadValue(recSect, "fileName", "#DATETIME#_#THEIR_CALLSIGN#_#FREQKHZ#kHz");
             if (recorder == null)

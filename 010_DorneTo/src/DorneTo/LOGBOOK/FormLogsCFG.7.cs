@@ -328,9 +328,9 @@ namespace DorneTo.LOGBOOK
             xTextEmailAntenas.Text = Config.ReadMultiLineValue(emailQSL.sect, "antennas", "");
             xTextEmailAddInfo.Text = Config.ReadMultiLineValue(emailQSL.sect, "addInfo", "");
 
-            // Telnet clusters
+            // Telnet clusters: the logbook's clusters hold the saved settings; a LOAD would replace
+            // their list and so drop the running clients. The dialog edits a copy of the list.
             clusters k = fLogs.klastry ?? new clusters(fLogs);
-            k.LOAD();
             checkBoxUseTelnet.Checked = k.useTelnetClusters;
             xCheckBoxClusterQSOLimit.Checked = k.limitQSO;
             setNumber(numericUpDownClusterQSOLimit, k.limitQSOValue);
@@ -555,11 +555,22 @@ namespace DorneTo.LOGBOOK
             k.spotsFilteringByCallAndBand = xRadioButtonClusterCallAndBand.Checked;
             k.joinMethod = xRadioButtonClusterMerge4.Checked ? joinType.callSignAndFreqAndSpotter : xRadioButtonClusterMerge3.Checked ? joinType.calsingAndFreq
                 : xRadioButtonClusterMerge2.Checked ? joinType.callSign : joinType.ignoreAndNoJoin;
+            List<cluster> old = k.listaKlastrow ?? new List<cluster>();
             for (int i = 0; i < clustersEdit.Count; i++)
             {
-                clustersEdit[i].ID = i;
-                clustersEdit[i].useThisTelnetCluster = checkedListBoxClusters.GetItemChecked(i);
+                // A copy keeps the ID of the cluster it was made from (an added one has -1): a
+                // cluster still in use takes over that one's running client.
+                cluster c = clustersEdit[i], was = c.ID >= 0 && c.ID < old.Count ? old[c.ID] : null;
+                c.ID = i;
+                c.useThisTelnetCluster = checkedListBoxClusters.GetItemChecked(i);
+                if (was?.telnet == null || !c.useThisTelnetCluster) continue;
+                c.telnet = was.telnet;
+                c.telnet.ID = i;
+                c.connectionStatus = was.connectionStatus;
+                was.telnet = null;
             }
+            // The clients left in the old list, of removed or unticked clusters, are stopped.
+            k.STOP_ALL();
             k.listaKlastrow = clustersEdit;
             k.SAVE();
 

@@ -551,7 +551,7 @@ namespace DorneTo.LOGBOOK
         private void xButtonAdd_Click(object sender, EventArgs e)
         {
             if (clustersEdit.Count >= 10) { errorProvider1.SetError(xButtonAddCluster, labelMaxClusters.Text); return; }
-            cluster c = new cluster();
+            cluster c = new cluster { ID = -1 };
             if (!editCluster(c)) return;
             clustersEdit.Add(c);
             fillClusters();

@@ -21,7 +21,7 @@ namespace DorneTo.LOGBOOK.TELNET
             ConnectionChanged?.Invoke(this, isConnected, ID);
         }
 
-        public int ID { get; private set; }
+        public int ID { get; internal set; }
 
 
         public bool reconnect = true;
