@@ -681,11 +681,12 @@ public class XButton : Button
     protected override void OnPreviewKeyDown(PreviewKeyDownEventArgs e)
     {
         base.OnPreviewKeyDown(e);
-        // The modifier check comes first, so a plain arrow is never marked here. Only Shift+arrow
-        // matches the list and becomes an input key, keeping focus navigation off it.
+        // The modifier check comes first, so a plain arrow is never marked here. An arrow with
+        // Ctrl, Alt or Shift becomes an input key, keeping focus navigation off it (the window's
+        // frequency keys).
         if (e.Control || e.Alt || e.Shift)
         {
-            if (e.KeyData == Keys.Up || e.KeyData == Keys.Down || e.KeyData == Keys.Left || e.KeyData == Keys.Right
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right
                 // Shift + any arrow key
                 || e.KeyData == (Keys.Left | Keys.Shift)
                 || e.KeyData == (Keys.Right | Keys.Shift)
