@@ -271,8 +271,8 @@ public class ServicesTests
     }
 
     /// <summary>
-    /// The logbook's settings dialog edits a copy of the clusters: on OK a cluster still in use
-    /// keeps its running client (now at its new place), and a removed one is stopped.
+    /// The logbook's settings dialog edits a copy of the clusters: on saving, a cluster still in
+    /// use keeps its running client (now at its new place), and a removed one is stopped.
     /// </summary>
     [Fact]
     public void TheSettingsDialogKeepsTheRunningClustersAndStopsARemovedOne()
@@ -295,6 +295,8 @@ public class ServicesTests
                 cfg.Show();
                 DorneToStart.Get<System.Windows.Forms.CheckedListBox>(cfg, "checkedListBoxClusters").SelectedIndex = 0;
                 DorneToStart.Call(cfg, "xButtonDeleteCluster_Click", null, EventArgs.Empty);
+                // A tab's send or download button saves first; OK then saves again.
+                DorneToStart.Call(cfg, "saveSettings");
                 DorneToStart.Get<XButton>(cfg, "xButtonOK").PerformClick();
             }
             waitFor(() => removed.isConnected != ClusterConnections.Connected);

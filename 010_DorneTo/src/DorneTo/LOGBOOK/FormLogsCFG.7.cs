@@ -573,6 +573,8 @@ namespace DorneTo.LOGBOOK
             k.STOP_ALL();
             k.listaKlastrow = clustersEdit;
             k.SAVE();
+            // The dialog goes on with a copy: some buttons save before the dialog closes.
+            clustersEdit = (List<cluster>)PROCKI.XmlToObject(typeof(List<cluster>), PROCKI.ObjectToXML(clustersEdit));
 
             // Programs
             myFields.helpSpeeling = xCheckBoxSpeelingTipsOnFields.Checked;
