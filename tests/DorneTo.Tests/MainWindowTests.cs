@@ -12,7 +12,7 @@ using static DorneToStart;
 
 /// <summary>
 /// The main window Form1_RIG: the SetFrequency dialog, its settings across a restart, and the
-/// camera's UP/DOWN through UDPServer with the rig on Hamlib's dummy rig (Debian's rigctld,
+/// camera's UP/DOWN and the keyboard shortcuts with the rig on Hamlib's dummy rig (Debian's rigctld,
 /// started here on a free port).
 /// </summary>
 public class MainWindowTests
@@ -102,51 +102,11 @@ public class MainWindowTests
         }
     }
 
-    [Fact]
-    public void CameraUpAndDownMoveTheRigByOneKilohertz()
-    {
-        int rigPort = FreePort(), udpPort;
-        using (var u = new UdpClient(0)) udpPort = ((IPEndPoint)u.Client.LocalEndPoint).Port;
-
-        using (var rigctld = Process.Start(new ProcessStartInfo("rigctld", "-m 1 -T 127.0.0.1 -t " + rigPort) { UseShellExecute = false }))
-        {
-            Form1_RIG f = null;
-            try
-            {
-                Settings();
-                Config.WriteValue("HAMLIB_CLIENT", "clientPort", rigPort.ToString());
-                new RIGsController { currentRigController = RIG_CONTROLLER.HAMLIB }.SAVE();
-                // The camera module starts with the window: its UDP server listens on this port.
-                Config.WriteValue(Form1_RIG.sect, "runCameraModule", true);
-                Config.WriteValue(Form1_RIG.sect, "UDP_PORT", udpPort);
-                f = new Form1_RIG();
-                f.Show();
-                // The dummy rig starts on 145 MHz.
-                Assert.True(WaitFor(() => f.frequency == 145000000, 10000), f.frequency.ToString());
-
-                using (var camera = new UdpClient())
-                {
-                    camera.Send(Encoding.ASCII.GetBytes("UP"), 2, "127.0.0.1", udpPort);
-                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000", 10000));
-                    camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
-                    camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
-                    Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "144999000", 10000));
-                }
-            }
-            finally
-            {
-                if (f != null) { f.Close(); f.Dispose(); }
-                rigctld.Kill();
-            }
-        }
-    }
-
     /// <summary>
-    /// With the Hamlib controller the TX key of MENU > Keyboard keys rigctld's PTT while it is
-    /// held, and Ctrl+Up tunes 1 kHz up.
+    /// Runs body with the main window on Hamlib's dummy rig (rigctld on a free port, with PTT), once
+    /// the window shows the rig's 145 MHz; settings writes the test's own settings before the start.
     /// </summary>
-    [Fact]
-    public void KeyboardShortcutsReachRigctld()
+    static void OnRigctld(Action settings, Action<Form1_RIG, int> body)
     {
         int rigPort = FreePort();
         using (var rigctld = Process.Start(new ProcessStartInfo("rigctld", "-m 1 -P RIG -T 127.0.0.1 -t " + rigPort) { UseShellExecute = false }))
@@ -157,19 +117,11 @@ public class MainWindowTests
                 Settings();
                 Config.WriteValue("HAMLIB_CLIENT", "clientPort", rigPort.ToString());
                 new RIGsController { currentRigController = RIG_CONTROLLER.HAMLIB }.SAVE();
-                Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "enabled", true);
-                Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "key", (int)Keys.F9);
-                Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "ctrl", true);
+                settings();
                 f = new Form1_RIG();
                 f.Show();
                 Assert.True(WaitFor(() => f.frequency == 145000000, 10000), f.frequency.ToString());
-
-                Call(f, "Form1_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.F9));
-                Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "1", 10000));
-                Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.Control | Keys.F9));
-                Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "0", 10000));
-                Call(f, "Form1_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Up));
-                Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000", 10000));
+                body(f, rigPort);
             }
             finally
             {
@@ -177,5 +129,51 @@ public class MainWindowTests
                 rigctld.Kill();
             }
         }
+    }
+
+    [Fact]
+    public void CameraUpAndDownMoveTheRigByOneKilohertz()
+    {
+        int udpPort;
+        using (var u = new UdpClient(0)) udpPort = ((IPEndPoint)u.Client.LocalEndPoint).Port;
+        OnRigctld(() =>
+        {
+            // The camera module starts with the window: its UDP server listens on this port.
+            Config.WriteValue(Form1_RIG.sect, "runCameraModule", true);
+            Config.WriteValue(Form1_RIG.sect, "UDP_PORT", udpPort);
+        }, (f, rigPort) =>
+        {
+            using (var camera = new UdpClient())
+            {
+                camera.Send(Encoding.ASCII.GetBytes("UP"), 2, "127.0.0.1", udpPort);
+                Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000", 10000));
+                camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
+                camera.Send(Encoding.ASCII.GetBytes("DOWN"), 4, "127.0.0.1", udpPort);
+                Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "144999000", 10000));
+            }
+        });
+    }
+
+    /// <summary>
+    /// With the Hamlib controller the TX key of MENU > Keyboard keys rigctld's PTT while it is
+    /// held, and Ctrl+Up tunes 1 kHz up.
+    /// </summary>
+    [Fact]
+    public void KeyboardShortcutsReachRigctld()
+    {
+        OnRigctld(() =>
+        {
+            Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "enabled", true);
+            Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "key", (int)Keys.F9);
+            Config.WriteValue(DorneTo.KEYBOARD.KeyboardShortCut.sect, "ctrl", true);
+        }, (f, rigPort) =>
+        {
+            Call(f, "Form1_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.F9));
+            Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "1", 10000));
+            Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.Control | Keys.F9));
+            Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "0", 10000));
+            Call(f, "Form1_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Up));
+            Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000", 10000));
+        });
     }
 }
