@@ -80,7 +80,8 @@ namespace SelvaRa
 
         private void copyToClipboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(textLog.Text);
+            if (!string.IsNullOrEmpty(textLog.Text))
+                Clipboard.SetText(textLog.Text);
         }
 
         private void FullLogWindow_FormClosing(object sender, FormClosingEventArgs e)
