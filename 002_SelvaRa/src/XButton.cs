@@ -388,7 +388,7 @@ public class XButton : Button
                 TextSmall = v.Substring(v.IndexOf("\n") + 1).Trim();
                 TextLarge = v.Remove(v.IndexOf("\n")).Trim();
             }
-            else TextLarge = v;
+            else { TextSmall = ""; TextLarge = v; }
             Invalidate();
         }
     }
