@@ -112,7 +112,7 @@ public class LangTests
         Lang.subFolder = "LANGUAGES\\TEST\\";
         string dir = Path.Combine(PROCKI.exePath, "LANGUAGES", "TEST");
         Directory.CreateDirectory(dir);
-        File.WriteAllText(Path.Combine(dir, "de-DE.ini"), "[GLOBAL]\r\nYes=Ja\r\n[SMTP]\r\nenterPort=Port eingeben\\nbitte\r\n");
+        File.WriteAllText(Path.Combine(dir, "de-DE.ini"), "[GLOBAL]\r\nYes=Ja\r\n[SMTP]\r\nenterPort=Port eingeben\\nbitte\r\n[Bands]\r\ncombo=Rot;Blau;\r\n");
         Config.WriteValue(Config.machine("LANGUAGE"), "currentLanguage", "de-DE");
         Config.WriteValue(Config.machine("LANGUAGE"), "publicLanguage", false);
 
@@ -125,6 +125,20 @@ public class LangTests
 
         Lang.langConvertType = internalLangConvertType.PL;
         Assert.Equal("Podaj port", Lang.translate("SMTP", "enterPort", "Enter port", "Podaj port"));
+
+        // A combo list stored with its trailing ';' gives its items and no empty one; in built-in
+        // mode the list stays as it is, whatever item is chosen.
+        var form = new Form { Name = "Bands" };
+        var combo = new ComboBox { Name = "combo" };
+        combo.Items.AddRange(new object[] { "A", "B" });
+        form.Controls.Add(combo);
+        Lang.setLanguage(form, null);
+        Assert.Equal(new[] { "Rot", "Blau" }, combo.Items.Cast<string>());
+        combo.Text = "Blau";
+        Lang.isBuildInLanguage = true;
+        Lang.setLanguage(form, null);
+        Lang.isBuildInLanguage = false;
+        Assert.Equal(new[] { "Rot", "Blau" }, combo.Items.Cast<string>());
     }
 }
 

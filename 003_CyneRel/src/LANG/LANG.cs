@@ -75,6 +75,7 @@ namespace LANG
                     if (ini != null) ini.Dispose();
                     ini = new INI_FILES(lang, IsEncrypted, AllowToNotEncrypted);
                     currentFileName = lang;
+                    isBuildInLanguage = false;
                     langConvertType = defaultLang;
                 }
                 else
@@ -294,7 +295,7 @@ namespace LANG
                             string val = "";
                             // Items are joined with a trailing separator, e.g. "Red", "Blue"
                             // become "Red;Blue;".
-                            foreach (string item in box.Items) val += item + ";";
+                            foreach (object item in box.Items) val += item + ";";
                             WriteValue(sect, cc.Name, cleanValue(val), overwrite);
                         }
                         else if (cc is MenuStrip)
@@ -390,10 +391,10 @@ namespace LANG
                     if (cc is ComboBox)
                     {
                         ComboBox box = (ComboBox)cc;
-                        string val = ReadValue(sect, cc.Name, cc.Text);
+                        string val = ReadValue(sect, cc.Name, "");
                         if ((cc.Tag== null || (cc.Tag!=null && cc.Tag.ToString().ToUpper()!="IGNORE")) && string.IsNullOrWhiteSpace(val) == false)
                         {
-                            string[] vv = val.Split(';');
+                            string[] vv = (val.EndsWith(";") ? val.Substring(0, val.Length - 1) : val).Split(';');
                             // A single value without ';' still counts as one item.
                             if (vv.Length > 0 && (vv.Length > 1 || string.IsNullOrEmpty(vv[0]) == false))
                             {
