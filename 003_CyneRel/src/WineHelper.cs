@@ -179,7 +179,7 @@ If you are not redirected automatically, follow this <a href=""{htmlEnc}"">link<
                 {
                     var psi = new ProcessStartInfo();
                     psi.FileName = "/bin/sh";
-                    psi.Arguments = "-c \"" + browser + " '" + urlOrPath.Replace("'", "'\\''") + "'\"";
+                    psi.Arguments = "-c \"" + browser + " " + ShellQuoteHome(urlOrPath) + "\"";
                     psi.UseShellExecute = false;
                     Process.Start(psi);
                 }
@@ -232,6 +232,14 @@ If you are not redirected automatically, follow this <a href=""{htmlEnc}"">link<
             return false;
         }
     }
+
+    private static string ShellQuoteHome(string path)
+        {
+        string q = path.Replace("'", "'\\''");
+        int i = q.StartsWith("~/") ? 0 : q.StartsWith("file:///~/") ? 8 : -1;
+        if (i < 0) return "'" + q + "'";
+        return "'" + q.Substring(0, i) + "'$HOME'" + q.Substring(i + 1) + "'";
+        }
 
     public static string browser
         {
