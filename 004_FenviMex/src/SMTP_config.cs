@@ -158,6 +158,11 @@ namespace FenviMex
                 errorProvider1.SetError(textBoxConfirmPass, LANG.Lang.translate(sect, "confirmPass", "You must confirm your password !!!", "Należy potwierdzić hasło !!!"));
                 rv = false;
             }
+            else if (textBoxConfirmPass.Text != textBoxPass.Text)
+            {
+                errorProvider1.SetError(textBoxConfirmPass, LANG.Lang.translate(sect, "passNotMatch", "Passwords do not match !!!", "Hasła nie są zgodne !!!"));
+                rv = false;
+            }
 
             validate(textBoxEmailFrom, LANG.Lang.translate(sect, "enterEmailFrom", "Enter your email address!!!", "Podaj swój adres email !!!"), ref rv);
             validate(textBoxPort, LANG.Lang.translate(sect, "enterPort", "You must enter a port !!!", "Należy podać port !!!"), ref rv);

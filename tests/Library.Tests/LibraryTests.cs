@@ -168,6 +168,8 @@ public class SmtpConfigTests
     {
         var f = Stand.Show(new SMTP_config());
         f.textBoxHost.Text = f.textBoxPort.Text = f.textBoxUserName.Text = f.textBoxEmailFrom.Text = "";
+        f.textBoxPass.Text = "s3cret";
+        f.textBoxConfirmPass.Text = "s3cert";
         Stand.Click(f, "myButtonOK");
         Assert.False(f.IsDisposed);
         var errors = Stand.Get<ErrorProvider>(f, "errorProvider1");
@@ -175,6 +177,7 @@ public class SmtpConfigTests
         Assert.Equal("The specified port is invalid", errors.GetError(f.textBoxPort));
         Assert.Equal("You must enter a User name and password !!!", errors.GetError(f.textBoxUserName));
         Assert.Equal("Enter your email address!!!", errors.GetError(f.textBoxEmailFrom));
+        Assert.Equal("Passwords do not match !!!", errors.GetError(f.textBoxConfirmPass));
         Assert.Equal("", Config.ReadValue(Config.machine("SMTP"), "Host"));
         f.Close();
     }
