@@ -148,6 +148,7 @@ namespace QuanoTro
             if (_init)
             {
                 _printer.Dispose();
+                _init = false;
             }
             else
             {
@@ -909,8 +910,6 @@ namespace QuanoTro
                     printDocument1.Dispose();
                 printDocument1 = null;
 
-                if (_font != null)
-                    _font.Dispose();
                 _font = null;
             }
         }
