@@ -268,7 +268,7 @@ namespace CydeVo
         }
 
         /// <summary>
-        /// SerialPort raises this on a worker thread, so the data is marshalled with Invoke. The
+        /// SerialPort raises this on a worker thread, so the data is marshalled with BeginInvoke. The
         /// data is read here on that thread, and only the display runs on the UI thread.
         /// </summary>
         private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
@@ -276,14 +276,14 @@ namespace CydeVo
             try
             {
                 if(!HexMode)
-                    Invoke(this.myDelegate, new Object[] { serialPort1.ReadExisting() });
+                    BeginInvoke(this.myDelegate, new Object[] { serialPort1.ReadExisting() });
                 else
                 {
                     // Takes only the bytes already buffered. Bytes that arrive later raise another
                     // event.
                     Byte[] toSend=new Byte[serialPort1.BytesToRead];
                     serialPort1.Read(toSend, 0, toSend.Length);
-                    Invoke(this.myDelegate, new Object[] { toSend });
+                    BeginInvoke(this.myDelegate, new Object[] { toSend });
                 }
             }
             catch
@@ -414,7 +414,7 @@ namespace CydeVo
 
         /// <summary>
         /// Returns true only when the speed parses and InitCom opens the port. The line ending is
-        /// stored in SerialPortCFG only in that case.
+        /// stored in SerialPortCFG in either case.
         /// </summary>
         private Boolean configSerial()
         {
@@ -522,6 +522,7 @@ namespace CydeVo
             else
             {
                 err=false;
+                SerialPortCFG.Terminal_koniecLinii=Terminal_koniecLinii;
                 textBox1.Text+="\r\n"+SerialPortCFG.LastError;
                 textBox1.SelectionStart=textBox1.TextLength;
             }
