@@ -233,8 +233,8 @@ namespace FenviMex
 					ftpResponse = (FtpWebResponse)ftpRequest.GetResponse();
 					ftpStream = ftpResponse.GetResponseStream();
 						
-					// On success the response is left open and the returned MemoryStream is
-					// positioned at its end; the caller must rewind it before reading.
+					// On success the returned MemoryStream is positioned at its end; the caller
+					// must rewind it before reading.
 					Stream returnStream = new MemoryStream();
 
 					byte[] byteBuffer = new byte[bufferSize];
@@ -253,6 +253,7 @@ namespace FenviMex
 						LogException(ex);
 						rptValue = false;
 					}
+					doDisconnect();
 					if(rptValue)
 						return returnStream;
 					else
@@ -313,6 +314,7 @@ namespace FenviMex
 						LogException(ex);
 						rptValue = false;
 					}
+					doDisconnect();
 					if(rptValue)
 						return returnBytes;
 					else
@@ -391,6 +393,7 @@ namespace FenviMex
 						rptValue = false;
 					}
 					localStream.Close();
+					ftpStream.Close();
 				}
 				catch(Exception ex)
 				{
@@ -427,6 +430,7 @@ namespace FenviMex
 							ftpStream.Write(byteBuffer, 0, bytesSent);
 							bytesSent =stream.Read(byteBuffer, 0, bufferSize);
 						}
+						ftpStream.Close();
 					}
 					catch(Exception ex)
 					{
@@ -457,6 +461,7 @@ namespace FenviMex
 
 					ftpStream = ftpRequest.GetRequestStream();
 					ftpStream.Write(data, 0, data.Length);
+					ftpStream.Close();
 				}
 				catch(Exception ex)
 				{
@@ -464,8 +469,8 @@ namespace FenviMex
 					rptValue = false;
 				}
 
-				// Closing the request stream in doDisconnect completes the upload; the server's
-				// final reply is never read, so a rejection at that stage is not reported here.
+				// Closing the request stream above completes the upload, so a rejection at that
+				// stage is reported here.
 				doDisconnect();
 				return rptValue;
 			}
@@ -635,7 +640,7 @@ namespace FenviMex
 					string  fileInfo = null;
 					try
 					{
-						fileInfo = ftpReader.ReadToEnd();
+						fileInfo = ftpResponse.LastModified.ToString();
 					}
 					catch(Exception ex)
 					{
@@ -670,12 +675,8 @@ namespace FenviMex
 					string  fileInfo = null;
 					try
 					{
-						// ReadToEnd consumes everything on the first pass, so the loop body runs
-						// at most once; null is returned when the reply is empty.
-						while (ftpReader.Peek() != -1 )
-						{
-							fileInfo = ftpReader.ReadToEnd();
-						}
+						// The size is carried in the response length; the reply body is empty.
+						fileInfo = ftpResponse.ContentLength.ToString();
 					}
 					catch(Exception ex)
 					{
