@@ -567,8 +567,8 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
             return true;
         }
         /// <summary>
-        /// Unlike checkStringAllowEmpty, the character check runs under Wine too. Only whole
-        /// numbers pass, because the converted text is parsed as int, e.g. "9600".
+        /// Unlike checkStringAllowEmpty, the character check runs under Wine too. The converted
+        /// text must parse as a number, e.g. "9600" or "1.5".
         /// </summary>
         private bool checkStringAllowEmptyNumber(Control xText)
         {
@@ -581,8 +581,8 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
                 return false;
             }
             text = PROCKI.ConvDotToDecimalSep(text);
-            int i;
-            if (!int.TryParse(text, out i))
+            double d;
+            if (!double.TryParse(text, out d))
             {
                 errorProvider1.SetError(xText, LANG.Lang.getText(this, "Err9", "Field must be a number"));
                 return false;

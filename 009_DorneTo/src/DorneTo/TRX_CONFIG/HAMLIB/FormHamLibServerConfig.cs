@@ -657,7 +657,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
         }
         /// <summary>
         /// Empty input passes. Otherwise, after the special-character check and separator
-        /// conversion, the text must parse as an Int32.
+        /// conversion, the text must parse as a number.
         /// </summary>
         private bool checkStringAllowEmptyNumber(Control xText)
         {
@@ -672,7 +672,7 @@ namespace DorneTo.TRX_CONFIG.HAMLIB
                 return false;
             }
             x = PROCKI.ConvDotToDecimalSep(x);
-            if (Int32.TryParse(x, out int resInt) == false)
+            if (Double.TryParse(x, out double resNum) == false)
             {
                 errorProvider1.SetError(xText, LANG.Lang.getText(this, "Err9", "Field must be a number"));
                 return false;
