@@ -365,7 +365,7 @@ public class MyFormBase : Form
     /// </summary>
     [Category("Appearance")]
     [Description("Show Button configure")]
-    [DefaultValue(typeof(bool), "true")]
+    [DefaultValue(typeof(bool), "false")]
     [Browsable(true)]
     [EditorBrowsable(EditorBrowsableState.Always)]
     public bool XShowBtnConfig
