@@ -1033,8 +1033,8 @@ public class TitleBarControl : UserControl
             // Assigning through the property makes it tint again, so _configImage holds the tinted
             // form. configImage still returns the original image, and that original is what the
             // buttons use.
-            this.configImage = Tint(this._configImageOrg, this.tintColor);
-            this.configImageHover = Tint(this._configImageOrgHover, this.tintColor);
+            this.configImage = this._configImageOrg;
+            this.configImageHover = this._configImageOrgHover;
             this.minimizeImage = Tint(global::HamLibStarter.Properties.Resources.mini, this.tintColor);
             this.minimizeImageHover = Tint(global::HamLibStarter.Properties.Resources.miniHover, this.tintColor);
             this.maximizeImage = Tint(global::HamLibStarter.Properties.Resources.maxi, this.tintColor);
