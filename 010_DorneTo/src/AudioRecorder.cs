@@ -65,9 +65,13 @@ public class AudioRecorder : IDisposable
             {
                 StopRecord();
             }
-            else if (Status == RecorderStatus.Buffering)
+            if (Status == RecorderStatus.Buffering)
             {
                 StopBuffering();
+            }
+            else
+            {
+                CleanupRecording();
             }
             // A fresh completion source is created before capture starts, so Record waits for the
             // first block of this device and not an earlier one.
@@ -155,7 +159,12 @@ public class AudioRecorder : IDisposable
                 // e.Buffer is reused by NAudio for the next block, so only the recorded bytes are
                 // copied into a new array before storing.
                 Array.Copy(e.Buffer, buffer, e.BytesRecorded);
-                audioBuffer.Add(buffer);
+                lock (mp3WriterLock)
+                {
+                    // A block that reaches this handler after the pre-roll was taken goes to the MP3.
+                    if (mp3Writer != null) mp3Writer.Write(buffer, 0, buffer.Length);
+                    else audioBuffer.Add(buffer);
+                }
                 // TrySetResult lets later blocks call this again without throwing, because only
                 // the first block completes the task.
                 bufferingReady?.TrySetResult(true);
@@ -210,6 +219,7 @@ public class AudioRecorder : IDisposable
             if (Status != RecorderStatus.Buffering)
             {
                 StartBuffering(inputDeviceName, sampleRate, channels);
+                if (Status != RecorderStatus.Buffering) return;
             }
 
             if (bufferingReady != null)
@@ -225,33 +235,36 @@ public class AudioRecorder : IDisposable
 
             currentFile = PROCKI.exePathB+"RECORDS\\tmp.mp3";
 
-            // If buffering failed to start, waveIn is null here and the resulting exception is
-            // reported through SetError.
-            mp3Writer = new LameMP3FileWriter(currentFile, waveIn.WaveFormat, 
-                recordBitrate,
-                null);
-
-            // Zapisz zawartość bufora
-            if (audioBuffer != null && audioBuffer.Count > 0)
+            lock (mp3WriterLock)
             {
-                // A snapshot of the pre-roll is written first, so the file starts with up to
-                // secondsToBuffer seconds from before the request.
-                foreach (var bufferChunk in audioBuffer.ToArray())
+                // If buffering failed to start, waveIn is null here and the resulting exception is
+                // reported through SetError.
+                mp3Writer = new LameMP3FileWriter(currentFile, waveIn.WaveFormat, 
+                    recordBitrate,
+                    null);
+
+                // Zapisz zawartość bufora
+                if (audioBuffer != null && audioBuffer.Count > 0)
                 {
-                    lock (mp3WriterLock)
+                    // A snapshot of the pre-roll is written first, so the file starts with up to
+                    // secondsToBuffer seconds from before the request.
+                    foreach (var bufferChunk in audioBuffer.ToArray())
                     {
-                        if (mp3Writer != null && bufferChunk != null)
+                        lock (mp3WriterLock)
                         {
-                            mp3Writer.Write(bufferChunk, 0, bufferChunk.Length);
+                            if (mp3Writer != null && bufferChunk != null)
+                            {
+                                mp3Writer.Write(bufferChunk, 0, bufferChunk.Length);
+                            }
                         }
                     }
                 }
-            }
 
-            // The handlers are swapped only after the pre-roll is written. From then on live
-            // blocks go to the MP3 and no longer into the ring buffer.
-            waveIn.DataAvailable -= WaveIn_BufferDataAvailable;
-            waveIn.DataAvailable += WaveIn_DataAvailable;
+                // The handlers are swapped only after the pre-roll is written. From then on live
+                // blocks go to the MP3 and no longer into the ring buffer.
+                waveIn.DataAvailable -= WaveIn_BufferDataAvailable;
+                waveIn.DataAvailable += WaveIn_DataAvailable;
+            }
 
             Status = RecorderStatus.Recording;
             cancellationToken = new CancellationTokenSource();
