@@ -60,9 +60,8 @@ public partial class Form1 : Form
         RigParamEX result = RigParamEX.PM_UNKNOWN;
         try
         {
-            // The band tests below work on this kHz value, which is taken from the frequency
-            // field, not from fq.
-            double fq_khz = frequency / 1000;
+            // The band tests below work on this kHz value, which is taken from fq.
+            double fq_khz = fq / 1000;
             // Half-width of each digital window. For example, 1840 ± 1.5 covers 1838.5 to 1841.5
             // kHz.
             double def = 1.5;
