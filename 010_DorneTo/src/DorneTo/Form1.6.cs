@@ -234,8 +234,8 @@ namespace DorneTo
         {
             FormAsk ask;
             if (!blindMode)
-                ask = new FormAsk(this, ADMIN.LANG.Lang.getText(this, "SelectBand ", "Select Band:", ""), 15, "", "160m - 1810 - 2000 kHz", "80m  - 3500 - 3800 kHz", "60m  - 5351 - 5366 kHz", "40m  - 7000 - 7200 kHz", "30m  - 10100 - 10150 kHz", "20m  - 14000 - 14350 kHz", "17m  - 18068 - 18168 kHz", "15m  - 21000 - 21450 kHz", "12m  - 24890 - 24990 kHz", "10m  - 28000 - 29700 kHz", "6m   - 50 - 50,5 MHz", "4m   - 70 - 70,3 MHz", "2m   - 144 - 146 MHz", "70cm - 430 - 440 MHz","23cm - 1240 - 1300 MHz");
-            else ask = new FormAsk(this, ADMIN.LANG.Lang.getText(this, "Select", "", "") + " Band:", 15,"", "160m", "80m", "60m", "40m", "30m", "20m", "17m", "15m", "12m", "10m", "6m", "4m", "2m", "70cm","23cm");
+                ask = new FormAsk(this, ADMIN.LANG.Lang.getText(this, "SelectBand ", "Select Band:", ""), 16, "", "160m - 1810 - 2000 kHz", "80m  - 3500 - 3800 kHz", "60m  - 5351 - 5366 kHz", "40m  - 7000 - 7200 kHz", "30m  - 10100 - 10150 kHz", "20m  - 14000 - 14350 kHz", "17m  - 18068 - 18168 kHz", "15m  - 21000 - 21450 kHz", "12m  - 24890 - 24990 kHz", "10m  - 28000 - 29700 kHz", "6m   - 50 - 50,5 MHz", "4m   - 70 - 70,3 MHz", "2m   - 144 - 146 MHz", "70cm - 430 - 440 MHz","23cm - 1240 - 1300 MHz");
+            else ask = new FormAsk(this, ADMIN.LANG.Lang.getText(this, "Select", "", "") + " Band:", 16,"", "160m", "80m", "60m", "40m", "30m", "20m", "17m", "15m", "12m", "10m", "6m", "4m", "2m", "70cm","23cm");
             if (ask.ShowDialog() == DialogResult.OK)
             {
                 switch (ask.selectedButton)
