@@ -836,7 +836,7 @@ namespace DorneTo {
         string f;
         if (frequency < 1000) f = frequency.ToString() + " Hz";
         else if (frequency < 100000000) f = ((double)frequency / 1000.0).ToString("#.###") + " kHz";
-        else f = ((double)frequency / 1000.0).ToString("#.######") + " MHz";
+        else f = ((double)frequency / 1000000.0).ToString("#.######") + " MHz";
 
         BlindInfo.TextLarge += f;
         this.Text = "Radio Controller, " + buttonVFO_A.TextLarge + ", " + f;
