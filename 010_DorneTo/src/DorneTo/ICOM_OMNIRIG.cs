@@ -524,7 +524,7 @@ namespace DorneTo
                 case TRXModels.IC_705:
                 case TRXModels.IC_7100:
                 case TRXModels.IC_7300:
-                    sendIcomCommand(currentRig, "1512");
+                    sendIcomCommand(currentRig, "1512", "", 11);
                     return true;
             }
             return false;
