@@ -95,6 +95,13 @@ namespace DorneTo.LOGBOOK.MAP
             // Output is read off the UI thread; the reader marshals every line back through
             // BeginInvoke.
             Task.Run(() => ReadConsoleOutput(relayProcess));
+            var errProcess = relayProcess;
+            Task.Run(async () =>
+            {
+                string errLine;
+                while ((errLine = await errProcess.StandardError.ReadLineAsync()) != null)
+                    AppendLine(errLine);
+            });
         }
 
         /// <summary>
