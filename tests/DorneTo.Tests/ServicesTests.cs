@@ -354,6 +354,7 @@ public class ServicesTests
         book.log.Add(qso("SQ2XYZ", "40m", "CW"));
         book.log.Add(qso("SP3QQ", "20m", "CW"));
         book.log.Add(qso("DL1XX", "20m", "USB"));
+        book.log.Add(qso("DL2YY", "20m", "USB-DATA"));
         var stats = new countryStats();
 
         stats.collect(book, -1, "", true);
@@ -361,6 +362,7 @@ public class ServicesTests
         Assert.Equal("3", pl.getTotal());
         Assert.Equal(2, pl.statModes.Single(x => x.modeName == "CW").QSO);
         Assert.Equal(1, stats.countries.Single(c => c.country == "Germany").statModes.Single(x => x.modeName == "SSB").QSO);
+        Assert.Equal(1, stats.countries.Single(c => c.country == "Germany").statModes.Single(x => x.modeName == "DIGI").QSO);
 
         stats.collect(book, -1, "", false);
         pl = stats.countries.Single(c => c.country == "Poland");

@@ -97,12 +97,12 @@ namespace DorneTo.LOGBOOK.STATS
                         string mode = ll.mode.ToUpper();
                         // Sideband modes turn into an empty string and then SSB below; MFSK, DIG
                         // and DATA-only modes are counted as DIGI, e.g. "USB" gives "SSB" and
-                        // "USB-DATA" goes through "-DATA".
+                        // "USB-DATA" gives "DIGI".
                         mode = mode.Replace("LSB", "").Replace("USB", "").Replace("MFSK", "DIGI").Trim();
                         if (mode.Equals("DIG")) mode = "DIGI";
                         if (mode.Contains("DATA"))
                         {
-                            mode = mode.Replace("DATA", "").Trim();
+                            mode = mode.Replace("DATA", "").Trim().Trim('-').Trim();
                             if (string.IsNullOrWhiteSpace(mode)) mode = "DIGI";
                         }
                         if (mode.StartsWith("UNK")) mode = "UNK.";
