@@ -41,6 +41,7 @@ namespace DorneTo
 					if (ini != null) { ini.Dispose(); }
 					ini = new INI_FILES(pathL, IsEncrypted , AllowToNotEncrypted);
 					currentFileName = pathL;
+					isBuildInLanguage = false;
 				}
 				else { currentFileName = pathL; ini = new INI_FILES(pathL, IsEncrypted , AllowToNotEncrypted); isBuildInLanguage = true; }//zostaną wczytane teksty w języku programu
 			}
@@ -307,12 +308,12 @@ namespace DorneTo
 					if (c is ComboBox)
 					{
 						ComboBox cb = (ComboBox)c;
-						String _s = ReadValue(sect, c.Name, c.Text);
+						String _s = ReadValue(sect, c.Name, "");
 						if ((c.Tag == null || c.Tag.ToString().ToUpper() != "IGNORE") && !String.IsNullOrWhiteSpace(_s))
 						{
 							// Items are replaced by position and extra entries are appended.
 							// Existing items past the list's length stay as they are.
-							String[] ssa = _s.Split(new Char[] { ';' });
+							String[] ssa = (_s.EndsWith(";") ? _s.Substring(0, _s.Length - 1) : _s).Split(new Char[] { ';' });
 							if (ssa.Length > 0 && (ssa.Length != 1 || !String.IsNullOrEmpty(ssa[0])))
 							{
 								for (int f = 0; f < ssa.Length; f++)
