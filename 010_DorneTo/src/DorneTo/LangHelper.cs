@@ -40,6 +40,8 @@ namespace DorneTo
 
             foreach (var kvp in langDict)
             {
+                if (string.IsNullOrEmpty(kvp.Key))
+                    continue;
                 var found = f.Controls.Find(kvp.Key, searchAllChildren: true);
                 if (found != null && found.Length > 0)
                 {
