@@ -42,6 +42,10 @@ namespace DorneTo
                     var pathPart = windowsPath.Substring(drivePrefix.Length).Replace('\\', '/');
                     var combined = map.Value.TrimEnd('/') + "/" + pathPart;
 
+                    string home = Environment.GetEnvironmentVariable("HOME");
+                    if (combined.StartsWith("~/") && !string.IsNullOrEmpty(home))
+                        combined = home.TrimEnd('/') + combined.Substring(1);
+
                     return combined;
                 }
             }
