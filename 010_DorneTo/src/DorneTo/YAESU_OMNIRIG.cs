@@ -253,8 +253,8 @@ namespace DorneTo
 
         /// <summary>
         /// isRF writes 0 and squelch writes 1 to the same menu item that readRF_SQL queries. For
-        /// example, RF on the FT_891 sends "EX05050;". Only the FT_710, FT_891 and FTDX101D/MP are
-        /// sent a command.
+        /// example, RF on the FT_891 sends "EX05050;". Only the FT_710, FT_891, FTDX10 and
+        /// FTDX101D/MP are sent a command.
         /// </summary>
         internal void setRF_SQL(RigX currentRig, bool isRF)
         {
@@ -269,6 +269,9 @@ namespace DorneTo
                     break;
                 case TRXModels.FT_891:
                     currentRig.SendCustomCommand("EX0505" + val + ";", 0, "");
+                    break;
+                case TRXModels.FTDX10:
+                    currentRig.SendCustomCommand("EX030104" + val + ";", 0, "");
                     break;
                 case TRXModels.FTDX101D:
                 case TRXModels.FTDX101MP:
