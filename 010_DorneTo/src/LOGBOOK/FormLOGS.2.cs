@@ -702,6 +702,16 @@ namespace LOGBOOK
           
             if (workingIndexex.Count == 0) return; 
 
+            // A download stopped by a newer request is started again for the latest selection.
+            if (backgroundWorkerPOTA.CancellationPending)
+            {
+                workingIndexex.Clear();
+                workingIndexex.Add(workingIndex);
+                labelLoading.Visible = true;
+                backgroundWorkerPOTA.RunWorkerAsync();
+                return;
+            }
+
             // workingIndex always holds the latest selection, so the grid is filled only when the
             // downloaded source is still the one selected.
             if (workingIndex == workingIndexex[workingIndexex.Count - 1])
