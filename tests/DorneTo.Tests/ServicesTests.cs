@@ -65,7 +65,7 @@ public class ServicesTests
     [Fact]
     public void QrzLookupReadsTheCallsDataAndAWrongPasswordIsRefused()
     {
-        DorneToStart.Once();
+        DorneToStart.EmptyLogBook("test_qrz_lookup");
         string calls = Path.GetTempFileName();
         File.WriteAllText(calls, "SP1ABC;Jan;Kowalski;Warszawa;Poland;KO02md;Jan@Example.com;\n");
         using (var s = new StandIn("services_server.py", "--user me --password pw --calls " + calls))
@@ -85,6 +85,19 @@ public class ServicesTests
             var bad = new QRZ { userName = "me", password = "wrong" };
             Assert.False(bad.logIn(true));
             Assert.Equal("Username/password incorrect", bad.getCallSignElement("<error>"));
+
+            // A WSJT-X QSO whose call QRZ does not know keeps the data it was logged with.
+            using (var f = new global::LOGBOOK.FormLOGS(null))
+            {
+                f.qrz = new QRZ { userName = "me", password = "pw", getQRZInfo = true };
+                var le = qso("DL1ZZ", "20m", "FT8");
+                le.theirName = "Hans";
+                le.theirCountry = "Germany";
+                DorneToStart.Call(f, "QQ_QRZ", true, "DL1ZZ", le, false);
+                waitFor(() => !DorneToStart.Get<BackgroundWorker>(f, "backgroundWorkerQRZ").IsBusy);
+                Assert.Equal("Hans", le.theirName);
+                Assert.Equal("Germany", le.theirCountry);
+            }
         }
     }
 

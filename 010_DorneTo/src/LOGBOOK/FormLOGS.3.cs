@@ -961,7 +961,7 @@ namespace LOGBOOK
                     {
                         // Results are written into the log entry only for requests with udp set.
                         // Manual lookups are read from qrz on completion instead.
-                        if (kolejka[j].udp && kolejka[j].le != null)
+                        if (l && kolejka[j].udp && kolejka[j].le != null)
                         {
                             if (string.IsNullOrWhiteSpace(kolejka[j].le.theirGrid)) kolejka[j].le.theirGrid = qrz.queryGrid;
                             kolejka[j].le.email = qrz.queryEmail.ToLower();
@@ -991,7 +991,7 @@ namespace LOGBOOK
                                     else
                                     {
                                         t = qrz.queryCountry;
-                                        t1 = "";
+                                        t1 = kolejka[j].le.theirComments;
                                     }
                                     kolejka[j].le.theirCountry = t;
                                     kolejka[j].le.theirComments = t1;
