@@ -471,10 +471,13 @@ namespace LOGBOOK
             {
                 Assembly ass = Assembly.GetExecutingAssembly();
                 string v = ass.GetName().Version.ToString();
-                // The comparison is a culture string compare of dotted version text, not a numeric
-                // version compare, so the link shows only when the current version sorts before
-                // the fetched text.
-                int r = CultureInfo.CurrentCulture.CompareInfo.Compare(v, updateString, CompareOptions.OrdinalIgnoreCase);
+                // The comparison is a numeric version compare when the fetched text parses as a
+                // version, otherwise a culture string compare, so the link shows only when the
+                // current version sorts before the fetched text.
+                Version fetchedVersion;
+                int r = Version.TryParse(updateString.Trim(), out fetchedVersion)
+                    ? ass.GetName().Version.CompareTo(fetchedVersion)
+                    : CultureInfo.CurrentCulture.CompareInfo.Compare(v, updateString, CompareOptions.OrdinalIgnoreCase);
                 linkLabelUpdateAvailable.Visible = r < 0;
             }
         }
@@ -640,13 +643,13 @@ namespace LOGBOOK
                             if (checkCallSignDup(wart))
                             {
                                 row.Cells[1].Style.ForeColor = VisualStyles.cellInRed;
-                                // A new Font is created on every value request for this column.
-                                row.Cells[1].Style.Font = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Bold);
+                                // The bold and regular fonts are cached and reused for this column.
+                                row.Cells[1].Style.Font = dupMarkFont(true);
                             }
                             else
                             {
                                 row.Cells[1].Style.ForeColor = VisualStyles.text;
-                                row.Cells[1].Style.Font = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
+                                row.Cells[1].Style.Font = dupMarkFont(false);
                             }
                         }
                     }
@@ -658,12 +661,12 @@ namespace LOGBOOK
                             if (checkCallSignDup(wart))
                             {
                                 row.Cells[2].Style.ForeColor = VisualStyles.cellInRed;
-                                row.Cells[2].Style.Font = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Bold);
+                                row.Cells[2].Style.Font = dupMarkFont(true);
                             }
                             else
                             {
                                 row.Cells[2].Style.ForeColor = VisualStyles.text;
-                                row.Cells[2].Style.Font = new Font(dataGridView1.DefaultCellStyle.Font, FontStyle.Regular);
+                                row.Cells[2].Style.Font = dupMarkFont(false);
                             }
                         }
                     }
@@ -688,6 +691,20 @@ namespace LOGBOOK
             {
             }
 
+        }
+
+        private Font dupMarkFontBase, dupMarkFontBold, dupMarkFontRegular;
+
+        private Font dupMarkFont(bool bold)
+        {
+            Font baseFont = dataGridView1.DefaultCellStyle.Font;
+            if (dupMarkFontBold == null || !ReferenceEquals(dupMarkFontBase, baseFont))
+            {
+                dupMarkFontBase = baseFont;
+                dupMarkFontBold = new Font(baseFont, FontStyle.Bold);
+                dupMarkFontRegular = new Font(baseFont, FontStyle.Regular);
+            }
+            return bold ? dupMarkFontBold : dupMarkFontRegular;
         }
 
         private void dataGridView1_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
@@ -738,7 +755,8 @@ namespace LOGBOOK
         {
             string colCallName = "c0";
             if (clusterList.SelectedIndex == 0) colCallName = "c1"; //CW QSO list
-            // This assumes a selected row exists; with no selection the indexer throws.
+            // With no selected row there is no call sign to take, so nothing is done.
+            if (dataGridView1.SelectedRows.Count == 0) return;
             textBoxCallSign.Text = dataGridView1.SelectedRows[0].Cells[colCallName].Value.ToString();
             xButtonWorkedBefore_Click(null, null);
 
