@@ -135,7 +135,7 @@ namespace LOGBOOK
             }
 
             this.Left = left;
-            this.Height = height - this.Top;
+            this.Height = top + height - this.Top;
 
             // At 2400 or more this form is 1830 wide and bigImage is closed and released, so the
             // >= 1700 branch below never positions it at this width.
@@ -169,20 +169,20 @@ namespace LOGBOOK
                     // This must stay last in the block, since Top was just moved below bigImage
                     // (and below f when the log is not the main window) and the height has to fill
                     // the rest of the working area.
-                    this.Height = height - this.Top;   //i musi być na końcu
+                    this.Height = top + height - this.Top;   //i musi być na końcu
                 }
 
                 // Width is capped at 584 and never goes past the space left of the working area;
                 // for a 1920 area with this form at 1350 it is 570.
                 int w = Math.Min(584, width - this.Width);
-                setPosition(fi, Right, top, w, this.Top + this.Height / 2);
+                setPosition(fi, Right, top, w, this.Top + this.Height / 2 - top);
 
 
                 if (width > 2400)
                 {
                     // On very wide screens the map column gets at least half of the space to the
                     // right of this form, so the map and fp can be wider than fi.
-                    w = Math.Max(w, (width - Right) / 2);
+                    w = Math.Max(w, (left + width - Right) / 2);
                 }
 
                 if (mapa != null) setPosition(mapa.fMap, Right, this.Top + this.Height / 2, w, this.Height / 2);
@@ -227,9 +227,9 @@ namespace LOGBOOK
                     // The two stats windows share whatever lies right of the 580-pixel strip next
                     // to this form; for a 2560 area with this form ending at 1830 each gets (730 -
                     // 580) / 2 = 75.
-                    int f1Width = ((width - Right) - 580) / 2;
-                    setPosition(fbandStats, Right + 580, top, f1Width, this.Top + this.Height / 2);
-                    setPosition(fcountryStats, Right + 580 + f1Width, top, f1Width, this.Top + this.Height / 2);
+                    int f1Width = ((left + width - Right) - 580) / 2;
+                    setPosition(fbandStats, Right + 580, top, f1Width, this.Top + this.Height / 2 - top);
+                    setPosition(fcountryStats, Right + 580 + f1Width, top, f1Width, this.Top + this.Height / 2 - top);
                 }
             }
         }
