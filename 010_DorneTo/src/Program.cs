@@ -245,7 +245,10 @@ public class XButton : Button
                 #endregion
             }
             else
+            {
                 TextLarge = t;
+                TextSmall = "";
+            }
             Invalidate();
         }
 
