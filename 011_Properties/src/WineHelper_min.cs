@@ -99,7 +99,11 @@ public class WineHelper_min
       if (windowsPath.StartsWith(prefix, StringComparison.OrdinalIgnoreCase))
       {
         string rest = windowsPath.Substring(prefix.Length).Replace('\\', '/');
-        return kv.Value.TrimEnd('/') + "/" + rest;
+        string root = kv.Value;
+        string home = Environment.GetEnvironmentVariable("HOME");
+        if (root.StartsWith("~") && !string.IsNullOrEmpty(home))
+          root = home.TrimEnd('/') + root.Substring(1);
+        return root.TrimEnd('/') + "/" + rest;
       }
     }
     return windowsPath.Replace('\\', '/');  
