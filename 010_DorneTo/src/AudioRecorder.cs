@@ -250,12 +250,9 @@ public class AudioRecorder : IDisposable
                     // secondsToBuffer seconds from before the request.
                     foreach (var bufferChunk in audioBuffer.ToArray())
                     {
-                        lock (mp3WriterLock)
+                        if (mp3Writer != null && bufferChunk != null)
                         {
-                            if (mp3Writer != null && bufferChunk != null)
-                            {
-                                mp3Writer.Write(bufferChunk, 0, bufferChunk.Length);
-                            }
+                            mp3Writer.Write(bufferChunk, 0, bufferChunk.Length);
                         }
                     }
                 }
