@@ -237,8 +237,6 @@ public class AudioRecorder : IDisposable
 
             lock (mp3WriterLock)
             {
-                // If buffering failed to start, waveIn is null here and the resulting exception is
-                // reported through SetError.
                 mp3Writer = new LameMP3FileWriter(currentFile, waveIn.WaveFormat, 
                     recordBitrate,
                     null);
