@@ -1030,8 +1030,8 @@ public class TitleBarControl : UserControl
         }
         else {
 
-            // Assigning through the property makes it tint again, so _configImage holds the tinted
-            // form. configImage still returns the original image, and that original is what the
+            // Assigning the original through the property tints it, so _configImage holds the
+            // tinted form. configImage still returns the original image, and that original is what the
             // buttons use.
             this.configImage = this._configImageOrg;
             this.configImageHover = this._configImageOrgHover;
