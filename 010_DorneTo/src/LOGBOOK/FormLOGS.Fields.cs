@@ -1,5 +1,6 @@
 // The controls of the logbook window, declared for the designer code of FormLOGS.Designer.cs,
-// FormLOGS.2.Designer.cs, FormLOGSPart3.cs, FormLOGS.3.Designer.cs and FormLOGS.9.cs.
+// FormLOGS.BottomPanels.Designer.cs, FormLOGS.EntryPanels.cs, FormLOGS.GridAndMenus.Designer.cs
+// and FormLOGS.TimersAndFindPanel.cs.
 namespace LOGBOOK
 {
     public partial class FormLOGS : BaseForm
