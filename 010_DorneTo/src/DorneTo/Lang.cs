@@ -33,7 +33,7 @@ namespace DorneTo
 			{
 				if (!locale.EndsWith(".ini", StringComparison.OrdinalIgnoreCase)) locale += ".ini";
 				string pathL = PROCKI.exePathB + "LANGUAGES\\" + locale;
-				string directoryL = Path.GetDirectoryName(((String)pathL));
+				string directoryL = Path.GetDirectoryName(pathL);
 				if (!Directory.Exists(directoryL)) Directory.CreateDirectory(directoryL);
 				if (File.Exists(pathL))
 				{

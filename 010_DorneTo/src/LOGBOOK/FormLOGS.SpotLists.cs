@@ -510,7 +510,7 @@ namespace LOGBOOK
                     case 4: ln = "DX summit"; break;
                     case 5: ln = "DX iz3mez"; break;
                     case 6: ln = "DX heat"; break;
-                    case 7: ln = ((ComboBox)clusterList).Items[7].ToString(); break;
+                    case 7: ln = clusterList.Items[7].ToString(); break;
                 }
 
                 labelLoading.Text = LANG.Lang.getText(this, "labelLoading", "Loading", "") + " " + ln;
