@@ -686,13 +686,7 @@ public class XButton : Button
         // frequency keys).
         if (e.Control || e.Alt || e.Shift)
         {
-            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right
-                // Shift + any arrow key
-                || e.KeyData == (Keys.Left | Keys.Shift)
-                || e.KeyData == (Keys.Right | Keys.Shift)
-                || e.KeyData == (Keys.Up | Keys.Shift)
-                || e.KeyData == (Keys.Down | Keys.Shift)
-            )
+            if (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Left || e.KeyCode == Keys.Right)
             {
                 e.IsInputKey = true;
             }
