@@ -53,6 +53,9 @@ namespace LOGBOOK
             return recordEnabled && recorder != null && recorder.Enabled;
         }
 
+        /// <summary>A recording runs, or has reached its time limit and waits for the QSO's save.</summary>
+        private bool recordingOpen => recorder.Status == RecorderStatus.Recording || recorder.Status == RecorderStatus.RecordTimeout;
+
         /// <summary>Starts recording the QSO with callSign; the file is named when the QSO is saved.</summary>
         public void startRecording(string callSign)
         {
@@ -88,7 +91,7 @@ namespace LOGBOOK
 
         private void buttonRec_Click(object sender, EventArgs e)
         {
-            if (recordByButton && checkQSORecorder() && recorder.Status != RecorderStatus.Recording && recorder.Status != RecorderStatus.RecordTimeout)
+            if (recordByButton && checkQSORecorder() && !recordingOpen)
                 startRecording(textBoxCallSign.Text);
             else contextMenuStripRecord.Show(buttonRec, 0, buttonRec.Height);
         }

@@ -65,7 +65,7 @@ namespace LOGBOOK
                     // in progress.
                     if (recordEnabled && recordByEnterKey && e.KeyCode == Keys.Enter)
                     {
-                        if (recorder.Status != RecorderStatus.Recording && !(recorder.Status == RecorderStatus.RecordTimeout))
+                        if (!recordingOpen)
                             startRecording(textBoxCallSign.Text);
                     }
                     // In field mode Enter moves on to the next field. Otherwise Enter saves at
@@ -473,7 +473,7 @@ namespace LOGBOOK
                 // unnamed recording starts right away.
                 if (checkQSORecorder())
                 {
-                    if (recorder.Status == RecorderStatus.Recording || recorder.Status == RecorderStatus.RecordTimeout)
+                    if (recordingOpen)
                     {
                         string fn = stopRecording();
                         string fname = Path.Combine(PROCKI.exePath, "RECORDS", fn + ".mp3");

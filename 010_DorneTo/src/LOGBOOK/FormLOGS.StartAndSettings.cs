@@ -186,7 +186,7 @@ namespace LOGBOOK
             if (!updateTextBoxDateFromTimer && !textBoxCallSign.isTextEmpty && textBoxDateTime.isTextEmpty)
                 xButtonDateNow_Click(null, null);
             // With "PTT key pressed" chosen, TX starts the QSO's recording as Enter does.
-            if (recordByPTT && checkQSORecorder() && recorder.Status != RecorderStatus.Recording && recorder.Status != RecorderStatus.RecordTimeout)
+            if (recordByPTT && checkQSORecorder() && !recordingOpen)
                 startRecording(textBoxCallSign.Text);
         }
 
