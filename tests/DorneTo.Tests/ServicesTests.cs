@@ -50,17 +50,6 @@ public class ServicesTests
         return new LogBook.logElement(v);
     }
 
-    /// <summary>
-    /// Waits up to 5 s, pumping the window messages that the clients' awaits continue on.
-    /// </summary>
-    private static void waitFor(Func<bool> done)
-    {
-        for (int i = 0; i < 100 && !done(); i++)
-        {
-            System.Windows.Forms.Application.DoEvents();
-            Thread.Sleep(50);
-        }
-    }
 
     [Fact]
     public void QrzLookupReadsTheCallsDataAndAWrongPasswordIsRefused()
@@ -94,7 +83,7 @@ public class ServicesTests
                 le.theirName = "Hans";
                 le.theirCountry = "Germany";
                 DorneToStart.Call(f, "QQ_QRZ", true, "DL1ZZ", le, false);
-                waitFor(() => !DorneToStart.Get<BackgroundWorker>(f, "backgroundWorkerQRZ").IsBusy);
+                DorneToStart.WaitFor(() => !DorneToStart.Get<BackgroundWorker>(f, "backgroundWorkerQRZ").IsBusy, 5000);
                 Assert.Equal("Hans", le.theirName);
                 Assert.Equal("Germany", le.theirCountry);
             }
@@ -123,7 +112,7 @@ public class ServicesTests
                 var w = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
                 w.DoWork += (o, e) => r = externalServices.sendToQRZBackground(logs, w, 1, false, false);
                 w.RunWorkerAsync();
-                waitFor(() => !w.IsBusy);
+                DorneToStart.WaitFor(() => !w.IsBusy, 5000);
                 return r;
             };
 
@@ -260,7 +249,7 @@ public class ServicesTests
             var k = new clusters(null) { limitDate = false };
             k.listaKlastrow = new List<cluster> { new cluster { ID = 0, ClusterHost = "127.0.0.1:" + s.Port, useThisTelnetCluster = true } };
             k.RUN_ALL("SP9ABC");
-            waitFor(() => k.isConnected(0) == ClusterConnections.Connected);
+            DorneToStart.WaitFor(() => k.isConnected(0) == ClusterConnections.Connected, 5000);
             Assert.Equal(ClusterConnections.Connected, k.isConnected(0));
 
             using (var other = new TcpClient("127.0.0.1", s.Port))
@@ -270,7 +259,7 @@ public class ServicesTests
                 w.WriteLine("DL1XX");
                 Thread.Sleep(500); // the stand-in's greeting and SP9ABC's login
                 w.WriteLine("DX 14025.0 K1ABC cq test");
-                waitFor(() => k.dx.Any(x => x.DXCallSign == "K1ABC"));
+                DorneToStart.WaitFor(() => k.dx.Any(x => x.DXCallSign == "K1ABC"), 5000);
                 ClusterElement e = k.dx.Single(x => x.DXCallSign == "K1ABC");
                 Assert.Equal(new[] { "DL1XX", "14025.0", "cq test", "CW" }, new[] { e.spotter, e.frequency, e.description, e.Mode });
 
@@ -299,7 +288,7 @@ public class ServicesTests
             k.listaKlastrow = new List<cluster> { new cluster { ID = 0, ClusterHost = "127.0.0.1:" + s.Port }, new cluster { ID = 1, ClusterHost = "127.0.0.1:" + s.Port } };
             k.SAVE();
             k.RUN_ALL("SP9ABC");
-            waitFor(() => k.allConnectionStatus() == AllClustersConnections.AllConnected);
+            DorneToStart.WaitFor(() => k.allConnectionStatus() == AllClustersConnections.AllConnected, 5000);
             TelnetClient removed = k.listaKlastrow[0].telnet, kept = k.listaKlastrow[1].telnet;
             Assert.Equal(ClusterConnections.Connected, kept.isConnected);
 
@@ -312,7 +301,7 @@ public class ServicesTests
                 DorneToStart.Call(cfg, "saveSettings");
                 DorneToStart.Get<XButton>(cfg, "xButtonOK").PerformClick();
             }
-            waitFor(() => removed.isConnected != ClusterConnections.Connected);
+            DorneToStart.WaitFor(() => removed.isConnected != ClusterConnections.Connected, 5000);
             Assert.NotEqual(ClusterConnections.Connected, removed.isConnected);
             Assert.Same(kept, k.listaKlastrow.Single().telnet);
             Assert.Equal(ClusterConnections.Connected, k.isConnected(0));
