@@ -754,9 +754,9 @@ namespace DorneTo {
         Directory.CreateDirectory(Path.GetDirectoryName(destPath) ?? string.Empty);
         byte[] data = File.ReadAllBytes(sourcePath);
         if (File.Exists(sourcePath)) File.Delete(sourcePath);
+        File.WriteAllBytes(sourcePath, data);
         if (File.Exists(destPath)) File.Delete(destPath);
         File.WriteAllBytes(destPath, data);
-        File.WriteAllBytes(sourcePath, data);
       } catch (Exception ex) {
         ADMIN.Log.AddException(ex);
       }

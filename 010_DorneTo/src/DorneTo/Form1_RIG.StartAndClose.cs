@@ -746,10 +746,10 @@ namespace DorneTo
                 rawData = File.ReadAllBytes(sourcePath);
 
                 if (File.Exists(sourcePath)) File.Delete(sourcePath);
+                File.WriteAllBytes(sourcePath, rawData);
                 if (File.Exists(destPath)) File.Delete(destPath);
 
                 File.WriteAllBytes(destPath, rawData);
-                File.WriteAllBytes(sourcePath, rawData);
             }
             catch (Exception e)
             {
