@@ -310,7 +310,8 @@ public class RigCtlClientTCP_IP : IDisposable
         if (pendingCommands.TryDequeue(out var pending))
         {
             pending.Tcs.TrySetResult(line);
-            if (pending.Command == SecondLine) return;
+            // The split TX frequency ("i") is not the active VFO's.
+            if (pending.Command == SecondLine || pending.Command == "i") return;
 
             // (re)apply extraction logic for command responses
             var freqSingle = TryExtractFrequency(line);
@@ -742,12 +743,12 @@ public class RigCtlClientTCP_IP : IDisposable
     }
 
     /// <summary>
-    /// Only the send lock is released here. Use ShutdownAsync before disposing to close the socket
-    /// and stop the loops.
+    /// Closes the socket and lets the loops end, as ShutdownAsync does, then releases the send lock.
     /// </summary>
     public void Dispose()
     {
         if (disposed) return;
+        _ = StopAsync();
         disposed = true;
         sendLock?.Dispose();
     }

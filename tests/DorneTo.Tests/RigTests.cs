@@ -47,8 +47,15 @@ public class RigTests
                 rig.Tx = RigParamX.PM_RX;
                 rig.SetSplitMode(14074000, 14079000);
                 Assert.True(WaitFor(() => rig.Freq == 14074000 && rig.Tx == RigParamX.PM_RX && rig.Client.GetSplit().Result == true));
+                // The split TX frequency read back is not taken as the active VFO A's.
+                long wrong = 0;
+                rig.Client.OnVfoAChanged += v => { if (v == 14079000) wrong = v; };
                 Assert.Equal(14079000, rig.Client.GetSplitTxFrequency().Result);
-                rig.Client.ShutdownAsync().Wait();
+                Thread.Sleep(200);
+                Assert.Equal(0, wrong);
+                // Disposing the client closes the connection as ShutdownAsync does.
+                rig.Client.Dispose();
+                Assert.True(WaitFor(() => rig.Client.ConnectionStatus == HamlibConnectionStatus.DISCONNECTED));
             }
             finally { rigctld.Kill(); }
         }
@@ -160,6 +167,8 @@ public class RigTests
             Assert.Equal(1290000000, f.currentRig.FreqA);
             Choose(f, "buttonBand_Click", 1);
             Assert.Equal(1850000, f.currentRig.FreqA);
+            // A spot with no mode is tuned in its band plan's mode: 3600.5 kHz is above the CW part.
+            Assert.Equal("PM_SSB_L", f.updateFrequency("3600.5", ""));
         }
         finally { Close(f); }
     }

@@ -61,7 +61,7 @@ public partial class Form1 : Form
         try
         {
             // The band tests below work on this kHz value, which is taken from fq.
-            double fq_khz = fq / 1000;
+            double fq_khz = fq / 1000d;
             // Half-width of each digital window. For example, 1840 ± 1.5 covers 1838.5 to 1841.5
             // kHz.
             double def = 1.5;

@@ -25,7 +25,7 @@ namespace DorneTo
             {
                 // Dividing by 1000 turns the frequency into kHz, the unit every case below uses.
                 // For example, 14074000 becomes 14074.
-                double frq = fq / 1000;
+                double frq = fq / 1000d;
                 // Each digital window spans ±1.5 kHz around its centre. For example, 3573 covers
                 // 3571.5 to 3574.5 inclusive.
                 double tolerance1_5 = 1.5;
