@@ -134,6 +134,37 @@ public class ServicesTests
     }
 
     /// <summary>
+    /// LoTW upload through TQSL (stubs/tqsl) flags the QSOs as sent once TQSL ends, also when TQSL
+    /// writes many lines of messages, as on a large batch.
+    /// </summary>
+    [Fact]
+    public void LotwUploadFlagsTheQsosOnceTqslEnds()
+    {
+        DorneToStart.Once();
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "stubs", "tqsl"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+        string tqsl = Path.Combine(Path.GetTempPath(), "tqsl_" + Guid.NewGuid().ToString("N"));
+        File.WriteAllText(tqsl, "#!/bin/sh\nyes 'QSO signed' | head -n 20000\nexec /usr/bin/python3 " + Path.Combine(dir, "stubs", "tqsl") + " \"$@\"\n");
+        Process.Start("chmod", "+x " + tqsl).WaitForExit();
+        Config.WriteValue("LoTW", "TQSL_ExeFile", tqsl);
+        var logs = (global::LOGBOOK.FormLOGS)FormatterServices.GetUninitializedObject(typeof(global::LOGBOOK.FormLOGS));
+        GC.SuppressFinalize(logs);
+        logs.book = new LogBook();
+        logs.book.log.Clear();
+        logs.book.log.Add(qso("DL1XX", "20m", "SSB"));
+
+        bool r = false;
+        var w = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+        w.DoWork += (o, e) => r = externalServices.sendToLoTWBackground(logs, w, 1, false, false);
+        w.RunWorkerAsync();
+        bool ended = DorneToStart.WaitFor(() => !w.IsBusy, 10000);
+        w.CancelAsync();
+        Assert.True(ended);
+        Assert.True(r);
+        Assert.True(logs.book.log[0].sendedToLOTW);
+    }
+
+    /// <summary>
     /// Download from QRZ adds the QSOs that the logbook lacks and flags those as sent; the
     /// logbook's newer QSOs, one of them never uploaded, keep their flags.
     /// </summary>

@@ -507,7 +507,10 @@ namespace DorneTo.LOGBOOK.CLASSES
 
                     if (proces.Start())
                     {
-
+                        // Both pipes are drained, so TQSL's messages on a large batch cannot fill
+                        // them and block it.
+                        proces.BeginOutputReadLine();
+                        proces.BeginErrorReadLine();
 
                         // This polls every 200 ms so cancellation is seen while TQSL runs. On
                         // cancel the process is asked to close and is killed after 2 s; no entry
