@@ -172,6 +172,12 @@ public class MainWindowTests
             Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "1", 10000));
             Call(f, "Form1_KeyUp", f, new KeyEventArgs(Keys.Control | Keys.F9));
             Assert.True(WaitFor(() => Rigctld(rigPort, "t") == "0", 10000));
+            // With the logbook as the main window, a stop still ends the TX time limit.
+            f.logIsMainWindow = true;
+            f.startTX();
+            f.stopTX();
+            Assert.False(Get<Timer>(f, "timerStopTx").Enabled);
+            f.logIsMainWindow = false;
             Call(f, "Form1_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Up));
             Assert.True(WaitFor(() => Rigctld(rigPort, "f") == "145001000", 10000));
         });

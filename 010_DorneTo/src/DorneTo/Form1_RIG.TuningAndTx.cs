@@ -794,13 +794,13 @@ namespace DorneTo
                     currentRig.Tx = OmniRig.RigParamX.PM_RX;
             }
             catch { }
-            // The rig is put to receive first in every case; when the log is the main window the
-            // panel's own TX state and button are left untouched.
+            // The rig is put to receive and the TX time limit stopped first in every case; when
+            // the log is the main window the panel's own TX state and button are left untouched.
+            timerStopTx.Stop();
             if (logIsMainWindow)
                 return;
             try
             {
-                timerStopTx.Stop();
                 // isFht is true when the call comes from the hook form itself, which must not be
                 // closed from here.
                 if (isFht == false && fht != null && !fht.IsDisposed)
