@@ -248,6 +248,8 @@ namespace QuanoTro
             // printDocument1
             // 
             this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            // The preview and the print each lay the pages out from the first row.
+            this.printDocument1.BeginPrint += (s, e) => { curr_page = printer.start_page; curr_row = 0; pages = 1; };
             printPreviewDialog1.Width = 1200;
             printPreviewDialog1.Height = 800;
             //
