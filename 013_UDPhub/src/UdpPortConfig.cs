@@ -202,7 +202,7 @@ public sealed class UdpHubEngine
 
 
     public bool IsRunning => _running;
-    private IPAddress SendIp => _bindIp == IPAddress.Any ? IPAddress.Loopback : _bindIp;
+    private IPAddress SendIp => IPAddress.Any.Equals(_bindIp) ? IPAddress.Loopback : _bindIp;
 
 
     #region publiczne funkcje
