@@ -118,6 +118,9 @@ public static class FileManagerOpener
     {
         try
         {
+            // Under Wine /bin/sh always starts, so a tool that is not installed on the Linux side
+            // (seen through Wine's drive Z:, the root folder) gives false and the next one is tried.
+            if (!string.IsNullOrEmpty(fileName) && !new[] { @"Z:\usr\bin\", @"Z:\bin\", @"Z:\usr\local\bin\" }.Any(d => File.Exists(d + fileName))) return false;
             // String-Argumente sicher quoten (x11 stürzt sonst schon bei Leerzeichen im Pfad ab)
             string argStr = string.Join(" ", args.Select(a => "'" + (a ?? "").Replace("'", "'\\''") + "'"));
             string lin = fileName + " " + argStr;
@@ -141,8 +144,7 @@ public static class FileManagerOpener
                 CreateNoWindow = true
             });
 
-            // true only means /bin/sh started, not that the tool exists or succeeded, so the loops
-            // above stop at the first entry unless starting throws.
+            // true means the tool is installed and /bin/sh started it, not that it succeeded.
             return true;
         }
         catch (Exception ex)

@@ -608,6 +608,9 @@ public static class FileManagerOpener
     {
         try
         {
+            // Under Wine /bin/sh always starts, so a tool that is not installed on the Linux side
+            // (seen through Wine's drive Z:, the root folder) gives false and the next one is tried.
+            if (!string.IsNullOrEmpty(fileName) && !new[] { @"Z:\usr\bin\", @"Z:\bin\", @"Z:\usr\local\bin\" }.Any(d => File.Exists(d + fileName))) return false;
             // Build a properly quoted argument string using each argument separately.
             // Each arg is single-quoted so the shell takes it literally.
             string joinedArgs = string.Join(" ", args.Select(a => "'" + a.Replace("'", "'\\''") + "'"));
