@@ -27,9 +27,7 @@ public class ServicesTests
         public StandIn(string script, string args)
         {
             Port = DorneToStart.FreePort();
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", script))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            p = Process.Start(new ProcessStartInfo("/usr/bin/python3", Path.Combine(dir, "stubs", script) + " --port " + Port + " " + args) { UseShellExecute = false, RedirectStandardOutput = true });
+            p = Process.Start(new ProcessStartInfo("/usr/bin/python3", Stub(script) + " --port " + Port + " " + args) { UseShellExecute = false, RedirectStandardOutput = true });
             p.StandardOutput.ReadLine(); // the server prints a line once it listens
         }
 
@@ -40,6 +38,28 @@ public class ServicesTests
             if (!p.HasExited) p.Kill();
             p.Dispose();
         }
+    }
+
+    /// <summary>
+    /// The path of a file of stubs/, found upward from the test's folder.
+    /// </summary>
+    private static string Stub(string name)
+    {
+        string dir = AppDomain.CurrentDomain.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "stubs", name))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+        return Path.Combine(dir, "stubs", name);
+    }
+
+    /// <summary>
+    /// A logbook window with an empty logbook: the uploads read only its logbook and settings.
+    /// </summary>
+    private static global::LOGBOOK.FormLOGS UploadWindow()
+    {
+        var logs = (global::LOGBOOK.FormLOGS)FormatterServices.GetUninitializedObject(typeof(global::LOGBOOK.FormLOGS));
+        GC.SuppressFinalize(logs);
+        logs.book = new LogBook();
+        logs.book.log.Clear();
+        return logs;
     }
 
     private static LogBook.logElement qso(string call, string band, string mode, string time = "2024-05-01 12:00")
@@ -97,11 +117,7 @@ public class ServicesTests
         using (var s = new StandIn("services_server.py", "--qrz-key KEY1"))
         {
             Config.WriteValue("URLS", "qrzLogbook", s.Url("/qrzapi"));
-            // The uploads read only the window's logbook and QRZ settings.
-            var logs = (global::LOGBOOK.FormLOGS)FormatterServices.GetUninitializedObject(typeof(global::LOGBOOK.FormLOGS));
-            GC.SuppressFinalize(logs);
-            logs.book = new LogBook();
-            logs.book.log.Clear();
+            var logs = UploadWindow();
             logs.qrz = new QRZ { apiKey = "KEY1" };
             logs.book.log.Add(qso("DL1XX", "20m", "SSB"));
             logs.book.log[0].theirComments = "59+20 & QSB";
@@ -141,16 +157,11 @@ public class ServicesTests
     public void LotwUploadFlagsTheQsosOnceTqslEnds()
     {
         DorneToStart.Once();
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (!File.Exists(Path.Combine(dir, "stubs", "tqsl"))) dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
         string tqsl = Path.Combine(Path.GetTempPath(), "tqsl_" + Guid.NewGuid().ToString("N"));
-        File.WriteAllText(tqsl, "#!/bin/sh\nyes 'QSO signed' | head -n 20000\nexec /usr/bin/python3 " + Path.Combine(dir, "stubs", "tqsl") + " \"$@\"\n");
+        File.WriteAllText(tqsl, "#!/bin/sh\nyes 'QSO signed' | head -n 20000\nexec /usr/bin/python3 " + Stub("tqsl") + " \"$@\"\n");
         Process.Start("chmod", "+x " + tqsl).WaitForExit();
         Config.WriteValue("LoTW", "TQSL_ExeFile", tqsl);
-        var logs = (global::LOGBOOK.FormLOGS)FormatterServices.GetUninitializedObject(typeof(global::LOGBOOK.FormLOGS));
-        GC.SuppressFinalize(logs);
-        logs.book = new LogBook();
-        logs.book.log.Clear();
+        var logs = UploadWindow();
         logs.book.log.Add(qso("DL1XX", "20m", "SSB"));
 
         bool r = false;
